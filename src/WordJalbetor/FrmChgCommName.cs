@@ -1,11 +1,11 @@
-using GlobalAddin;
-using LanguageXML;
+using static WordKutools.GlobalAddin;
+using static WordKutools.LanguageXML;
 using System;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
 using Range = Microsoft.Office.Interop.Word.Range;
 
-namespace WordJalbetor
+namespace WordKutools
 {
     public partial class FrmChgCommName : Form
     {

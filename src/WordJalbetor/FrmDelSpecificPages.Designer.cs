@@ -1,4 +1,4 @@
-namespace WordJalbetor
+namespace WordKutools
 {
     partial class FrmDelSpecificPages
     {

@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
-using GlobalAddin;
+using static WordKutools.GlobalAddin;
 using Range = Microsoft.Office.Interop.Word.Range;
 using Utils;
 
-namespace WordJalbetor
+namespace WordKutools
 {
     public partial class FrmDelSpecificPages : Form
     {

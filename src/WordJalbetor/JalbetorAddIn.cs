@@ -2,7 +2,7 @@ using System;
 
 using Office = Microsoft.Office.Core;
 
-namespace WordJalbetor
+namespace WordKutools
 {
     /// <summary>
     /// The three prefix fields are the label names ensured to exist in Word. They are separate from
@@ -28,52 +28,52 @@ namespace WordJalbetor
             // Any failure is swallowed, and the steps already done stay applied.
             try
             {
-                if (GlobalAddin.GXLWordApplication.LanguageSettings.LanguageID[Office.MsoAppLanguageID.msoLanguageIDUI] == 2052)
+                if (GlobalAddin.GXLWordApplication.LanguageSettings.get_LanguageID(Office.MsoAppLanguageID.msoLanguageIDUI) == 2052)
                 {
-                    if (WordJalbetor.Properties.Settings.Default.TableCaptionPrefix.Length == 0)
+                    if (WordKutools.Properties.Settings.Default.TableCaptionPrefix.Length == 0)
                     {
                         xChanged = true;
-                        WordJalbetor.Properties.Settings.Default.TableCaptionPrefix = "表";
+                        WordKutools.Properties.Settings.Default.TableCaptionPrefix = "表";
                     }
-                    if (WordJalbetor.Properties.Settings.Default.FigureCaptionPrefix.Length == 0)
+                    if (WordKutools.Properties.Settings.Default.FigureCaptionPrefix.Length == 0)
                     {
                         xChanged = true;
-                        WordJalbetor.Properties.Settings.Default.FigureCaptionPrefix = "图";
+                        WordKutools.Properties.Settings.Default.FigureCaptionPrefix = "图";
                     }
-                    if (WordJalbetor.Properties.Settings.Default.EquationCaptionPrefix.Length == 0)
+                    if (WordKutools.Properties.Settings.Default.EquationCaptionPrefix.Length == 0)
                     {
                         xChanged = true;
-                        WordJalbetor.Properties.Settings.Default.EquationCaptionPrefix = "式（";
-                        WordJalbetor.Properties.Settings.Default.EquationCaptionSuffix = "）";
+                        WordKutools.Properties.Settings.Default.EquationCaptionPrefix = "式（";
+                        WordKutools.Properties.Settings.Default.EquationCaptionSuffix = "）";
                     }
                 }
                 else
                 {
-                    if (WordJalbetor.Properties.Settings.Default.TableCaptionPrefix.Length == 0)
+                    if (WordKutools.Properties.Settings.Default.TableCaptionPrefix.Length == 0)
                     {
                         xLabel = GetCaptionLabel(Microsoft.Office.Interop.Word.WdCaptionLabelID.wdCaptionTable);
                         if (xLabel != null)
                         {
                             xChanged = true;
-                            WordJalbetor.Properties.Settings.Default.TableCaptionPrefix = xLabel.Name;
+                            WordKutools.Properties.Settings.Default.TableCaptionPrefix = xLabel.Name;
                         }
                     }
-                    if (WordJalbetor.Properties.Settings.Default.FigureCaptionPrefix.Length == 0)
+                    if (WordKutools.Properties.Settings.Default.FigureCaptionPrefix.Length == 0)
                     {
                         xLabel = GetCaptionLabel(Microsoft.Office.Interop.Word.WdCaptionLabelID.wdCaptionFigure);
                         if (xLabel != null)
                         {
                             xChanged = true;
-                            WordJalbetor.Properties.Settings.Default.FigureCaptionPrefix = xLabel.Name;
+                            WordKutools.Properties.Settings.Default.FigureCaptionPrefix = xLabel.Name;
                         }
                     }
-                    if (WordJalbetor.Properties.Settings.Default.EquationCaptionPrefix.Length == 0)
+                    if (WordKutools.Properties.Settings.Default.EquationCaptionPrefix.Length == 0)
                     {
                         xLabel = GetCaptionLabel(Microsoft.Office.Interop.Word.WdCaptionLabelID.wdCaptionEquation);
                         if (xLabel != null)
                         {
                             xChanged = true;
-                            WordJalbetor.Properties.Settings.Default.EquationCaptionPrefix = xLabel.Name;
+                            WordKutools.Properties.Settings.Default.EquationCaptionPrefix = xLabel.Name;
                         }
                     }
                 }
@@ -81,7 +81,7 @@ namespace WordJalbetor
                 // so a later failure keeps them.
                 if (xChanged)
                 {
-                    WordJalbetor.Properties.Settings.Default.Save();
+                    WordKutools.Properties.Settings.Default.Save();
                 }
                 // Adds the labels named by the static fields, not by the settings, when Word lacks
                 // them.

@@ -3,7 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading;
 
-namespace WordJalbetor
+namespace WordKutools
 {
     class UtilFunction
     {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using IntPtr = System.IntPtr;
 using Office = Microsoft.Office.Core;
 
-namespace WordJalbetor
+namespace WordKutools
 {
     /// <summary>
     /// Shared static state; every helper below reads GXLWordApplication, so it must be set before
@@ -236,6 +236,17 @@ namespace WordJalbetor
             // Math.Round rounds halves to even. 1536 bytes gives 1.5 and "2KB", and 2560 gives 2.5
             // and also "2KB".
             return Math.Round(FileSize) + FileSizeStr[Order];
+        }
+
+        /// <summary>
+        /// 写注册表字符串值 (HKEY_CURRENT_USER)，子键不存在时创建
+        /// </summary>
+        public static void WriteRegString(string SubKeyPath, string Name, string Value)
+        {
+            using (Microsoft.Win32.RegistryKey xKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey(SubKeyPath))
+            {
+                xKey.SetValue(Name, Value);
+            }
         }
         #endregion
     }

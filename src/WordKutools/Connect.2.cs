@@ -55,7 +55,7 @@ namespace WordKutools
                 WordUtils.MsgBoxShow("Txt_SelectionInTables", "Txt_KutoolsCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            if (!selection[Word.WdInformation.wdWithInTable])
+            if (!selection.get_Information(Word.WdInformation.wdWithInTable))
             {
                 WordUtils.MsgBoxShow("Txt_SelectionNotInTable", "Txt_KutoolsCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
@@ -137,7 +137,7 @@ namespace WordKutools
             //获取语言
             LanguageXML.g_LanguageXML = new LanguageXML();
             Init();
-            KutoolsAddIn.Addin_Captions_Ini();
+            JalbetorAddIn.Addin_Captions_Ini();
         }
 
         #endregion XXXInterface

@@ -114,7 +114,7 @@ namespace WordKutools
             string myExtension = "";
 
             selection = GlobalAddin.GXLWordApplication.Selection;
-            if (selection[Word.WdInformation.wdWithInTable])
+            if (selection.get_Information(Word.WdInformation.wdWithInTable))
             {
                 System.Windows.Forms.MessageBox.Show("请把光标置于表格外。");
                 return;

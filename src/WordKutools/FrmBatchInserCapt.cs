@@ -209,7 +209,7 @@ namespace WordKutools
                 // Renames the new SEQ field to the add-in's own sequence, so these captions are
                 // counted apart from the label name.
                 if (newSeqField != null)
-                    UtilFunction.ReplaceSEQFieldName(newSeqField, KutoolsAddIn.KutoolsEquationCaptionPrefix);
+                    UtilFunction.ReplaceSEQFieldName(newSeqField, JalbetorAddIn.JalbetorEquationCaptionPrefix);
                 // Captions are added last to first, so each new SEQ field lands before the ones
                 // inserted earlier. The numbers only follow document order once the fields are
                 // updated.
@@ -334,7 +334,7 @@ namespace WordKutools
 
                 Field newSeqField = UtilFunction.GetNewSEQField(filedCodes);
                 if (newSeqField != null)
-                    UtilFunction.ReplaceSEQFieldName(newSeqField, KutoolsAddIn.KutoolsTableCaptionPrefix);
+                    UtilFunction.ReplaceSEQFieldName(newSeqField, JalbetorAddIn.JalbetorTableCaptionPrefix);
                 UtilFunction.RefreshCaption(GlobalAddin.GXLWordApplication.ActiveDocument);
                 // The horizontal setting is stored as a WdParagraphAlignment value and cast back
                 // here.
@@ -421,7 +421,7 @@ namespace WordKutools
 
                 Field newSeqField = UtilFunction.GetNewSEQField(filedCodes);
                 if (newSeqField != null)
-                    UtilFunction.ReplaceSEQFieldName(newSeqField, KutoolsAddIn.KutoolsFigureCaptionPrefix);
+                    UtilFunction.ReplaceSEQFieldName(newSeqField, JalbetorAddIn.JalbetorFigureCaptionPrefix);
             }
             catch
             {

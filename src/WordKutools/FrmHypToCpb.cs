@@ -1,4 +1,3 @@
-using KutoolsWord.FunHandleDoc;
 using System;
 using System.ComponentModel;
 using System.Text;

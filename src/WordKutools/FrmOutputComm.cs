@@ -270,15 +270,15 @@ namespace WordKutools
                         IfCopyText = false;
                     }
 
-                    objRange.Offset[i - 1, 0].Value2 = Info;
+                    objRange.get_Offset(i - 1, 0).Value2 = Info;
                     // Keeps the header on one line despite its trailing newline.
-                    objRange.Offset[i - 1, 0].WrapText = false;
+                    objRange.get_Offset(i - 1, 0).WrapText = false;
 
                     if (IfCopyText)
                     {
                         try
                         {
-                            objRange.Offset[i - 1, 1].Select();
+                            objRange.get_Offset(i - 1, 1).Select();
                             objWorksheet.Paste(Type.Missing, Type.Missing);
                         }
                         catch
@@ -318,8 +318,8 @@ namespace WordKutools
             
             try
             {
-                int CurPage = FCurDoc.Application.Selection.Information[Microsoft.Office.Interop.Word.WdInformation.wdActiveEndPageNumber];
-                int NumPages = FCurDoc.Application.Selection.Information[Microsoft.Office.Interop.Word.WdInformation.wdNumberOfPagesInDocument];
+                int CurPage = FCurDoc.Application.Selection.get_Information(Microsoft.Office.Interop.Word.WdInformation.wdActiveEndPageNumber);
+                int NumPages = FCurDoc.Application.Selection.get_Information(Microsoft.Office.Interop.Word.WdInformation.wdNumberOfPagesInDocument);
  
                 int intStart;
                 int intEnd;

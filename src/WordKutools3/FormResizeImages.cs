@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
+using WordKutools;
 
 namespace WordKutools3
 {
@@ -54,7 +55,7 @@ namespace WordKutools3
             //设置图片大小
             bool flag = true;
             //图片大小处理
-            if (Global.KutoolsApp.ActiveDocument.InlineShapes.Count == 0)
+            if (GlobalAddin.GXLWordApplication.ActiveDocument.InlineShapes.Count == 0)
             {
                 // With no inline shapes at all the dialog closes at once and the settings are not
                 // saved.
@@ -137,9 +138,9 @@ namespace WordKutools3
                     (double)(Convert.ToDouble(txtFixedW.Text) * 72), 3);
                 float h = (float)Math.Round(
                     (double)(Convert.ToDouble(txtFixedH.Text) * 72), 3);
-                Global.KutoolsApp.ScreenUpdating = false;
+                GlobalAddin.GXLWordApplication.ScreenUpdating = false;
 
-                foreach (InlineShape ins in Global.KutoolsApp.ActiveDocument.InlineShapes)
+                foreach (InlineShape ins in GlobalAddin.GXLWordApplication.ActiveDocument.InlineShapes)
                 {
 
                     if (ins.Type == WdInlineShapeType.wdInlineShapePicture)
@@ -176,7 +177,7 @@ namespace WordKutools3
             {
                 // Runs on the early validation returns too; switching updating back on there has
                 // no effect on the document.
-                Global.KutoolsApp.ScreenUpdating = true;
+                GlobalAddin.GXLWordApplication.ScreenUpdating = true;
             }
             return flag;
         }
@@ -185,11 +186,11 @@ namespace WordKutools3
         {
             // Codes 1, 2 and 3 mean left, centre and right, the same values stored as RbAlign. The
             // whole paragraph holding each picture is aligned, including any text in it.
-            Global.KutoolsApp.ScreenUpdating = false;
+            GlobalAddin.GXLWordApplication.ScreenUpdating = false;
             try
             {
 
-                foreach (InlineShape ins in Global.KutoolsApp.ActiveDocument.InlineShapes)
+                foreach (InlineShape ins in GlobalAddin.GXLWordApplication.ActiveDocument.InlineShapes)
                 {
                     if (ins.Type == WdInlineShapeType.wdInlineShapePicture)
                     {
@@ -207,7 +208,7 @@ namespace WordKutools3
             }
             finally
             {
-                Global.KutoolsApp.ScreenUpdating = true;
+                GlobalAddin.GXLWordApplication.ScreenUpdating = true;
             }
         }
 
@@ -224,8 +225,8 @@ namespace WordKutools3
                 }
                 // Percent to factor, e.g. 150 gives 1.5, so a 200-point-wide picture becomes 300.
                 float scale = (float)(Convert.ToDouble(txtScale.Text) / 100);
-                Global.KutoolsApp.ScreenUpdating = false;
-                foreach (InlineShape ins in Global.KutoolsApp.ActiveDocument.InlineShapes)
+                GlobalAddin.GXLWordApplication.ScreenUpdating = false;
+                foreach (InlineShape ins in GlobalAddin.GXLWordApplication.ActiveDocument.InlineShapes)
                 {
                     if (ins.Type == WdInlineShapeType.wdInlineShapePicture)
                     {
@@ -248,7 +249,7 @@ namespace WordKutools3
             }
             finally
             {
-                Global.KutoolsApp.ScreenUpdating = true;
+                GlobalAddin.GXLWordApplication.ScreenUpdating = true;
             }
             return flag;
         }
@@ -283,9 +284,9 @@ namespace WordKutools3
                     MessageBox.Show(LanguageXML.g_LanguageXML.GetLanguageByName("msgResizeImagesCustomPercentErr").Replace("1", "10"), "Kutools for Word", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return flag;
                 }
-                Global.KutoolsApp.ScreenUpdating = false;
+                GlobalAddin.GXLWordApplication.ScreenUpdating = false;
 
-                foreach (InlineShape ins in Global.KutoolsApp.ActiveDocument.InlineShapes)
+                foreach (InlineShape ins in GlobalAddin.GXLWordApplication.ActiveDocument.InlineShapes)
                 {
                     if (ins.Type == WdInlineShapeType.wdInlineShapePicture)
                     {
@@ -332,7 +333,7 @@ namespace WordKutools3
             }
             finally
             {
-                Global.KutoolsApp.ScreenUpdating = true;
+                GlobalAddin.GXLWordApplication.ScreenUpdating = true;
             }
             return flag;
         }
@@ -389,10 +390,10 @@ namespace WordKutools3
                 }
             }
             //选中状态自动输入
-            if (Global.KutoolsApp.Selection.InlineShapes.Count != 0)
+            if (GlobalAddin.GXLWordApplication.Selection.InlineShapes.Count != 0)
             {
-                float w = Global.KutoolsApp.Selection.InlineShapes[1].Width;
-                float h = Global.KutoolsApp.Selection.InlineShapes[1].Height;
+                float w = GlobalAddin.GXLWordApplication.Selection.InlineShapes[1].Width;
+                float h = GlobalAddin.GXLWordApplication.Selection.InlineShapes[1].Height;
                 this.txtNoMoreW.Text = Math.Round((w / 72), 2).ToString();
                 txtNoMoreH.Text = Math.Round((h / 72), 2).ToString();
                 this.txtFixedW.Text = this.txtNoMoreW.Text;

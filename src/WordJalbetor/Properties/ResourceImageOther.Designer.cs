@@ -1,4 +1,4 @@
-namespace WordJalbetor.Properties {
+namespace WordKutools.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

@@ -1,4 +1,4 @@
-namespace WordJalbetor.Properties {
+namespace WordKutools.Properties {
     
     
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]

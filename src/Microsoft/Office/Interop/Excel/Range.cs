@@ -110,6 +110,20 @@ namespace Microsoft.Office.Interop.Excel
         /// WrapText is a variant because the range can report a mixed state instead of a single
         /// bool.
         /// </summary>
+        [DispId(1388)]
+        object Value2
+        {
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [return: MarshalAs(UnmanagedType.Struct)]
+            [DispId(1388)]
+            get;
+            [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
+            [param: MarshalAs(UnmanagedType.Struct)]
+            [param: In]
+            [DispId(1388)]
+            set;
+        }
+
         [DispId(276)]
         object WrapText
         {

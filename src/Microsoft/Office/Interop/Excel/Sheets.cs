@@ -36,5 +36,14 @@ namespace Microsoft.Office.Interop.Excel
             object Count,
             [MarshalAs(UnmanagedType.Struct)] [Optional] [In]
             object Type);
+
+        /// <summary>
+        /// Item is an indexed property, called in its get_Item form; the index is one-based.
+        /// </summary>
+        [SpecialName]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [DispId(170)]
+        [return: MarshalAs(UnmanagedType.IDispatch)]
+        object get_Item([MarshalAs(UnmanagedType.Struct)] [In] object Index);
     }
 }

@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Core
+{
+    /// <summary>
+    /// Base of the Office dispatch objects; no member of it is called.
+    /// </summary>
+    [ComImport]
+    [Guid("000C0300-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface _IMsoDispObj
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    [ComImport]
+    [Guid("00020940-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Comments : IEnumerable
+    {
+        int Count { get; }
+        Comment this[int Index] { get; }
+    }
+}

@@ -1,0 +1,39 @@
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    /// <summary>
+    /// An open Word document.
+    /// </summary>
+    [ComImport]
+    [Guid("0002096B-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Document
+    {
+        void Activate();
+        Window ActiveWindow { get; }
+        Application Application { get; }
+        void Close([Optional] ref object SaveChanges, [Optional] ref object OriginalFormat, [Optional] ref object RouteDocument);
+        Comments Comments { get; }
+        Range Content { get; }
+        Endnotes Endnotes { get; }
+        Fields Fields { get; }
+        Footnotes Footnotes { get; }
+        string FullName { get; }
+        string Name { get; }
+        string Path { get; }
+        Hyperlinks Hyperlinks { get; }
+        InlineShapes InlineShapes { get; }
+        OMaths OMaths { get; }
+        PageSetup PageSetup { get; }
+        Paragraphs Paragraphs { get; }
+        WdProtectionType ProtectionType { get; }
+        Range Range([Optional] ref object Start, [Optional] ref object End);
+        bool ReadOnly { get; }
+        void Save();
+        bool Saved { get; set; }
+        Sections Sections { get; }
+        Tables Tables { get; }
+        bool TrackRevisions { get; set; }
+    }
+}

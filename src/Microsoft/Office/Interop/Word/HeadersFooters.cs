@@ -1,0 +1,13 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    [ComImport]
+    [Guid("00020984-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface HeadersFooters : IEnumerable
+    {
+        HeaderFooter this[WdHeaderFooterIndex Index] { get; }
+    }
+}

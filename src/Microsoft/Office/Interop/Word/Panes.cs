@@ -1,0 +1,14 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    [ComImport]
+    [Guid("0002095F-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Panes : IEnumerable
+    {
+        int Count { get; }
+        Pane this[int Index] { get; }
+    }
+}

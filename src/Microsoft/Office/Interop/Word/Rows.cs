@@ -1,0 +1,14 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    [ComImport]
+    [Guid("0002094C-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Rows : IEnumerable
+    {
+        int Count { get; }
+        Row Last { get; }
+    }
+}

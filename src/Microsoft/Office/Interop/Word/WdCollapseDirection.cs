@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    [TypeIdentifier("00020905-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Word.WdCollapseDirection")]
+    public enum WdCollapseDirection
+    {
+        wdCollapseStart = 1,
+        wdCollapseEnd = 0
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    [TypeIdentifier("00020905-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Word.WdTabAlignment")]
+    public enum WdTabAlignment
+    {
+        wdAlignTabLeft = 0,
+        wdAlignTabCenter = 1,
+        wdAlignTabRight = 2
+    }
+}

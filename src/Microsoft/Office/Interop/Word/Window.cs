@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    [ComImport]
+    [Guid("00020962-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Window
+    {
+        Pane ActivePane { get; }
+        Panes Panes { get; }
+        View View { get; }
+    }
+}

@@ -136,6 +136,7 @@ namespace WordKutools
 
             //获取语言
             LanguageXML.g_LanguageXML = new LanguageXML();
+            Addin_Files_Init();
             Init();
             JalbetorAddIn.Addin_Captions_Ini();
         }
@@ -459,7 +460,7 @@ namespace WordKutools
 
         public void On_btnSuperLinkCreate_Action()
         {
-            FrmSuperLinkCreate FrmSuperLinkCreateForm = new FrmSuperLinkCreate();
+            FrmLinkCreate FrmSuperLinkCreateForm = new FrmLinkCreate();
             WordUtils.SetWordAsParent(FrmSuperLinkCreateForm.Handle);
             FrmSuperLinkCreateForm.ShowDialog();
         }

@@ -279,6 +279,67 @@ namespace WordKutools
             return intCount;
         }
 
+        /// <summary>
+        /// 文档中的位置：三个根结点下分别列出文档顶部、按标题样式分组的标题段落、书签
+        /// </summary>
+        private void SetTreeViewData()
+        {
+            Document objCurrDoc = GlobalAddin.GXLWordApplication.ActiveDocument;
+            TreeNode nodeTop = treeViewData.Nodes[0];
+            TreeNode nodeHeader = treeViewData.Nodes[1];
+            TreeNode nodeBookMark = treeViewData.Nodes[2];
+            nodeTop.Text = LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatocPositionItem0");
+            nodeHeader.Text = LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatocPositionItem1");
+            nodeBookMark.Text = LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatocPositionItem2");
+            nodeTop.Nodes.Clear();
+            nodeHeader.Nodes.Clear();
+            nodeBookMark.Nodes.Clear();
+
+            nodeTop.Nodes.Add("top");
+            //标题：每个标题样式一个分组
+            TreeNode[] headerGroups = new TreeNode[ParHeadingStyle.Length];
+            string[] headerStyleNames = new string[ParHeadingStyle.Length];
+            for (int i = 0; i < ParHeadingStyle.Length; i++)
+            {
+                headerStyleNames[i] = objCurrDoc.Styles[ParHeadingStyle[i]].NameLocal;
+            }
+            foreach (Paragraph objPara in objCurrDoc.Paragraphs)
+            {
+                int level = Array.IndexOf(headerStyleNames, ((Style)objPara.get_Style()).NameLocal);
+                string paraText = objPara.Range.Text.TrimEnd('\r', '\a').Trim();
+                if (level < 0 || paraText.Length == 0)
+                {
+                    continue;
+                }
+                if (headerGroups[level] == null)
+                {
+                    headerGroups[level] = nodeHeader.Nodes.Add(headerStyleNames[level]);
+                }
+                headerGroups[level].Nodes.Add(paraText);
+            }
+            //书签
+            foreach (Bookmark objBookmark in objCurrDoc.Bookmarks)
+            {
+                nodeBookMark.Nodes.Add(objBookmark.Name);
+            }
+            treeViewData.ExpandAll();
+        }
+
+        /// <summary>
+        /// 删除选中文本上已有的超链接（保留文字），返回是否删除过
+        /// </summary>
+        private bool RemoveExistsHyperlinkInSelection()
+        {
+            bool removed = false;
+            Hyperlinks objLinks = GlobalAddin.GXLWordApplication.Selection.Hyperlinks;
+            while (objLinks.Count > 0)
+            {
+                objLinks[1].Delete();
+                removed = true;
+            }
+            return removed;
+        }
+
         private bool IsStyleEmpty(string xTxtboxText, string xControlText)
         {
             if (xTxtboxText.Trim() == "")

@@ -188,6 +188,120 @@ namespace WordKutools
                 GlobalAddin.GXLWordApplication.ScreenUpdating = true;
             }
         }
+        //根据标题列表段落
+        private void ListSplitDocByHeader()
+        {
+            listBoxShow.Items.Clear();
+            GlobalAddin.GXLWordApplication.ScreenUpdating = false;
+            try
+            {
+                string xNewDocName = tbNewName.Text;
+                int xCount = GetHeaderSectionStarts().Count;
+                for (int i = 1; i <= xCount; i++)
+                {
+                    listBoxShow.Items.Add(xNewDocName + "_" + i.ToString());
+                }
+            }
+            catch
+            {
+            }
+            finally
+            {
+                GlobalAddin.GXLWordApplication.ScreenUpdating = true;
+            }
+        }
+        /// <summary>
+        /// Where each piece of the heading split starts: every paragraph in the Heading 1 style,
+        /// and the document start when text stands before the first of them. No heading gives
+        /// no piece.
+        /// </summary>
+        private System.Collections.Generic.List<int> GetHeaderSectionStarts()
+        {
+            System.Collections.Generic.List<int> xStarts = new System.Collections.Generic.List<int>();
+            Word.Document xDoc = GlobalAddin.GXLWordApplication.ActiveDocument;
+            string xHeadingName = xDoc.Styles[Word.WdBuiltinStyle.wdStyleHeading1].NameLocal;
+            foreach (Word.Paragraph xPara in xDoc.Paragraphs)
+            {
+                if (((Word.Style)xPara.get_Style()).NameLocal == xHeadingName)
+                {
+                    xStarts.Add(xPara.Range.Start);
+                }
+            }
+            if (xStarts.Count > 0 && xStarts[0] > xDoc.Content.Start)
+            {
+                xStarts.Insert(0, xDoc.Content.Start);
+            }
+            return xStarts;
+        }
+        //根据标题分割保存文档
+        private void SplitDocByHeader(BackgroundWorker xWorker, DoWorkEventArgs e)
+        {
+            // Same copy-and-trim scheme as the other modes: each piece runs from its start to the
+            // next piece's start, or to the end of the document for the last one.
+            string xSavePath, xFileName, xPreFileTitle;
+            GlobalAddin.GXLWordApplication.ScreenUpdating = false;
+            try
+            {
+                xSavePath = tbSavePath.Text;
+                if (!Directory.Exists(xSavePath))
+                {
+                    Directory.CreateDirectory(xSavePath);
+                }
+                System.Collections.Generic.List<int> xStarts = GetHeaderSectionStarts();
+                for (int i = 0; i < xStarts.Count && i < listBoxShow.Items.Count; i++)
+                {
+                    if (IsInvalidName(listBoxShow.Items[i].ToString()))
+                    {
+                        WordUtils.MsgBoxShow("Txt_SplitDocumentSplitErrorName", "Rib_btnSplitDocument", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+                    int j = 1;
+                    xPreFileTitle = WordUtils.StrFileName(listBoxShow.Items[i].ToString());
+                    xFileName = xSavePath + "\\" + xPreFileTitle + X_Ext;
+                    while (File.Exists(xFileName))
+                    {
+                        xFileName = xSavePath + "\\" + xPreFileTitle + "(" + j.ToString() + ")" + X_Ext;
+                        j++;
+                    }
+                    File.Copy(GlobalAddin.GXLWordApplication.ActiveDocument.FullName, xFileName, true);
+                    Word.Document xDocT;
+                    xDocT = GlobalAddin.GXLWordApplication.Documents.Open(xFileName, AddToRecentFiles: false, Visible: false);
+                    Word.Range xDelRange;
+                    try
+                    {
+                        if (i + 1 < xStarts.Count)
+                        {
+                            xDelRange = xDocT.Content;
+                            xDelRange.Start = xStarts[i + 1];
+                            xDelRange.Delete();
+                        }
+                        if (xStarts[i] > 0)
+                        {
+                            xDelRange = xDocT.Content;
+                            xDelRange.End = xStarts[i];
+                            xDelRange.Delete();
+                        }
+                        xDocT.Save();
+                    }
+                    catch
+                    {
+                    }
+                    xDocT.Close();
+                    xDocT = null;
+                    System.Threading.Thread.Sleep(100);
+                    xWorker.ReportProgress(i + 1);
+                    if (xWorker.CancellationPending)
+                    {
+                        e.Cancel = true;
+                        return;
+                    }
+                }
+            }
+            finally
+            {
+                GlobalAddin.GXLWordApplication.ScreenUpdating = true;
+            }
+        }
         //根据分页符列表段落
         private void ListDocByPageBreak()
         {

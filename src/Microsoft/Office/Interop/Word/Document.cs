@@ -31,8 +31,11 @@ namespace Microsoft.Office.Interop.Word
         Range Range([Optional] ref object Start, [Optional] ref object End);
         bool ReadOnly { get; }
         void Save();
+        void SaveAs([Optional] ref object FileName, [Optional] ref object FileFormat, [Optional] ref object LockComments, [Optional] ref object Password, [Optional] ref object AddToRecentFiles, [Optional] ref object WritePassword, [Optional] ref object ReadOnlyRecommended, [Optional] ref object EmbedTrueTypeFonts, [Optional] ref object SaveNativePictureFormat, [Optional] ref object SaveFormsData, [Optional] ref object SaveAsAOCELetter, [Optional] ref object Encoding, [Optional] ref object InsertLineBreaks, [Optional] ref object AllowSubstitutions, [Optional] ref object LineEnding, [Optional] ref object AddBiDiMarks);
         bool Saved { get; set; }
         Sections Sections { get; }
+        Styles Styles { get; }
+        Bookmarks Bookmarks { get; }
         Tables Tables { get; }
         bool TrackRevisions { get; set; }
     }

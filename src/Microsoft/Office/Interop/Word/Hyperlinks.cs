@@ -9,6 +9,7 @@ namespace Microsoft.Office.Interop.Word
     public interface Hyperlinks : IEnumerable
     {
         int Count { get; }
+        Hyperlink this[object Index] { get; }
         Hyperlink Add(object Anchor, [Optional] ref object Address, [Optional] ref object SubAddress, [Optional] ref object ScreenTip, [Optional] ref object TextToDisplay, [Optional] ref object Target);
     }
 }

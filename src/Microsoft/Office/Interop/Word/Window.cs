@@ -9,6 +9,7 @@ namespace Microsoft.Office.Interop.Word
     {
         Pane ActivePane { get; }
         Panes Panes { get; }
+        Selection Selection { get; }
         View View { get; }
     }
 }

@@ -1,0 +1,13 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    [ComImport]
+    [Guid("00020967-0000-0000-C000-000000000046")]
+    [TypeIdentifier]
+    public interface Bookmarks : IEnumerable
+    {
+        int Count { get; }
+    }
+}

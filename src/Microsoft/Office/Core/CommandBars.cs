@@ -4,7 +4,6 @@ namespace Microsoft.Office.Core
 {
     [ComImport]
     [Guid("55F88893-7708-11D1-ACEB-006008961DA5")]
-    [TypeIdentifier]
     public interface CommandBars
     {
         bool GetEnabledMso(string idMso);

@@ -15,7 +15,6 @@ namespace Microsoft.Office.Core
     [ComImport]
     [Guid("000C0362-0000-0000-C000-000000000046")]
     [DefaultMember("Item")]
-    [TypeIdentifier]
     public interface FileDialog : _IMsoDispObj
     {
         [DispId(1610809356)]

@@ -16,7 +16,6 @@ namespace Microsoft.Office.Core
     [ComImport]
     [Guid("000C0363-0000-0000-C000-000000000046")]
     [DefaultMember("Item")]
-    [TypeIdentifier]
     public interface FileDialogSelectedItems : _IMsoDispObj, IEnumerable
     {
         /// <summary>

@@ -7,7 +7,6 @@ namespace Microsoft.Office.Core
     /// </summary>
     [ComImport]
     [Guid("000C033D-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface ICTPFactory
     {
     }

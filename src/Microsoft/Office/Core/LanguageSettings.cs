@@ -8,7 +8,6 @@ namespace Microsoft.Office.Core
     /// </summary>
     [ComImport]
     [Guid("000C0353-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface LanguageSettings
     {
         [SpecialName]

@@ -9,7 +9,6 @@ namespace Microsoft.Office.Core
     /// Embedded copy of the Office enum, identified by type library GUID and name; the values must
     /// match the Office type library.
     /// </summary>
-    [TypeIdentifier("2df8d04c-5bfa-101b-bde5-00aa0044de52", "Microsoft.Office.Core.MsoFileDialogType")]
     public enum MsoFileDialogType
     {
         /// <summary>

@@ -9,7 +9,6 @@ namespace Microsoft.Office.Interop.Excel
     [ComImport]
     [Guid("000208D5-0000-0000-C000-000000000046")]
     [CoClass(typeof(ApplicationClass))]
-    [TypeIdentifier]
     public interface Application : _Application
     {
     }

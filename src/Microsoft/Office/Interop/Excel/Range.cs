@@ -14,7 +14,6 @@ namespace Microsoft.Office.Interop.Excel
     [ComImport]
     [Guid("00020846-0000-0000-C000-000000000046")]
     [InterfaceType(2)]
-    [TypeIdentifier]
     public interface Range
     {
         /// <summary>

@@ -15,7 +15,6 @@ namespace Microsoft.Office.Interop.Excel
     [ComImport]
     [Guid("000208DB-0000-0000-C000-000000000046")]
     [DefaultMember("_Default")]
-    [TypeIdentifier]
     public interface Workbooks : IEnumerable
     {
         /// <summary>

@@ -4,7 +4,6 @@ namespace Microsoft.Office.Interop.Excel
 {
     [ComImport]
     [Guid("000208D5-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface _Application
     {
         Workbooks Workbooks { get; }

@@ -8,7 +8,6 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     [ComImport]
     [Guid("00020970-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface Application
     {
         Document ActiveDocument { get; }

@@ -4,7 +4,6 @@ namespace Microsoft.Office.Interop.Word
 {
     [ComImport]
     [Guid("00020968-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface Bookmark
     {
         string Name { get; }

@@ -14,7 +14,6 @@ namespace Microsoft.Office.Interop.Word
     [ComImport]
     [Guid("0002093B-0000-0000-C000-000000000046")]
     [DefaultMember("Visible")]
-    [TypeIdentifier]
     public interface Border
     {
         /// <summary>

@@ -13,7 +13,6 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     [ComImport]
     [Guid("0002093C-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface Borders : IEnumerable
     {
         /// <summary>

@@ -14,7 +14,6 @@ namespace Microsoft.Office.Interop.Word
     [ComImport]
     [Guid("00020979-0000-0000-C000-000000000046")]
     [DefaultMember("Name")]
-    [TypeIdentifier]
     public interface CaptionLabel
     {
         /// <summary>

@@ -16,7 +16,6 @@ namespace Microsoft.Office.Interop.Word
     [ComImport]
     [DefaultMember("Item")]
     [Guid("00020978-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface CaptionLabels : IEnumerable
     {
         /// <summary>

@@ -7,7 +7,6 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     [ComImport]
     [Guid("0002096B-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface Document
     {
         void Activate();

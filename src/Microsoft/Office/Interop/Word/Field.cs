@@ -14,7 +14,6 @@ namespace Microsoft.Office.Interop.Word
     [ComImport]
     [Guid("0002092F-0000-0000-C000-000000000046")]
     [DefaultMember("Code")]
-    [TypeIdentifier]
     public interface Field
     {
         /// <summary>

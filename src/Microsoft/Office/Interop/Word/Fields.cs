@@ -15,7 +15,6 @@ namespace Microsoft.Office.Interop.Word
     [ComImport]
     [Guid("00020930-0000-0000-C000-000000000046")]
     [DefaultMember("Item")]
-    [TypeIdentifier]
     public interface Fields : IEnumerable
     {
         [DispId(1)]

@@ -4,7 +4,6 @@ namespace Microsoft.Office.Interop.Word
 {
     [ComImport]
     [Guid("000209B0-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface Find
     {
         string Text { get; set; }

@@ -15,7 +15,6 @@ namespace Microsoft.Office.Interop.Word
     [ComImport]
     [DefaultMember("Item")]
     [Guid("0002092B-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface Frames : IEnumerable
     {
         /// <summary>

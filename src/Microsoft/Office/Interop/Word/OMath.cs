@@ -12,7 +12,6 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     [ComImport]
     [Guid("E4442A83-F623-459C-8E95-8BFB44DCF23A")]
-    [TypeIdentifier]
     public interface OMath
     {
         /// <summary>

@@ -13,7 +13,6 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     [ComImport]
     [Guid("873E774B-926A-4CB1-878D-635A45187595")]
-    [TypeIdentifier]
     public interface OMaths : IEnumerable
     {
         /// <summary>

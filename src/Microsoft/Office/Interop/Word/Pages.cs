@@ -5,7 +5,6 @@ namespace Microsoft.Office.Interop.Word
 {
     [ComImport]
     [Guid("91807402-6C6F-47CD-B8FA-C42FEE8EE7AE")]
-    [TypeIdentifier]
     public interface Pages : IEnumerable
     {
         int Count { get; }

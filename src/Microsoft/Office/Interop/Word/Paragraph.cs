@@ -5,7 +5,6 @@ namespace Microsoft.Office.Interop.Word
 {
     [ComImport]
     [Guid("00020957-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface Paragraph
     {
         Range Range { get; }

@@ -8,7 +8,6 @@ namespace Microsoft.Office.Interop.Word
     /// </summary>
     [ComImport]
     [Guid("0002092D-0000-0000-C000-000000000046")]
-    [TypeIdentifier]
     public interface Styles : IEnumerable
     {
         Style this[object Index] { get; }

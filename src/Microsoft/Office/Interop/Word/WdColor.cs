@@ -1,11 +1,8 @@
-using System.Runtime.InteropServices;
-
 namespace Microsoft.Office.Interop.Word
 {
     /// <summary>
     /// Word's colours as 0x00BBGGRR values.
     /// </summary>
-    [TypeIdentifier("00020905-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Word.WdColor")]
     public enum WdColor
     {
         wdColorAutomatic = -16777216,

@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using WordStandIn;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace WordKutools.Tests
+{
+    /// <summary>
+    /// Drives the dialogs a job opens: while the action runs, each form that appears is handed to
+    /// the next handler (set its controls, click its buttons, answer a message box).
+    /// </summary>
+    public static class Ui
+    {
+        public static readonly List<string> Messages = new List<string>();
+
+        public static void Run(Action action, params Action<Form>[] handlers)
+        {
+            Queue<Action<Form>> queue = new Queue<Action<Form>>(handlers);
+            HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            List<string> unexpected = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (seen.Contains(f) || !f.Visible || !f.IsHandleCreated) continue;
+                    seen.Add(f);
+                    if (queue.Count == 0)
+                    {
+                        unexpected.Add(Describe(f));
+                        f.BeginInvoke((Action)(() => Close(f)));
+                        continue;
+                    }
+                    Action<Form> handler = queue.Dequeue();
+                    f.BeginInvoke((Action)(() => handler(f)));
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+                DateTime until = DateTime.Now.AddSeconds(20);
+                while (queue.Count > 0 && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            Assert.True(unexpected.Count == 0, "unexpected window: " + string.Join("; ", unexpected));
+            Assert.True(queue.Count == 0, queue.Count + " expected window(s) did not appear");
+        }
+
+        /// <summary>Answers a message box with the given button, keeping its text in Messages.</summary>
+        public static Action<Form> Answer(DialogResult result = DialogResult.OK, string contains = null)
+        {
+            return f =>
+            {
+                string text = MessageText(f);
+                Messages.Add(text);
+                if (contains != null) Assert.Contains(contains, text);
+                f.DialogResult = result;
+            };
+        }
+
+        public static bool IsMessageBox(Form f)
+        {
+            return f.GetType().Name == "MessageBoxForm";
+        }
+
+        public static string MessageText(Form f)
+        {
+            if (!IsMessageBox(f)) Assert.Fail("expected a message box, got " + f.GetType().Name + " '" + f.Text + "'");
+            FieldInfo field = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+            return field == null ? f.Text : (string)field.GetValue(f);
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            Control[] found = parent.Controls.Find(name, true);
+            Assert.True(found.Length > 0, "no control " + name + " in " + parent.Name);
+            return (T)found[0];
+        }
+
+        private static string Describe(Form f)
+        {
+            return IsMessageBox(f) ? "message box: " + MessageText(f) : f.GetType().Name + " '" + f.Text + "'";
+        }
+
+        private static void Close(Form f)
+        {
+            f.DialogResult = DialogResult.Cancel;
+            f.Close();
+        }
+    }
+
+    /// <summary>The stand-in Word with the add-ins connected as Word.exe connects them.</summary>
+    public sealed class StandInWord : IDisposable
+    {
+        public readonly ApplicationImpl App = new ApplicationImpl();
+        public readonly AddInHost Host;
+
+        public StandInWord()
+        {
+            Host = AddInHost.Start(App, typeof(WordKutools.Connect).Assembly.Location);
+        }
+
+        /// <summary>A new, active document holding the given paragraphs.</summary>
+        public DocumentImpl NewDocument(params string[] paragraphs)
+        {
+            object missing = Type.Missing;
+            DocumentImpl doc = (DocumentImpl)App.Documents.Add(ref missing, ref missing, ref missing, ref missing);
+            if (paragraphs.Length > 0) doc.Content.Text = string.Join("\r", paragraphs);
+            return doc;
+        }
+
+        public void Click(string buttonId)
+        {
+            Host.Button(buttonId).Click();
+        }
+
+        public void Dispose()
+        {
+            foreach (DocumentImpl d in App.DocumentList.ToList())
+            {
+                object no = false, missing = Type.Missing;
+                d.Close(ref no, ref missing, ref missing);
+            }
+        }
+    }
+}

@@ -80,12 +80,12 @@ namespace WordKutools
                 { G_Application.ActiveWindow.ActivePane.View.SeekView = Word.WdSeekView.wdSeekCurrentPageFooter; }
 
                 Word.Selection objSelection = G_Application.Selection;
-                // Moves to the end of the header or footer. An end position of 1 is taken as
+                // Moves to the end of the header or footer. An end position of 0 is taken as
                 // empty. Otherwise a new paragraph keeps the existing content apart from the
                 // field.
                 objSelection.WholeStory();
                 objSelection.EndKey(Word.WdUnits.wdLine);
-                if (objSelection.End != 1)
+                if (objSelection.End != 0)
                 { objSelection.TypeParagraph(); }
                 object what;
                 if (rbFileName.Checked)

@@ -60,6 +60,37 @@ namespace WordKutools.Tests
             Assert.True(queue.Count == 0, queue.Count + " expected window(s) did not appear");
         }
 
+        /// <summary>Sets what the handler sets on the form, then clicks the named button.</summary>
+        public static Action<Form> Dialog(Action<Form> set, string button = "btnOK")
+        {
+            return f =>
+            {
+                set(f);
+                Find<Button>(f, button).PerformClick();
+            };
+        }
+
+        /// <summary>Picks a folder in the folder browser (Mono's FolderBrowserDialog window).</summary>
+        public static Action<Form> Folder(string path)
+        {
+            return f =>
+            {
+                FolderBrowserDialog owner = (FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                owner.SelectedPath = path;
+                f.DialogResult = DialogResult.OK;
+            };
+        }
+
+        /// <summary>Types an answer into Visual Basic's InputBox and confirms it.</summary>
+        public static Action<Form> Input(string text)
+        {
+            return f =>
+            {
+                f.Controls.OfType<TextBox>().First().Text = text;
+                f.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
+            };
+        }
+
         /// <summary>Answers a message box with the given button, keeping its text in Messages.</summary>
         public static Action<Form> Answer(DialogResult result = DialogResult.OK, string contains = null)
         {
@@ -103,6 +134,24 @@ namespace WordKutools.Tests
         }
     }
 
+    public static class Files
+    {
+        public static string NewFolder()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wk-" + System.IO.Path.GetRandomFileName());
+            System.IO.Directory.CreateDirectory(dir);
+            return dir;
+        }
+
+        public static void Picture(string path, int width, int height)
+        {
+            using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(width, height))
+            {
+                b.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            }
+        }
+    }
+
     /// <summary>The stand-in Word with the add-ins connected as Word.exe connects them.</summary>
     public sealed class StandInWord : IDisposable
     {
@@ -123,9 +172,21 @@ namespace WordKutools.Tests
             return doc;
         }
 
+        public WordKutools.Connect Connect { get { return (WordKutools.Connect)Host.AddIns.First(a => a.Instance is WordKutools.Connect).Instance; } }
+
         public void Click(string buttonId)
         {
             Host.Button(buttonId).Click();
+        }
+
+        /// <summary>A document saved as a .docx in a new folder, opened as Word opens it.</summary>
+        public DocumentImpl SavedDocument(string name, params string[] paragraphs)
+        {
+            DocumentImpl doc = NewDocument(paragraphs);
+            object path = System.IO.Path.Combine(Files.NewFolder(), name);
+            object missing = Type.Missing;
+            doc.SaveAs(ref path, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+            return doc;
         }
 
         public void Dispose()

@@ -390,8 +390,8 @@ namespace WordKutools
                     for (int i = 0; i < chkListBoxRes.Items.Count; i++)
                     {
                         oldstr = ListShowData[i].FullName;
-                        // Keeps the directory part, including its trailing backslash.
-                        newstr = oldstr.Substring(0, oldstr.LastIndexOf("\\") + 1);
+                        // Keeps the directory part, including its trailing separator.
+                        newstr = oldstr.Substring(0, oldstr.LastIndexOf(Path.DirectorySeparatorChar) + 1);
                         // A file removed since listing is skipped instead of moved.
                         if (File.Exists(oldstr))
                         {

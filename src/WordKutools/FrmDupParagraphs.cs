@@ -146,7 +146,7 @@ namespace WordKutools
                     else if (rbtnUnqPara.Checked)
                     {
                         string xstr1 = "";
-                        for (int j = xi; j > 1; j--)
+                        for (int j = xi; j > 0; j--)
                         {
                             xMark = 0;
                             xp = GlobalAddin.GXLWordApplication.ActiveDocument.Paragraphs[j].Range;

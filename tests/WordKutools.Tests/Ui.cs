@@ -23,6 +23,7 @@ namespace WordKutools.Tests
             Queue<Action<Form>> queue = new Queue<Action<Form>>(handlers);
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             List<string> unexpected = new List<string>();
+            List<Exception> failures = new List<Exception>();
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
@@ -37,7 +38,11 @@ namespace WordKutools.Tests
                         continue;
                     }
                     Action<Form> handler = queue.Dequeue();
-                    f.BeginInvoke((Action)(() => handler(f)));
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        try { handler(f); }
+                        catch (Exception ex) { failures.Add(ex); Close(f); }
+                    }));
                 }
             };
             timer.Start();
@@ -56,6 +61,7 @@ namespace WordKutools.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failures.Count > 0) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failures[0]).Throw();
             Assert.True(unexpected.Count == 0, "unexpected window: " + string.Join("; ", unexpected));
             Assert.True(queue.Count == 0, queue.Count + " expected window(s) did not appear");
         }

@@ -200,6 +200,7 @@ namespace WordStandIn
             {
                 Main.Insert(p, "\f");
                 Main.Props[p].SectionBreak = section;
+                if (section) Main.Props[p].Para = Main.ParaAt(p + 1).Clone();
             }
         }
 
@@ -269,7 +270,7 @@ namespace WordStandIn
                 {
                     char c = Main.Text[i];
                     if (c == '\r' || c == '\a') { if (!Main.Props[i].RowEnd) sb.Append("\r\n"); }
-                    else if (c == '\f') sb.Append("\r\n\f");
+                    else if (c == '\f') sb.Append(Main.Props[i].SectionBreak ? "\f\r\n" : "\f");
                     else if (c == '\u0001' || c == '\u0002') continue;
                     else sb.Append(c);
                 }

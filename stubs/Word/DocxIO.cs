@@ -156,7 +156,7 @@ namespace WordStandIn
             {
                 W.Paragraph p = new W.Paragraph();
                 char term = b > a ? s.Text[b - 1] : '\r';
-                bool terminated = b > a && Model.IsTerminator(term);
+                bool terminated = b > a && Model.EndsParagraph(s, b - 1);
                 ParaFormat pf = terminated && s.Props[b - 1].Para != null ? s.Props[b - 1].Para : new ParaFormat();
                 W.ParagraphProperties pp = new W.ParagraphProperties();
                 if (pf.Style != "Normal") pp.Append(new W.ParagraphStyleId { Val = StyleId(pf.Style) });
@@ -242,7 +242,6 @@ namespace WordStandIn
                     else foreach (OpenXmlElement r in runs) p.Append(r);
                     i = stop;
                 }
-                if (term == '\f' && !sectionBreak) p.Append(new W.Run(new W.Break { Type = W.BreakValues.Page }));
                 return p;
             }
 
@@ -266,11 +265,12 @@ namespace WordStandIn
                     while (j < b && Same(s.Props[j].Font, f))
                     {
                         char c = s.Text[j];
-                        if (c == '\t' || c == '\v' || c == '\u0001' || c == '\u0002')
+                        if (c == '\t' || c == '\v' || c == '\f' || c == '\u0001' || c == '\u0002')
                         {
                             if (text.Length > 0) { run.Append(new W.Text(text.ToString()) { Space = SpaceProcessingModeValues.Preserve }); text.Clear(); }
                             if (c == '\t') run.Append(new W.TabChar());
                             else if (c == '\v') run.Append(new W.Break());
+                            else if (c == '\f') run.Append(new W.Break { Type = W.BreakValues.Page });
                         }
                         else text.Append(c);
                         j++;
@@ -456,24 +456,22 @@ namespace WordStandIn
                     }
                     section = pp.SectionProperties != null;
                 }
-                bool pageBreakLast = false;
-                Inline(p.Elements(), pf, ref pageBreakLast);
+                Inline(p.Elements(), pf);
                 if (lastInCell) Terminate('\a', pf, true);
                 else if (section) Terminate('\f', pf, false, false, true);
-                else if (!pageBreakLast) Terminate('\r', pf);
+                else Terminate('\r', pf);
             }
 
-            private void Inline(IEnumerable<OpenXmlElement> elements, ParaFormat pf, ref bool pageBreakLast)
+            private void Inline(IEnumerable<OpenXmlElement> elements, ParaFormat pf)
             {
                 foreach (OpenXmlElement e in elements)
                 {
-                    pageBreakLast = false;
-                    if (e is W.Run) Run((W.Run)e, pf, ref pageBreakLast);
+                    if (e is W.Run) Run((W.Run)e, pf);
                     else if (e is W.Hyperlink)
                     {
                         W.Hyperlink h = (W.Hyperlink)e;
                         int start = Pos;
-                        Inline(h.Elements(), pf, ref pageBreakLast);
+                        Inline(h.Elements(), pf);
                         HyperlinkImpl hl = new HyperlinkImpl { Address = "", SubAddress = h.Anchor == null ? "" : h.Anchor.Value, ScreenTip = h.Tooltip == null ? "" : h.Tooltip.Value, S = start, E = Pos };
                         if (h.Id != null)
                         {
@@ -486,7 +484,7 @@ namespace WordStandIn
                     {
                         W.SimpleField f = (W.SimpleField)e;
                         int start = Pos;
-                        Inline(f.Elements(), pf, ref pageBreakLast);
+                        Inline(f.Elements(), pf);
                         AnchorField(f.Instruction.Value, start);
                     }
                     else if (e is W.BookmarkStart)
@@ -512,8 +510,8 @@ namespace WordStandIn
                         int start;
                         if (m_CommentStarts.TryGetValue(id, out start)) CommentScopes[id] = new[] { start, Pos };
                     }
-                    else if (e is W.SdtRun) Inline(e.Descendants<W.SdtContentRun>().SelectMany(x => x.Elements()), pf, ref pageBreakLast);
-                    else if (e is W.InsertedRun) Inline(e.Elements(), pf, ref pageBreakLast);
+                    else if (e is W.SdtRun) Inline(e.Descendants<W.SdtContentRun>().SelectMany(x => x.Elements()), pf);
+                    else if (e is W.InsertedRun) Inline(e.Elements(), pf);
                 }
             }
 
@@ -527,7 +525,7 @@ namespace WordStandIn
                 m_Story.Anchor(f);
             }
 
-            private void Run(W.Run run, ParaFormat pf, ref bool pageBreakLast)
+            private void Run(W.Run run, ParaFormat pf)
             {
                 CharFormat font = new CharFormat();
                 W.RunProperties rp = run.RunProperties;
@@ -541,7 +539,6 @@ namespace WordStandIn
                 }
                 foreach (OpenXmlElement e in run.Elements())
                 {
-                    pageBreakLast = false;
                     if (e is W.FieldChar)
                     {
                         W.FieldCharValues t = ((W.FieldChar)e).FieldCharType.Value;
@@ -561,12 +558,7 @@ namespace WordStandIn
                     else if (e is W.Break)
                     {
                         W.Break br = (W.Break)e;
-                        if (br.Type != null && br.Type.Value == W.BreakValues.Page)
-                        {
-                            Terminate('\f', pf);
-                            pageBreakLast = true;
-                        }
-                        else Append("\v", font);
+                        Append(br.Type != null && br.Type.Value == W.BreakValues.Page ? "\f" : "\v", font);
                     }
                 }
             }

@@ -161,7 +161,7 @@ namespace WordStandIn
 
         internal CharProps TemplateAt(int p)
         {
-            if (p > 0 && p - 1 < Text.Length && !Model.IsTerminator(Text[p - 1]) && Text[p - 1] != '\u0001')
+            if (p > 0 && p - 1 < Text.Length && !Model.EndsParagraph(this, p - 1) && Text[p - 1] != '\u0001')
             {
                 return Props[p - 1].Derive();
             }
@@ -303,16 +303,23 @@ namespace WordStandIn
     /// <summary>Helpers over the story text.</summary>
     public static class Model
     {
+        /// <summary>A paragraph ends at a paragraph mark, a cell or row mark, or a section break.</summary>
         public static bool IsTerminator(char c)
         {
-            return c == '\r' || c == '\a' || c == '\f';
+            return c == '\r' || c == '\a';
+        }
+
+        public static bool EndsParagraph(Story s, int i)
+        {
+            char c = s.Text[i];
+            return IsTerminator(c) || (c == '\f' && s.Props[i].SectionBreak);
         }
 
         /// <summary>Start of the paragraph holding p.</summary>
         public static int ParaStart(Story s, int p)
         {
             int i = Math.Min(p, s.Length) - 1;
-            while (i >= 0 && !IsTerminator(s[i])) i--;
+            while (i >= 0 && !EndsParagraph(s, i)) i--;
             return i + 1;
         }
 
@@ -321,7 +328,7 @@ namespace WordStandIn
         {
             int n = s.Length;
             int i = Math.Max(0, p);
-            while (i < n && !IsTerminator(s[i])) i++;
+            while (i < n && !EndsParagraph(s, i)) i++;
             return Math.Min(n, i + 1);
         }
 

@@ -125,7 +125,7 @@ namespace WordStandIn
                             int line = 1;
                             for (int i = pageStart; i < mainStart && i < main.Length; i++)
                             {
-                                if (Model.IsTerminator(main.Text[i])) line++;
+                                if (Model.EndsParagraph(main, i)) line++;
                             }
                             return line;
                         }

@@ -148,8 +148,8 @@ namespace WordKutools.Tests
                 Form dialog = null;
                 Ui.Run(() => word.Click("btnMultiItemsSearch"),
                     f => { dialog = f; Replace("a;b", "1")(f); },
-                    m => { Ui.Answer(contains: "项目数不相等")(m); dialog.BeginInvoke((Action)(() => { Ui.Find<RichTextBox>(dialog, "rtbNew").Text = " "; Ui.Find<Button>(dialog, "btnOK").PerformClick(); })); },
-                    m => { Ui.Answer(contains: "不能为空")(m); dialog.BeginInvoke((Action)dialog.Close); });
+                    m => { Ui.Answer(contains: "项目数不相等")(m); Ui.WhenShown(dialog, (() => { Ui.Find<RichTextBox>(dialog, "rtbNew").Text = " "; Ui.Find<Button>(dialog, "btnOK").PerformClick(); })); },
+                    m => { Ui.Answer(contains: "不能为空")(m); Ui.Later(dialog.Close); });
                 Assert.Equal("a b\r", doc.Content.Text);
             }
         }

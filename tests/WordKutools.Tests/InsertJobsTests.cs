@@ -97,7 +97,7 @@ namespace WordKutools.Tests
                 DocumentImpl doc = word.NewDocument("body");
                 Form dialog = null;
                 Action<Form> fill = InsertInfo(true, true, 0);
-                Ui.Run(() => word.Click("btnInsertHeaderOrFoot"), f => { dialog = f; fill(f); }, m => { Ui.Answer(contains: "保存")(m); dialog.BeginInvoke((Action)dialog.Close); });
+                Ui.Run(() => word.Click("btnInsertHeaderOrFoot"), f => { dialog = f; fill(f); }, m => { Ui.Answer(contains: "保存")(m); Ui.Later(dialog.Close); });
                 Assert.Equal("\r", doc.Sections[1].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Text);
             }
         }

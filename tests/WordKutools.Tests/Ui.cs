@@ -18,8 +18,27 @@ namespace WordKutools.Tests
     {
         public static readonly List<string> Messages = new List<string>();
 
+        private static Control s_Poster;
+
+        /// <summary>Runs an action later from the message loop, as a user's next click would.</summary>
+        public static void Later(Action action)
+        {
+            s_Poster.BeginInvoke(action);
+        }
+
+        /// <summary>Runs the action once the form is back on screen (a refused OK hides it a while).</summary>
+        public static void WhenShown(Form f, Action action)
+        {
+            Later(() => { if (f.Visible) action(); else WhenShown(f, action); });
+        }
+
         public static void Run(Action action, params Action<Form>[] handlers)
         {
+            if (s_Poster == null || s_Poster.IsDisposed)
+            {
+                s_Poster = new Control();
+                s_Poster.CreateControl();
+            }
             Queue<Action<Form>> queue = new Queue<Action<Form>>(handlers);
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             List<string> unexpected = new List<string>();
@@ -34,15 +53,15 @@ namespace WordKutools.Tests
                     if (queue.Count == 0)
                     {
                         unexpected.Add(Describe(f));
-                        f.BeginInvoke((Action)(() => Close(f)));
+                        Later(() => Close(f));
                         continue;
                     }
                     Action<Form> handler = queue.Dequeue();
-                    f.BeginInvoke((Action)(() =>
+                    Later(() =>
                     {
                         try { handler(f); }
                         catch (Exception ex) { failures.Add(ex); Close(f); }
-                    }));
+                    });
                 }
             };
             timer.Start();
@@ -124,7 +143,7 @@ namespace WordKutools.Tests
         public static T Find<T>(Control parent, string name) where T : Control
         {
             Control[] found = parent.Controls.Find(name, true);
-            Assert.True(found.Length > 0, "no control " + name + " in " + parent.Name);
+            if (found.Length == 0) Assert.Fail("no control " + name + " in " + (parent is Form && IsMessageBox((Form)parent) ? "message box: " + MessageText((Form)parent) : parent.Name));
             return (T)found[0];
         }
 

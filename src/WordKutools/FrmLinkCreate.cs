@@ -140,9 +140,9 @@ namespace WordKutools
                         if (emailPage.ResultWebURL.IndexOf("?") > 0)
                         {
                             // The part before "?" becomes the address and the text after
-                            // "subjext=" becomes the subject.
+                            // "subject=" becomes the subject.
                             txtboxWeb.Text = Utils.Utils.Between(emailPage.ResultWebURL, "", "?");
-                            txtboxSbj.Text = Utils.Utils.Between(emailPage.ResultWebURL, "subjext=", "");
+                            txtboxSbj.Text = Utils.Utils.Between(emailPage.ResultWebURL, "subject=", "");
                         }
                         else
                         {
@@ -429,6 +429,10 @@ namespace WordKutools
                     if (strWebAddress.IndexOf("mailto:") != 0)
                     {
                         strweb = "mailto:" + strweb;
+                    }
+                    if (txtboxSbj.Text.Trim().Length != 0)
+                    {
+                        strweb = strweb + "?subject=" + txtboxSbj.Text.Trim();
                     }
                     intCount = HyperlinkAllScope(worker, e, strKeyWord, strweb, "", strTipText);
                     break;

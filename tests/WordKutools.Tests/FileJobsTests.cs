@@ -34,7 +34,7 @@ namespace WordKutools.Tests
         {
             string dir = Files.NewFolder();
             string[] preview = null;
-            Ui.Run(() => word.Click("btnSplitDocument"), f =>
+            Action<Form> options = f =>
             {
                 Ui.Find<ComboBox>(f, "cbbSpitType").SelectedIndex = mode;
                 Ui.Find<TextBox>(f, "tbSavePath").Text = dir;
@@ -42,7 +42,8 @@ namespace WordKutools.Tests
                 if (mode == 5) Ui.Find<TextBox>(f, "txtBoxPages").Text = pages;
                 preview = Ui.Find<ListBox>(f, "listBoxShow").Items.Cast<object>().Select(o => o.ToString()).ToArray();
                 Ui.Find<Button>(f, "btnOK").PerformClick();
-            }, progress ?? (p => Assert.IsType<FrmProgressWaitBar>(p)));
+            };
+            Ui.Run(() => word.Click("btnSplitDocument"), progress == null ? new[] { options } : new[] { options, Ui.Progress(progress) });
             if (progress == null) Assert.Equal(preview.Length, Directory.GetFiles(dir).Length);
             return new[] { dir }.Concat(preview).ToArray();
         }

@@ -32,6 +32,15 @@ namespace WordKutools.Tests
             Later(() => { if (f.Visible) action(); else WhenShown(f, action); });
         }
 
+        private static readonly HashSet<Action<Form>> s_ProgressHandlers = new HashSet<Action<Form>>();
+
+        /// <summary>A handler for the progress window; without one, progress windows are left to close themselves.</summary>
+        public static Action<Form> Progress(Action<Form> handler)
+        {
+            s_ProgressHandlers.Add(handler);
+            return handler;
+        }
+
         public static void Run(Action action, params Action<Form>[] handlers)
         {
             if (s_Poster == null || s_Poster.IsDisposed)
@@ -50,6 +59,7 @@ namespace WordKutools.Tests
                 {
                     if (seen.Contains(f) || !f.Visible || !f.IsHandleCreated) continue;
                     seen.Add(f);
+                    if (f is FrmProgressWaitBar && (queue.Count == 0 || !s_ProgressHandlers.Contains(queue.Peek()))) continue;
                     if (queue.Count == 0)
                     {
                         unexpected.Add(Describe(f));
@@ -57,11 +67,12 @@ namespace WordKutools.Tests
                         continue;
                     }
                     Action<Form> handler = queue.Dequeue();
-                    Later(() =>
+                    Action run = () =>
                     {
                         try { handler(f); }
                         catch (Exception ex) { failures.Add(ex); Close(f); }
-                    });
+                    };
+                    Later(run);
                 }
             };
             timer.Start();

@@ -73,7 +73,7 @@ namespace WordStandIn
             private readonly DocumentImpl m_Doc;
             private readonly MainDocumentPart m_Main;
             private readonly OpenXmlPart m_Part;
-            private static readonly Dictionary<object, int> s_Ids = new Dictionary<object, int>();
+            private readonly Dictionary<object, int> m_Ids = new Dictionary<object, int>();
 
             public Writer(DocumentImpl doc, MainDocumentPart main, OpenXmlPart part) { m_Doc = doc; m_Main = main; m_Part = part; }
 
@@ -245,10 +245,10 @@ namespace WordStandIn
                 return p;
             }
 
-            private static int Id(object o)
+            private int Id(object o)
             {
                 int id;
-                if (!s_Ids.TryGetValue(o, out id)) { id = s_Ids.Count + 1; s_Ids[o] = id; }
+                if (!m_Ids.TryGetValue(o, out id)) { id = m_Ids.Count + 1; m_Ids[o] = id; }
                 return id;
             }
 

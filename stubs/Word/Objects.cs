@@ -276,8 +276,8 @@ namespace WordStandIn
 
         internal RangeImpl RowRange(int row)
         {
-            List<List<int[]>> rows = RowList();
-            List<int> ends = RowEnds();
+            List<int> ends;
+            List<List<int[]>> rows = Model.TableRows(m_Story, Model_, out ends);
             return new RangeImpl(m_Story, rows[row - 1].Count > 0 ? rows[row - 1][0][0] : ends[row - 1], ends[row - 1] + 1);
         }
 
@@ -333,9 +333,9 @@ namespace WordStandIn
                 int p = Math.Max(sel.R.S, sel.R.E - 1);
                 int row, col;
                 if (!CellAt(s, p, out row, out col)) throw new System.Runtime.InteropServices.COMException("此命令无效。");
-                TableImpl t = new TableImpl(s, s.Props[p].Table);
-                int cols = t.RowList()[row - 1].Count;
-                int at = t.RowEnds()[row - 1] + 1;
+                List<int> ends;
+                int cols = Model.TableRows(s, s.Props[p].Table, out ends)[row - 1].Count;
+                int at = ends[row - 1] + 1;
                 CharProps template = s.Props[at - 1];
                 string text = "";
                 List<CharProps> props = new List<CharProps>();

@@ -41,12 +41,12 @@ namespace WordStandIn
             }
         }
 
-        private void MoveTo(int p, bool extend, bool anchorAtStart = true)
+        private void MoveTo(int p, bool extend)
         {
             if (extend || m_ExtendMode)
             {
-                if (anchorAtStart) R.E = Math.Max(R.S, p); else R.S = Math.Min(R.E, p);
-                if (anchorAtStart && p < R.S) { R.E = R.S; R.S = p; }
+                if (p < R.S) { R.E = R.S; R.S = p; }
+                else R.E = p;
             }
             else
             {

@@ -156,7 +156,7 @@ namespace WordKutools2
             // for "Japanese.xml".
             if (LCID == 0)
             {
-                LCID = WYGlobal.KutoolsApplication.LanguageSettings[MsoAppLanguageID.msoLanguageIDUI];
+                LCID = WYGlobal.KutoolsApplication.LanguageSettings.get_LanguageID(MsoAppLanguageID.msoLanguageIDUI);
             }
             // m_CustomLanguageFilePath is updated even when the file is absent, so
             // CustomLanguageFileExists reports on the last LCID passed here.

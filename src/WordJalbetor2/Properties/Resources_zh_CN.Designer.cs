@@ -1,4 +1,4 @@
-namespace WordJalbetor2.Properties {
+namespace WordKutools2.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.
     /// </summary>

@@ -291,6 +291,59 @@ namespace WordStandIn
             }
         }
 
+        /// <summary>
+        /// The printer is a device: each call appends one record to the print log (WORD_PRINT_LOG,
+        /// else print.log in the working folder) with the document, range, pages, item and copies,
+        /// then the text of each page printed (for the comments item, each comment).
+        /// </summary>
+        public void PrintOut(ref object Background, ref object Append, ref object Range, ref object OutputFileName, ref object From, ref object To, ref object Item, ref object Copies, ref object Pages, ref object PageType, ref object PrintToFile, ref object Collate, ref object ActivePrinterMacGX, ref object ManualDuplexPrint, ref object PrintZoomColumn, ref object PrintZoomRow, ref object PrintZoomPaperWidth, ref object PrintZoomPaperHeight)
+        {
+            WdPrintOutRange range = RangeImpl.IsMissing(Range) ? WdPrintOutRange.wdPrintAllDocument : (WdPrintOutRange)Convert.ToInt32(Range);
+            WdPrintOutItem item = RangeImpl.IsMissing(Item) ? WdPrintOutItem.wdPrintDocumentContent : (WdPrintOutItem)Convert.ToInt32(Item);
+            WdPrintOutPages pageType = RangeImpl.IsMissing(PageType) ? WdPrintOutPages.wdPrintAllPages : (WdPrintOutPages)Convert.ToInt32(PageType);
+            int copies = RangeImpl.IsMissing(Copies) ? 1 : Convert.ToInt32(Copies);
+            string pages = RangeImpl.IsMissing(Pages) ? "" : Convert.ToString(Pages);
+            int count = Model.PageCount(Main);
+            List<int> list = new List<int>();
+            switch (range)
+            {
+                case WdPrintOutRange.wdPrintCurrentPage:
+                    list.Add(Window.Sel.R.StoryRef == Main ? Model.PageOf(Main, Window.Sel.R.S) : 1);
+                    break;
+                case WdPrintOutRange.wdPrintFromTo:
+                    for (int n = Convert.ToInt32(From); n <= Convert.ToInt32(To); n++) list.Add(n);
+                    break;
+                case WdPrintOutRange.wdPrintRangeOfPages:
+                    foreach (string part in pages.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    {
+                        string[] ends = part.Split('-');
+                        for (int n = int.Parse(ends[0]); n <= int.Parse(ends[ends.Length - 1]); n++) list.Add(n);
+                    }
+                    break;
+                default:
+                    for (int n = 1; n <= count; n++) list.Add(n);
+                    break;
+            }
+            list.RemoveAll(n => n < 1 || n > count || (pageType == WdPrintOutPages.wdPrintOddPagesOnly && n % 2 == 0) || (pageType == WdPrintOutPages.wdPrintEvenPagesOnly && n % 2 == 1));
+
+            System.Text.StringBuilder record = new System.Text.StringBuilder();
+            record.AppendLine(string.Format("PrintOut document={0} range={1} pages={2} item={3} copies={4}", Name, range, string.Join(",", list), item, copies));
+            if (item == WdPrintOutItem.wdPrintComments)
+            {
+                foreach (CommentImpl c in CommentList()) record.AppendLine("comment " + c.Author + ": " + c.Range.Text);
+            }
+            else if (item == WdPrintOutItem.wdPrintDocumentContent || item == WdPrintOutItem.wdPrintDocumentWithMarkup)
+            {
+                foreach (int n in list)
+                {
+                    int start = Model.PageStart(Main, n);
+                    int end = n < count ? Model.PageStart(Main, n + 1) : Main.Length;
+                    record.AppendLine("page " + n + ": " + Main.Content.Substring(start, end - start).TrimEnd('\f', '\r').Replace("\f", "").Replace('\r', ' '));
+                }
+            }
+            File.AppendAllText(Environment.GetEnvironmentVariable("WORD_PRINT_LOG") ?? "print.log", record.ToString());
+        }
+
         public override string ToString() { return Name; }
     }
 

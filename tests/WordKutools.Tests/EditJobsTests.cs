@@ -174,7 +174,7 @@ namespace WordKutools.Tests
             }
         }
 
-        private static DocumentImpl FivePages(StandInWord word)
+        internal static DocumentImpl FivePages(StandInWord word)
         {
             DocumentImpl doc = word.NewDocument("P1", "P2", "P3", "P4", "P5");
             for (int i = 4; i >= 1; i--)

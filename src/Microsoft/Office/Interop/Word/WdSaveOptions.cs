@@ -1,0 +1,9 @@
+namespace Microsoft.Office.Interop.Word
+{
+    public enum WdSaveOptions
+    {
+        wdDoNotSaveChanges = 0,
+        wdSaveChanges = -1,
+        wdPromptToSaveChanges = -2
+    }
+}

@@ -24,8 +24,10 @@ namespace WordStandIn
         internal readonly List<CommentImpl> Comments_ = new List<CommentImpl>();
         internal readonly List<string> StyleNames = new List<string> { "Normal", "Heading 1", "Heading 2", "Heading 3", "Heading 4", "Heading 5", "Heading 6", "Heading 7", "Heading 8", "Heading 9", "Caption" };
         private readonly Dictionary<string, StyleImpl> m_Styles = new Dictionary<string, StyleImpl>();
+        internal readonly List<Story> TextBoxes = new List<Story>();
         private string m_FullName;
         public bool Visible = true;
+        public bool FormsDesign;
 
         public DocumentImpl(ApplicationImpl app, string name)
         {
@@ -67,6 +69,17 @@ namespace WordStandIn
         public Styles Styles { get { return new StylesImpl(this); } }
         public Bookmarks Bookmarks { get { return new BookmarksImpl(this); } }
         public Tables Tables { get { return new TablesImpl(Main, 0, Main.Length); } }
+        public Shapes Shapes { get { return new ShapesImpl(this); } }
+        public void ToggleFormsDesign() { FormsDesign = !FormsDesign; }
+
+        /// <summary>Adds a text box (a shape with a text frame) holding the text.</summary>
+        public Story AddTextBox(string text)
+        {
+            Story box = new Story(this, StoryKind.TextFrame);
+            box.Insert(0, RangeImpl.Normalize(text));
+            TextBoxes.Add(box);
+            return box;
+        }
 
         internal IEnumerable<BookmarkImpl> BookmarkList { get { return Main.Anchors.OfType<BookmarkImpl>(); } }
 
@@ -432,6 +445,15 @@ namespace WordStandIn
         public string Version { get { return "16.0"; } }
         public void ScreenRefresh() { }
 
+        /// <summary>Closes every document as SaveChanges says (missing: without saving).</summary>
+        public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
+        {
+            foreach (DocumentImpl d in DocumentList.ToList())
+            {
+                d.Close(ref SaveChanges, ref OriginalFormat, ref RouteDocument);
+            }
+        }
+
         public Microsoft.Office.Core.FileDialog get_FileDialog(MsoFileDialogType FileDialogType)
         {
             return new FileDialogImpl(FileDialogType);
@@ -451,6 +473,17 @@ namespace WordStandIn
             DocumentImpl d = m_App.ActiveDoc;
             return d != null && !d.ReadOnly && d.ProtectionType == WdProtectionType.wdNoProtection;
         }
+
+        public CommandBar this[object Index] { get { return new CommandBarImpl(this); } }
+    }
+
+    /// <summary>A command bar: its controls are enabled as GetEnabledMso says.</summary>
+    public class CommandBarImpl : CommandBar, CommandBarControl
+    {
+        private readonly CommandBarsImpl m_Bars;
+        public CommandBarImpl(CommandBarsImpl bars) { m_Bars = bars; }
+        public CommandBarControl FindControl(object Type, object Id, object Tag, object Visible, object Recursive) { return this; }
+        public bool Enabled { get { return m_Bars.GetEnabledMso(""); } set { } }
     }
 
     public class LanguageSettingsImpl : Microsoft.Office.Core.LanguageSettings

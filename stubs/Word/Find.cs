@@ -15,7 +15,9 @@ namespace WordStandIn
     public class ReplacementImpl : Replacement
     {
         public string Text { get; set; } = "";
-        public void ClearFormatting() { }
+        internal readonly FormatFontImpl FormatFont = new FormatFontImpl();
+        public Font Font { get { return FormatFont; } }
+        public void ClearFormatting() { FormatFont.Clear(); }
     }
 
     public class FindImpl : Find
@@ -42,10 +44,13 @@ namespace WordStandIn
         public bool MatchCase { get; set; }
         public bool MatchWholeWord { get; set; }
         public bool MatchWildcards { get; set; }
+        internal readonly FormatFontImpl FormatFont = new FormatFontImpl();
+        public Font Font { get { return FormatFont; } }
 
         public void ClearFormatting()
         {
             Format = false;
+            FormatFont.Clear();
         }
 
         private Span Target { get { return m_Range != null ? (Span)m_Range : m_Selection.R; } }

@@ -24,6 +24,11 @@ namespace WordStandIn
         public string Name = "宋体";
         public WdColor Color = WdColor.wdColorAutomatic;
         public WdColor Shading = WdColor.wdColorAutomatic;
+        public WdUnderline Underline;
+        public WdColor UnderlineColor = WdColor.wdColorAutomatic;
+        public int StrikeThrough;
+        public int DoubleStrikeThrough;
+        public WdColorIndex Highlight;
 
         public CharFormat Clone() { return (CharFormat)MemberwiseClone(); }
     }
@@ -62,6 +67,7 @@ namespace WordStandIn
         public bool CellEnd;
         public bool RowEnd;
         public bool SectionBreak;
+        public WdCellVerticalAlignment VerticalAlignment;
         public InlineShapeImpl Shape;
         public NoteImpl Note;
 

@@ -57,6 +57,35 @@ namespace WordStandIn
         public float Size { get { return First.Size; } set { foreach (CharFormat f in Formats()) f.Size = value; } }
         public WdColor Color { get { return First.Color; } set { foreach (CharFormat f in Formats()) f.Color = value; } }
         public Shading Shading { get { return new ShadingImpl(this); } }
+        public string Name { get { return First.Name; } set { foreach (CharFormat f in Formats()) f.Name = value; } }
+        public int Italic { get { return First.Italic; } set { foreach (CharFormat f in Formats()) f.Italic = value == 0 ? 0 : -1; } }
+        public WdUnderline Underline { get { return First.Underline; } set { foreach (CharFormat f in Formats()) f.Underline = value; } }
+        public WdColor UnderlineColor { get { return First.UnderlineColor; } set { foreach (CharFormat f in Formats()) f.UnderlineColor = value; } }
+        public int StrikeThrough { get { return First.StrikeThrough; } set { foreach (CharFormat f in Formats()) f.StrikeThrough = value == 0 ? 0 : -1; } }
+        public int DoubleStrikeThrough { get { return First.DoubleStrikeThrough; } set { foreach (CharFormat f in Formats()) f.DoubleStrikeThrough = value == 0 ? 0 : -1; } }
+    }
+
+    /// <summary>
+    /// The font of a Find or Replacement: the attributes set since ClearFormatting (Set holds their
+    /// names); Find matches, and Replacement applies, only those.
+    /// </summary>
+    public class FormatFontImpl : Font
+    {
+        internal readonly CharFormat Format = new CharFormat();
+        internal readonly HashSet<string> Set = new HashSet<string>();
+
+        internal void Clear() { Set.Clear(); }
+
+        public int Bold { get { return Format.Bold; } set { Format.Bold = value == 0 ? 0 : -1; Set.Add("Bold"); } }
+        public float Size { get { return Format.Size; } set { Format.Size = value; Set.Add("Size"); } }
+        public WdColor Color { get { return Format.Color; } set { Format.Color = value; Set.Add("Color"); } }
+        public Shading Shading { get { return null; } }
+        public string Name { get { return Format.Name; } set { Format.Name = value; Set.Add("Name"); } }
+        public int Italic { get { return Format.Italic; } set { Format.Italic = value == 0 ? 0 : -1; Set.Add("Italic"); } }
+        public WdUnderline Underline { get { return Format.Underline; } set { Format.Underline = value; Set.Add("Underline"); } }
+        public WdColor UnderlineColor { get { return Format.UnderlineColor; } set { Format.UnderlineColor = value; Set.Add("UnderlineColor"); } }
+        public int StrikeThrough { get { return Format.StrikeThrough; } set { Format.StrikeThrough = value == 0 ? 0 : -1; Set.Add("StrikeThrough"); } }
+        public int DoubleStrikeThrough { get { return Format.DoubleStrikeThrough; } set { Format.DoubleStrikeThrough = value == 0 ? 0 : -1; Set.Add("DoubleStrikeThrough"); } }
     }
 
     public class ShadingImpl : Shading
@@ -362,6 +391,7 @@ namespace WordStandIn
             return Enumerable.Range(1, m_Table.RowEnds().Count).Select(i => (Row)new RowImpl(m_Table, i)).ToList();
         }
         public Row Last { get { return At(Count); } }
+        public Row this[int Index] { get { return At(Index); } }
     }
 
     public class RowImpl : Row
@@ -378,6 +408,25 @@ namespace WordStandIn
         public ColumnsImpl(TableImpl table) { m_Table = table; }
         public int Count { get { return m_Table.RowList().Select(r => r.Count).DefaultIfEmpty(0).Max(); } }
         public IEnumerator GetEnumerator() { return Enumerable.Range(1, Count).GetEnumerator(); }
+        public Column this[int Index] { get { return new ColumnImpl(m_Table, Index); } }
+    }
+
+    /// <summary>
+    /// The stand-in's selection is one stretch of text, so a selected column runs from its first
+    /// cell to its last.
+    /// </summary>
+    public class ColumnImpl : Column
+    {
+        private readonly TableImpl m_Table;
+        private readonly int m_Index;
+        public ColumnImpl(TableImpl table, int index) { m_Table = table; m_Index = index; }
+        public void Select()
+        {
+            int rows = m_Table.RowList().Count;
+            RangeImpl first = (RangeImpl)m_Table.Cell(1, m_Index).Range;
+            RangeImpl last = (RangeImpl)m_Table.Cell(rows, m_Index).Range;
+            new RangeImpl(first.Story, first.S, last.E).Select();
+        }
     }
 
     public class CellImpl : Cell
@@ -386,6 +435,51 @@ namespace WordStandIn
         public CellImpl(RangeImpl range) { m_Range = range; }
         public Range Range { get { return new RangeImpl(m_Range.Story, m_Range.S, m_Range.E); } }
         public void Select() { m_Range.Select(); }
+        public WdCellVerticalAlignment VerticalAlignment
+        {
+            get { return new CellsImpl(m_Range).VerticalAlignment; }
+            set { new CellsImpl(m_Range).VerticalAlignment = value; }
+        }
+    }
+
+    /// <summary>The cells a range touches; the alignment is kept on each cell's end mark.</summary>
+    public class CellsImpl : Cells
+    {
+        private readonly RangeImpl m_Range;
+        public CellsImpl(RangeImpl range) { m_Range = range; }
+
+        private IEnumerable<CharProps> Marks()
+        {
+            Story s = m_Range.Story;
+            for (int i = m_Range.S; i < s.Length && (i < m_Range.E || i == m_Range.S); i++)
+            {
+                if (s.Props[i].CellEnd) yield return s.Props[i];
+            }
+        }
+
+        public WdCellVerticalAlignment VerticalAlignment
+        {
+            get { lock (m_Range.Story.Sync) return Marks().Select(p => p.VerticalAlignment).FirstOrDefault(); }
+            set { lock (m_Range.Story.Sync) foreach (CharProps p in Marks()) p.VerticalAlignment = value; }
+        }
+    }
+
+    // ---------------------------------------------------------------- shapes
+
+    public class ShapesImpl : ListBase<Shape>, Shapes
+    {
+        private readonly DocumentImpl m_Doc;
+        public ShapesImpl(DocumentImpl doc) { m_Doc = doc; }
+        protected override List<Shape> Items() { return m_Doc.TextBoxes.Select(s => (Shape)new ShapeImpl(s)).ToList(); }
+    }
+
+    /// <summary>A text box: the shape, its text frame and the frame's text are one story.</summary>
+    public class ShapeImpl : Shape, TextFrame
+    {
+        private readonly Story m_Story;
+        public ShapeImpl(Story story) { m_Story = story; }
+        public TextFrame TextFrame { get { return this; } }
+        public Range TextRange { get { return new RangeImpl(m_Story, 0, Math.Max(0, m_Story.Length - 1)); } }
     }
 
     // ---------------------------------------------------------------- inline shapes
@@ -810,6 +904,7 @@ namespace WordStandIn
 
     public class ViewImpl : View
     {
+        public int ShowXMLMarkup { get; set; }
         private readonly WindowImpl m_Window;
         private WdSeekView m_Seek = WdSeekView.wdSeekMainDocument;
         internal WdSpecialPane Split = WdSpecialPane.wdPaneNone;

@@ -87,6 +87,34 @@ namespace WordStandIn
         public ParagraphFormat ParagraphFormat { get { return new ParagraphFormatImpl(this); } }
         public Paragraphs Paragraphs { get { return new ParagraphsImpl(this); } }
         public Tables Tables { get { return new TablesImpl(Story, S, E); } }
+        public Application Application { get { return Doc.App; } }
+
+        public WdColorIndex HighlightColorIndex
+        {
+            get { lock (Story.Sync) return Story.Props[Math.Min(S, Story.Length - 1)].Font.Highlight; }
+            set { lock (Story.Sync) for (int i = S; i < E; i++) Story.Props[i].Font.Highlight = value; }
+        }
+
+        /// <summary>Word's SetRange: an end before the start collapses the range at the start.</summary>
+        public void SetRange(int Start, int End)
+        {
+            lock (Story.Sync)
+            {
+                S = Math.Max(0, Math.Min(Start, Story.Length));
+                E = Math.Max(S, Math.Min(End, Story.Length));
+            }
+        }
+
+        public void InsertAfter(string Text)
+        {
+            lock (Story.Sync)
+            {
+                string t = Normalize(Text);
+                int p = E;
+                Story.Insert(p, t);
+                E = p + t.Length;
+            }
+        }
 
         internal bool Overlaps(Span other)
         {

@@ -83,6 +83,9 @@ namespace WordStandIn
         }
 
         public Tables Tables { get { return R.Tables; } }
+        public Application Application { get { return Doc.App; } }
+        public Cells Cells { get { return new CellsImpl(R); } }
+        public void SetRange(int Start, int End) { R.SetRange(Start, End); }
         public Fields Fields { get { return R.Fields; } }
         public Find Find { get { return m_Find ?? (m_Find = new FindImpl(null, this)); } }
         public Font Font { get { return new FontImpl(R); } }

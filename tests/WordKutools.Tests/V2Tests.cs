@@ -25,6 +25,7 @@ namespace WordKutools.Tests
         {
             WYGlobal.KutoolsApplication = word.App;
             WordKutools2.LanguageXML.g_LanguageXML = new WordKutools2.LanguageXML();
+            WYGlobal.WYGlobalsIni();
             using (Form f = form()) f.ShowDialog();
         }
 
@@ -131,6 +132,23 @@ namespace WordKutools.Tests
 
                 Assert.Equal(2, log.Split(new[] { "item=wdPrintComments" }, StringSplitOptions.None).Length - 1);
                 Assert.Contains("comment A: a note", log);
+            }
+        }
+    
+        [Fact]
+        public void BatchDocFindAndReplace_Opens_ListingTheOpenDocument()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                word.NewDocument("text");
+                Ui.Run(() => Open(word, () => new frmBatchDocFindAndReplace()),
+                    f =>
+                    {
+                        Assert.Equal("文档" + word.App.NewDocumentNumber, Ui.Find<TreeView>(f, "tvFiles").Nodes[0].Text);
+                        Ui.Find<ToolStrip>(f, "toolStrip1").Items["tsbAddRow"].PerformClick();
+                        Assert.Equal(1, Ui.Find<DataGridView>(f, "dataGridViewFindAndReplace").Rows.Count);
+                        f.Close();
+                    });
             }
         }
     }

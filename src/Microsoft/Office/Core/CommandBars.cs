@@ -7,5 +7,6 @@ namespace Microsoft.Office.Core
     public interface CommandBars
     {
         bool GetEnabledMso(string idMso);
+        CommandBar this[object Index] { get; }
     }
 }

@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.Word
     {
         Range Range { get; }
         void Select();
+        WdCellVerticalAlignment VerticalAlignment { get; set; }
     }
 }

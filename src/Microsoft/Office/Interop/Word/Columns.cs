@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.Word
     public interface Columns : IEnumerable
     {
         int Count { get; }
+        Column this[int Index] { get; }
     }
 }

@@ -10,5 +10,11 @@ namespace Microsoft.Office.Interop.Word
         float Size { get; set; }
         WdColor Color { get; set; }
         Shading Shading { get; }
+        string Name { get; set; }
+        int Italic { get; set; }
+        WdUnderline Underline { get; set; }
+        WdColor UnderlineColor { get; set; }
+        int StrikeThrough { get; set; }
+        int DoubleStrikeThrough { get; set; }
     }
 }

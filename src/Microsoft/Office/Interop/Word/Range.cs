@@ -30,5 +30,9 @@ namespace Microsoft.Office.Interop.Word
         void PasteAndFormat(WdRecoveryType Type);
         int Delete([Optional] ref object Unit, [Optional] ref object Count);
         void Select();
+        Application Application { get; }
+        void SetRange(int Start, int End);
+        WdColorIndex HighlightColorIndex { get; set; }
+        void InsertAfter(string Text);
     }
 }

@@ -8,5 +8,6 @@ namespace Microsoft.Office.Interop.Word
     {
         string Text { get; set; }
         void ClearFormatting();
+        Font Font { get; }
     }
 }

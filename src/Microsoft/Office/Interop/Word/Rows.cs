@@ -9,5 +9,6 @@ namespace Microsoft.Office.Interop.Word
     {
         int Count { get; }
         Row Last { get; }
+        Row this[int Index] { get; }
     }
 }

@@ -52,5 +52,8 @@ namespace Microsoft.Office.Interop.Word
         void TypeParagraph();
         void TypeText(string Text);
         void WholeStory();
+        Application Application { get; }
+        void SetRange(int Start, int End);
+        Cells Cells { get; }
     }
 }

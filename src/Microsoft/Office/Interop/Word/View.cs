@@ -10,5 +10,6 @@ namespace Microsoft.Office.Interop.Word
         WdViewType Type { get; set; }
         WdSeekView SeekView { get; set; }
         WdSpecialPane SplitSpecial { get; set; }
+        int ShowXMLMarkup { get; set; }
     }
 }

@@ -1,0 +1,11 @@
+using System.Collections;
+using System.Runtime.InteropServices;
+
+namespace Microsoft.Office.Interop.Word
+{
+    [ComImport]
+    [Guid("0002099F-0000-0000-C000-000000000046")]
+    public interface Shapes : IEnumerable
+    {
+    }
+}

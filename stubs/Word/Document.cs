@@ -70,6 +70,7 @@ namespace WordStandIn
         public Bookmarks Bookmarks { get { return new BookmarksImpl(this); } }
         public Tables Tables { get { return new TablesImpl(Main, 0, Main.Length); } }
         public Shapes Shapes { get { return new ShapesImpl(this); } }
+        public ListParagraphs ListParagraphs { get { return new ListParagraphsImpl(); } }
         public void ToggleFormsDesign() { FormsDesign = !FormsDesign; }
 
         /// <summary>Adds a text box (a shape with a text frame) holding the text.</summary>

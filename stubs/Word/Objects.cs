@@ -464,6 +464,12 @@ namespace WordStandIn
         }
     }
 
+    /// <summary>The stand-in has no list formatting, so no paragraph is a list paragraph.</summary>
+    public class ListParagraphsImpl : ListBase<Paragraph>, ListParagraphs
+    {
+        protected override List<Paragraph> Items() { return new List<Paragraph>(); }
+    }
+
     // ---------------------------------------------------------------- shapes
 
     public class ShapesImpl : ListBase<Shape>, Shapes

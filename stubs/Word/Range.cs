@@ -189,6 +189,11 @@ namespace WordStandIn
             Clip.PasteInto(this);
         }
 
+        public void Paste()
+        {
+            Clip.PasteInto(this);
+        }
+
         public int Delete(ref object Unit, ref object Count)
         {
             lock (Story.Sync)

@@ -117,6 +117,20 @@ namespace WordKutools.Tests
             };
         }
 
+        /// <summary>Types a path into Mono's open or save file dialog and confirms it.</summary>
+        public static Action<Form> File(string path)
+        {
+            return f =>
+            {
+                Type type = f.GetType();
+                while (type.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic) == null) type = type.BaseType;
+                object owner = type.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+                ((ComboBox)field("fileNameComboBox")).Text = path;
+                ((Button)field("openSaveButton")).PerformClick();
+            };
+        }
+
         /// <summary>Types an answer into Visual Basic's InputBox and confirms it.</summary>
         public static Action<Form> Input(string text)
         {

@@ -21,12 +21,95 @@ namespace WordKutools.Tests
             Assert.Null(texts.GetLanguageByName("noSuchKey"));
         }
 
-        private static void Open(StandInWord word, Func<Form> form)
+        [Fact]
+        public void Ribbon_LabelsAndTipsComeFromTheKeys_AndCallActionsRunsTheDispatchers()
         {
-            WYGlobal.KutoolsApplication = word.App;
-            WordKutools2.LanguageXML.g_LanguageXML = new WordKutools2.LanguageXML();
-            WYGlobal.WYGlobalsIni();
-            using (Form f = form()) f.ShowDialog();
+            using (StandInWord word = new StandInWord())
+            {
+                Assert.Equal("打印所选内容", word.Host.Button("btnPrintSelection").Label);
+                Assert.Equal("打印每个打开的文档的当前页。", word.Host.Button("btnPrintCurrentPage").Supertip);
+                Assert.Equal("打印指定页", word.Host.Button("btnPrintSpecifiedPages").Screentip);
+                Assert.Equal(9, word.Host.AddIns.Single(a => a.Instance is WordKutools2.Connect).Buttons.Count);
+
+                word.NewDocument("only");
+                WordKutools2.Connect connect = (WordKutools2.Connect)word.Host.AddIns.Single(a => a.Instance is WordKutools2.Connect).Instance;
+                connect.RefreshLanguages(0);
+                string log = PrintLog(() => Assert.True(connect.CallActions("btnPrintAllOpenDocsFirstPage", 0)));
+                Assert.Contains("page 1: only", log);
+            }
+        }
+
+        [Fact]
+        public void PrintCurrentPage_PrintsThePageOfTheSelectionInEachOpenDocument()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl first = EditJobsTests.FivePages(word);
+                Select(first, "P2", 0);
+                DocumentImpl second = EditJobsTests.FivePages(word);
+                Select(second, "P4", 0);
+
+                string log = PrintLog(() => word.Click("btnPrintCurrentPage"));
+
+                Assert.Contains("document=" + first.Name + " range=wdPrintCurrentPage pages=2 ", log);
+                Assert.Contains("document=" + second.Name + " range=wdPrintCurrentPage pages=4 ", log);
+            }
+        }
+
+        [Fact]
+        public void PrintSelection_PrintsTheSelectedTextThroughATemporaryDocument_ThenClosesIt()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl doc = word.NewDocument("keep this out", "print this");
+                Select(doc, "print this", 10);
+
+                string log = PrintLog(() => word.Click("btnPrintSelection"));
+
+                Assert.Contains("page 1: print this", log);
+                Assert.DoesNotContain("keep this out", log);
+                Assert.Equal(new[] { doc }, word.App.DocumentList);
+            }
+        }
+
+        [Fact]
+        public void PrintAllOpenDocsFirstPage_PrintsPageOneOfEachDocument()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                EditJobsTests.FivePages(word);
+                word.NewDocument("single");
+
+                string log = PrintLog(() => word.Click("btnPrintAllOpenDocsFirstPage"));
+
+                Assert.Contains("pages=1 ", log);
+                Assert.Contains("page 1: P1", log);
+                Assert.Contains("page 1: single", log);
+                Assert.DoesNotContain("page 2", log);
+            }
+        }
+
+        [Fact]
+        public void InputAndReading_WritesTheSampleSheetToTheChosenFile()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                word.NewDocument("");
+                string path = Path.Combine(Files.NewFolder(), "sheet.xlsx");
+
+                Ui.Run(() => word.Click("btnInputAndReading"), Ui.File(path), Ui.Answer(DialogResult.OK, "Report Created"));
+
+                string xml = File.ReadAllText(path);
+                Assert.Contains("ss:ExpandedColumnCount=\"3\" ss:ExpandedRowCount=\"11\"", xml);
+                Assert.Equal(10, xml.Split(new[] { "<Row>" }, StringSplitOptions.None).Length - 1);
+                Assert.Contains("<Data ss:Type=\"String\">9</Data>", xml);
+            }
+        }
+
+        private static void Select(DocumentImpl doc, string text, int length)
+        {
+            int at = doc.Content.Text.IndexOf(text);
+            new RangeImpl(doc.Main, at, at + length).Select();
         }
 
         private static string PrintLog(Action print)
@@ -45,7 +128,7 @@ namespace WordKutools.Tests
             {
                 DocumentImpl doc = word.NewDocument("code:");
                 string saved = Path.Combine(Files.NewFolder(), "code.png");
-                Ui.Run(() => Open(word, () => new frmInsertBarCode()),
+                Ui.Run(() => word.Click("btnInsertBarCode"),
                     f =>
                     {
                         Ui.Find<ComboBox>(f, "cbbBarCodeType").SelectedItem = "EAN_8";
@@ -73,7 +156,7 @@ namespace WordKutools.Tests
                 DocumentImpl doc = word.NewDocument("");
                 string logo = Path.Combine(Files.NewFolder(), "logo.png");
                 Files.Picture(logo, 20, 20);
-                Ui.Run(() => Open(word, () => new frmGenerateQRCode()),
+                Ui.Run(() => word.Click("btnGenerateQRCode"),
                     f =>
                     {
                         Ui.Find<TextBox>(f, "txt2DCodeData").Text = "二维码";
@@ -94,7 +177,7 @@ namespace WordKutools.Tests
             using (StandInWord word = new StandInWord())
             {
                 EditJobsTests.FivePages(word);
-                string log = PrintLog(() => Ui.Run(() => Open(word, () => new frmPrintSpecifiedPages()),
+                string log = PrintLog(() => Ui.Run(() => word.Click("btnPrintSpecifiedPages"),
                     f =>
                     {
                         Ui.Find<RadioButton>(f, "rdbPrintSpecifiedPages").Checked = true;
@@ -122,7 +205,7 @@ namespace WordKutools.Tests
             {
                 word.NewDocument("first").AddComment(0, 5, "a note", "A", "a");
                 word.NewDocument("second");
-                string log = PrintLog(() => Ui.Run(() => Open(word, () => new Form1()),
+                string log = PrintLog(() => Ui.Run(() => word.Click("btnPrintDocumentInfo"),
                     Ui.Dialog(f =>
                     {
                         Ui.Find<RadioButton>(f, "rdbPrintComments").Checked = true;
@@ -141,7 +224,7 @@ namespace WordKutools.Tests
             using (StandInWord word = new StandInWord())
             {
                 word.NewDocument("text");
-                Ui.Run(() => Open(word, () => new frmBatchDocFindAndReplace()),
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
                     f =>
                     {
                         Assert.Equal("文档" + word.App.NewDocumentNumber, Ui.Find<TreeView>(f, "tvFiles").Nodes[0].Text);

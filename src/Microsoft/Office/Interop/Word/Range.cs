@@ -34,5 +34,6 @@ namespace Microsoft.Office.Interop.Word
         void SetRange(int Start, int End);
         WdColorIndex HighlightColorIndex { get; set; }
         void InsertAfter(string Text);
+        void Paste();
     }
 }

@@ -40,5 +40,6 @@ namespace Microsoft.Office.Interop.Word
         bool TrackRevisions { get; set; }
         Shapes Shapes { get; }
         void ToggleFormsDesign();
+        ListParagraphs ListParagraphs { get; }
     }
 }

@@ -2658,7 +2658,7 @@ namespace WordKutools2
           this.ReplacementFormat(selection, i);
         // The search text, the replacement text and the five option flags come from row `i`. An
         // empty replacement cell replaces each hit with an empty string.
-        while (selection.Find.Execute((object) cell1.Value.ToString(), gTypeArrList[0], gTypeArrList[1], gTypeArrList[2], gTypeArrList[3], gTypeArrList[4], (object) true, (object) false, (object) WdFindWrap.wdFindContinue, (object) str1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing))
+        while (selection.Find.Execute((object) cell1.Value.ToString(), gTypeArrList[0], gTypeArrList[1], gTypeArrList[2], gTypeArrList[3], gTypeArrList[4], (object) true, (object) false, (object) WdFindWrap.wdFindContinue, (object) str1, (object) WdReplace.wdReplaceOne, Type.Missing, Type.Missing, Type.Missing, Type.Missing))
         {
           WdColorIndex wdColorIndex = this.xHightColor[int.Parse(cellHightLight.Tag.ToString())];
           selection.Range.HighlightColorIndex = wdColorIndex;
@@ -2711,7 +2711,7 @@ namespace WordKutools2
           this.ReplacementFormatOfOthers(range, i);
           flag = true;
         }
-        while (range.Find.Execute((object) cell1.Value.ToString(), gTypeArrList[0], gTypeArrList[1], gTypeArrList[2], gTypeArrList[3], gTypeArrList[4], (object) true, (object) WdFindWrap.wdFindStop, (object) flag, (object) str1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing))
+        while (range.Find.Execute((object) cell1.Value.ToString(), gTypeArrList[0], gTypeArrList[1], gTypeArrList[2], gTypeArrList[3], gTypeArrList[4], (object) true, (object) WdFindWrap.wdFindStop, (object) flag, (object) str1, (object) WdReplace.wdReplaceOne, Type.Missing, Type.Missing, Type.Missing, Type.Missing))
         {
           WdColorIndex wdColorIndex = this.xHightColor[int.Parse(cellHightLight.Tag.ToString())];
           range.HighlightColorIndex = wdColorIndex;
@@ -2766,7 +2766,7 @@ namespace WordKutools2
           this.ReplacementFormatOfOthers(range, i);
           flag = true;
         }
-        while (range.Find.Execute((object) cell1.Value.ToString(), gTypeArrList[0], gTypeArrList[1], gTypeArrList[2], gTypeArrList[3], gTypeArrList[4], (object) true, (object) WdFindWrap.wdFindStop, (object) flag, (object) str1, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing))
+        while (range.Find.Execute((object) cell1.Value.ToString(), gTypeArrList[0], gTypeArrList[1], gTypeArrList[2], gTypeArrList[3], gTypeArrList[4], (object) true, (object) WdFindWrap.wdFindStop, (object) flag, (object) str1, (object) WdReplace.wdReplaceOne, Type.Missing, Type.Missing, Type.Missing, Type.Missing))
         {
           WdColorIndex wdColorIndex = this.xHightColor[int.Parse(cellHightLight.Tag.ToString())];
           range.HighlightColorIndex = wdColorIndex;
@@ -2848,7 +2848,7 @@ namespace WordKutools2
                 // Arguments after the flags are Forward = true, Format = false, wrap = continue,
                 // then the replacement text. With wdFindContinue, a pass that never moves past end
                 // could loop without stopping; each match moves the selection right to avoid this.
-                while (range.Find.Execute(dataGridViewCell.Value.ToString(), array[0], array[1], array[2], array[3], array[4], true, false, WdFindWrap.wdFindContinue, text, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value))
+                while (range.Find.Execute(dataGridViewCell.Value.ToString(), array[0], array[1], array[2], array[3], array[4], true, false, WdFindWrap.wdFindContinue, text, WdReplace.wdReplaceOne, Missing.Value, Missing.Value, Missing.Value, Missing.Value))
                 {
                     // The image cell's tag is an index into xHightColor, so it must parse as an
                     // int within that array's bounds.

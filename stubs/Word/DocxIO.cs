@@ -31,6 +31,13 @@ namespace WordStandIn
                     Writer w = new Writer(doc, main, main);
                     W.Body body = new W.Body();
                     foreach (OpenXmlElement e in w.Blocks(doc.Main)) body.Append(e);
+                    // Each text box goes into the last paragraph, as a VML text box anchored there.
+                    W.Paragraph last = body.Elements<W.Paragraph>().LastOrDefault();
+                    foreach (Story box in doc.TextBoxes)
+                    {
+                        if (last == null) body.Append(last = new W.Paragraph());
+                        last.Append(new W.Run(new W.Picture(new DocumentFormat.OpenXml.Vml.Shape(new DocumentFormat.OpenXml.Vml.TextBox(new W.TextBoxContent(new Writer(doc, main, main).Blocks(box)))))));
+                    }
                     body.Append(w.SectionProperties(doc.SectionCount() - 1));
                     main.Document = new W.Document(body);
                     List<CommentImpl> comments = doc.CommentList();
@@ -45,6 +52,17 @@ namespace WordStandIn
                             xc.Append(e);
                         }
                         part.Comments = xc;
+                    }
+                    List<NoteImpl> notes = w.Notes;
+                    if (notes.Any(n => !n.IsEndnote))
+                    {
+                        FootnotesPart part = main.AddNewPart<FootnotesPart>();
+                        part.Footnotes = new W.Footnotes(notes.Where(n => !n.IsEndnote).Select(n => new W.Footnote(new Writer(doc, main, part).Blocks(n.TextStory)) { Id = notes.IndexOf(n) + 1 }));
+                    }
+                    if (notes.Any(n => n.IsEndnote))
+                    {
+                        EndnotesPart part = main.AddNewPart<EndnotesPart>();
+                        part.Endnotes = new W.Endnotes(notes.Where(n => n.IsEndnote).Select(n => new W.Endnote(new Writer(doc, main, part).Blocks(n.TextStory)) { Id = notes.IndexOf(n) + 1 }));
                     }
                     main.Document.Save();
                 }
@@ -78,6 +96,9 @@ namespace WordStandIn
             public Writer(DocumentImpl doc, MainDocumentPart main, OpenXmlPart part) { m_Doc = doc; m_Main = main; m_Part = part; }
 
             public int CommentId(CommentImpl c) { return m_Doc.CommentList().IndexOf(c); }
+
+            /// <summary>The footnotes and endnotes referenced so far, in order: a note's id is its place + 1.</summary>
+            public readonly List<NoteImpl> Notes = new List<NoteImpl>();
 
             public List<OpenXmlElement> Blocks(Story s)
             {
@@ -268,6 +289,13 @@ namespace WordStandIn
                         if (c == '\t' || c == '\v' || c == '\f' || c == '\u0001' || c == '\u0002')
                         {
                             if (text.Length > 0) { run.Append(new W.Text(text.ToString()) { Space = SpaceProcessingModeValues.Preserve }); text.Clear(); }
+                            if (c == '\u0002' && s.Props[j].Note != null)
+                            {
+                                NoteImpl note = s.Props[j].Note;
+                                Notes.Add(note);
+                                if (note.IsEndnote) run.Append(new W.EndnoteReference { Id = Notes.Count });
+                                else run.Append(new W.FootnoteReference { Id = Notes.Count });
+                            }
                             if (c == '\t') run.Append(new W.TabChar());
                             else if (c == '\v') run.Append(new W.Break());
                             else if (c == '\f') run.Append(new W.Break { Type = W.BreakValues.Page });
@@ -284,19 +312,42 @@ namespace WordStandIn
 
             private static bool Same(CharFormat x, CharFormat y)
             {
-                return x.Bold == y.Bold && x.Italic == y.Italic && x.Size == y.Size && x.Color == y.Color && x.Shading == y.Shading;
+                return x.Bold == y.Bold && x.Italic == y.Italic && x.Size == y.Size && x.Color == y.Color && x.Shading == y.Shading
+                    && x.Name == y.Name && x.Underline == y.Underline && x.UnderlineColor == y.UnderlineColor && x.StrikeThrough == y.StrikeThrough
+                    && x.DoubleStrikeThrough == y.DoubleStrikeThrough && x.Highlight == y.Highlight;
             }
 
             private static W.RunProperties RunProperties(CharFormat f)
             {
                 W.RunProperties rp = new W.RunProperties();
+                if (f.Name != new CharFormat().Name) rp.Append(new W.RunFonts { Ascii = f.Name, HighAnsi = f.Name, EastAsia = f.Name });
                 if (f.Bold != 0) rp.Append(new W.Bold());
                 if (f.Italic != 0) rp.Append(new W.Italic());
+                if (f.StrikeThrough != 0) rp.Append(new W.Strike());
+                if (f.DoubleStrikeThrough != 0) rp.Append(new W.DoubleStrike());
                 if (f.Color != WdColor.wdColorAutomatic) rp.Append(new W.Color { Val = Hex(f.Color) });
                 if (Math.Abs(f.Size - 10.5f) > 0.01) rp.Append(new W.FontSize { Val = ((int)Math.Round(f.Size * 2)).ToString() });
+                if (f.Highlight != WdColorIndex.wdAuto) rp.Append(new W.Highlight { Val = new W.HighlightColorValues(HighlightNames[(int)f.Highlight]) });
+                if (f.Underline != WdUnderline.wdUnderlineNone)
+                {
+                    rp.Append(new W.Underline { Val = new W.UnderlineValues(UnderlineNames[f.Underline]), Color = f.UnderlineColor == WdColor.wdColorAutomatic ? null : Hex(f.UnderlineColor) });
+                }
                 if (f.Shading != WdColor.wdColorAutomatic) rp.Append(new W.Shading { Val = W.ShadingPatternValues.Clear, Fill = Hex(f.Shading) });
                 return rp;
             }
+
+            /// <summary>w:highlight values by WdColorIndex.</summary>
+            internal static readonly string[] HighlightNames = { "none", "black", "blue", "cyan", "green", "magenta", "red", "yellow", "white", "darkBlue", "darkCyan", "darkGreen", "darkMagenta", "darkRed", "darkYellow", "darkGray", "lightGray" };
+
+            internal static readonly Dictionary<WdUnderline, string> UnderlineNames = new Dictionary<WdUnderline, string>
+            {
+                { WdUnderline.wdUnderlineSingle, "single" }, { WdUnderline.wdUnderlineWords, "words" }, { WdUnderline.wdUnderlineDouble, "double" },
+                { WdUnderline.wdUnderlineDotted, "dotted" }, { WdUnderline.wdUnderlineThick, "thick" }, { WdUnderline.wdUnderlineDash, "dash" },
+                { WdUnderline.wdUnderlineDotDash, "dotDash" }, { WdUnderline.wdUnderlineDotDotDash, "dotDotDash" }, { WdUnderline.wdUnderlineWavy, "wave" },
+                { WdUnderline.wdUnderlineDottedHeavy, "dottedHeavy" }, { WdUnderline.wdUnderlineDashHeavy, "dashedHeavy" }, { WdUnderline.wdUnderlineDotDashHeavy, "dashDotHeavy" },
+                { WdUnderline.wdUnderlineDotDotDashHeavy, "dashDotDotHeavy" }, { WdUnderline.wdUnderlineWavyHeavy, "wavyHeavy" }, { WdUnderline.wdUnderlineDashLong, "dashLong" },
+                { WdUnderline.wdUnderlineWavyDouble, "wavyDouble" }, { WdUnderline.wdUnderlineDashLongHeavy, "dashLongHeavy" }
+            };
 
             private static string Hex(WdColor c)
             {
@@ -536,6 +587,15 @@ namespace WordStandIn
                     if (rp.Color != null && rp.Color.Val != null && rp.Color.Val.Value != "auto") font.Color = Color(rp.Color.Val.Value);
                     if (rp.FontSize != null) font.Size = int.Parse(rp.FontSize.Val.Value) / 2f;
                     if (rp.Shading != null && rp.Shading.Fill != null && rp.Shading.Fill.Value != "auto") font.Shading = Color(rp.Shading.Fill.Value);
+                    if (rp.RunFonts != null && rp.RunFonts.Ascii != null) font.Name = rp.RunFonts.Ascii.Value;
+                    if (rp.Strike != null && (rp.Strike.Val == null || rp.Strike.Val.Value)) font.StrikeThrough = -1;
+                    if (rp.DoubleStrike != null && (rp.DoubleStrike.Val == null || rp.DoubleStrike.Val.Value)) font.DoubleStrikeThrough = -1;
+                    if (rp.Highlight != null) font.Highlight = (WdColorIndex)Math.Max(0, Array.IndexOf(Writer.HighlightNames, rp.Highlight.Val.InnerText));
+                    if (rp.Underline != null && rp.Underline.Val != null)
+                    {
+                        font.Underline = Writer.UnderlineNames.FirstOrDefault(u => u.Value == rp.Underline.Val.InnerText).Key;
+                        if (rp.Underline.Color != null) font.UnderlineColor = Color(rp.Underline.Color.Value);
+                    }
                 }
                 foreach (OpenXmlElement e in run.Elements())
                 {
@@ -555,6 +615,23 @@ namespace WordStandIn
                     else if (m_InFieldCode) continue;
                     else if (e is W.Text) Append(((W.Text)e).Text, font);
                     else if (e is W.TabChar) Append("\t", font);
+                    else if (e is W.FootnoteReference || e is W.EndnoteReference)
+                    {
+                        bool endnote = e is W.EndnoteReference;
+                        long id = endnote ? ((W.EndnoteReference)e).Id.Value : ((W.FootnoteReference)e).Id.Value;
+                        OpenXmlElement source = endnote
+                            ? (OpenXmlElement)m_Main.EndnotesPart.Endnotes.Elements<W.Endnote>().First(n => n.Id.Value == id)
+                            : m_Main.FootnotesPart.Footnotes.Elements<W.Footnote>().First(n => n.Id.Value == id);
+                        NoteImpl note = m_Doc.AddNote(Pos, "", endnote);
+                        note.TextStory.Delete(0, note.TextStory.Length);
+                        new Reader(m_Doc, m_Main, endnote ? (OpenXmlPart)m_Main.EndnotesPart : m_Main.FootnotesPart, m_Styles).Blocks(note.TextStory, source.Elements());
+                    }
+                    else if (e is W.Picture && e.Descendants<W.TextBoxContent>().Any())
+                    {
+                        Story box = m_Doc.AddTextBox("");
+                        box.Delete(0, box.Length);
+                        new Reader(m_Doc, m_Main, m_Part, m_Styles).Blocks(box, e.Descendants<W.TextBoxContent>().First().Elements());
+                    }
                     else if (e is W.Break)
                     {
                         W.Break br = (W.Break)e;

@@ -61,6 +61,8 @@ namespace WordStandIn
             if (!RangeImpl.IsMissing(MatchCase)) this.MatchCase = Convert.ToBoolean(MatchCase);
             if (!RangeImpl.IsMissing(MatchWholeWord)) this.MatchWholeWord = Convert.ToBoolean(MatchWholeWord);
             if (!RangeImpl.IsMissing(MatchWildcards)) this.MatchWildcards = Convert.ToBoolean(MatchWildcards);
+            bool soundsLike = !RangeImpl.IsMissing(MatchSoundsLike) && Convert.ToBoolean(MatchSoundsLike);
+            bool allWordForms = !RangeImpl.IsMissing(MatchAllWordForms) && Convert.ToBoolean(MatchAllWordForms);
             if (!RangeImpl.IsMissing(Forward)) this.Forward = Convert.ToBoolean(Forward);
             if (!RangeImpl.IsMissing(Wrap)) this.Wrap = (WdFindWrap)Convert.ToInt32(Wrap);
             if (!RangeImpl.IsMissing(Format)) this.Format = Convert.ToBoolean(Format);
@@ -73,6 +75,13 @@ namespace WordStandIn
             lock (story.Sync)
             {
                 Regex regex = BuildRegex(Text, this.MatchCase, this.MatchWholeWord, this.MatchWildcards);
+                // Sounds like: English words with the find text's Soundex code. All word forms: the
+                // word with a regular English ending (-s, -es, -ed, -d, -ing).
+                string sound = Soundex(Text);
+                if (soundsLike) regex = new Regex(@"\b[A-Za-z]+\b");
+                else if (allWordForms) regex = new Regex(@"\b" + Regex.Escape(Text) + @"(s|es|ed|d|ing)?\b", RegexOptions.IgnoreCase);
+                bool format = this.Format;
+                Func<Match, bool> accept = m => (!soundsLike || Soundex(m.Value) == sound) && (!format || FormatFont.Matches(story, m.Index, m.Index + m.Length));
                 int section = Text.Contains("^b") ? 1 : (Text.Contains("^m") ? -1 : 0);
                 bool continuing = story == m_LastStory && target.S == m_LastS && target.E == m_LastE;
                 int len = story.Length;
@@ -96,11 +105,12 @@ namespace WordStandIn
                         int pos = scope[0], end = scope[1];
                         while (true)
                         {
-                            Match m = Next(story, regex, pos, end, true, section);
+                            Match m = Next(story, regex, pos, end, true, section, accept);
                             if (m == null) break;
                             string with = Expand(m_Replacement.Text, m);
                             int before = story.Length;
                             new RangeImpl(story, m.Index, m.Index + m.Length).SetText(with);
+                            if (format) m_Replacement.FormatFont.ApplyTo(story, m.Index, m.Index + with.Length);
                             int delta = story.Length - before;
                             end += delta;
                             pos = m.Index + with.Length + (m.Length == 0 ? 1 : 0);
@@ -112,7 +122,7 @@ namespace WordStandIn
 
                 foreach (int[] scope in scopes)
                 {
-                    Match m = Next(story, regex, scope[0], scope[1], this.Forward, section);
+                    Match m = Next(story, regex, scope[0], scope[1], this.Forward, section, accept);
                     if (m == null) continue;
                     int s = m.Index, e = m.Index + m.Length;
                     if (replace == 1)
@@ -120,6 +130,7 @@ namespace WordStandIn
                         string with = Expand(m_Replacement.Text, m);
                         new RangeImpl(story, s, e).SetText(with);
                         e = s + with.Length;
+                        if (format) m_Replacement.FormatFont.ApplyTo(story, s, e);
                     }
                     target.S = s;
                     target.E = e;
@@ -132,7 +143,7 @@ namespace WordStandIn
             }
         }
 
-        private static Match Next(Story story, Regex regex, int a, int b, bool forward, int section)
+        private static Match Next(Story story, Regex regex, int a, int b, bool forward, int section, Func<Match, bool> accept)
         {
             if (b <= a) return null;
             string text = story.Text.ToString(0, b);
@@ -140,7 +151,7 @@ namespace WordStandIn
             Match m = regex.Match(text, a);
             while (m.Success)
             {
-                if (m.Length > 0 && SectionOk(story, m, section))
+                if (m.Length > 0 && SectionOk(story, m, section) && accept(m))
                 {
                     found = m;
                     if (forward) break;
@@ -199,6 +210,24 @@ namespace WordStandIn
         }
 
         /// <summary>Word's find text (plain or with wildcards) as a regular expression.</summary>
+        /// <summary>American Soundex: the first letter and three digits for the consonants that follow.</summary>
+        internal static string Soundex(string word)
+        {
+            const string codes = "01230120022455012623010202";
+            string w = word.ToUpperInvariant();
+            if (w.Length == 0 || w[0] < 'A' || w[0] > 'Z') return "";
+            StringBuilder sb = new StringBuilder().Append(w[0]);
+            char last = codes[w[0] - 'A'];
+            for (int i = 1; i < w.Length && sb.Length < 4; i++)
+            {
+                if (w[i] < 'A' || w[i] > 'Z') return "";
+                char code = codes[w[i] - 'A'];
+                if (code != '0' && code != last) sb.Append(code);
+                if (w[i] != 'H' && w[i] != 'W') last = code;
+            }
+            return sb.ToString().PadRight(4, '0');
+        }
+
         public static Regex BuildRegex(string text, bool matchCase, bool wholeWord, bool wildcards)
         {
             StringBuilder sb = new StringBuilder();

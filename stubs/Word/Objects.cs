@@ -76,6 +76,30 @@ namespace WordStandIn
 
         internal void Clear() { Set.Clear(); }
 
+        private static object Value(CharFormat f, string name) { return typeof(CharFormat).GetField(name).GetValue(f); }
+
+        /// <summary>Whether every character of [a, b) has each attribute that was set.</summary>
+        internal bool Matches(Story s, int a, int b)
+        {
+            for (int i = a; i < b; i++)
+            {
+                foreach (string name in Set)
+                {
+                    if (!Equals(Value(s.Props[i].Font, name), Value(Format, name))) return false;
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Gives the characters of [a, b) each attribute that was set.</summary>
+        internal void ApplyTo(Story s, int a, int b)
+        {
+            for (int i = a; i < b; i++)
+            {
+                foreach (string name in Set) typeof(CharFormat).GetField(name).SetValue(s.Props[i].Font, Value(Format, name));
+            }
+        }
+
         public int Bold { get { return Format.Bold; } set { Format.Bold = value == 0 ? 0 : -1; Set.Add("Bold"); } }
         public float Size { get { return Format.Size; } set { Format.Size = value; Set.Add("Size"); } }
         public WdColor Color { get { return Format.Color; } set { Format.Color = value; Set.Add("Color"); } }

@@ -1,0 +1,132 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Office.Interop.Word;
+using WordKutools2;
+using WordStandIn;
+using Xunit;
+
+namespace WordKutools.Tests
+{
+    public class FindReplaceTests
+    {
+        private static T Field<T>(Form f, string name)
+        {
+            return (T)f.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        /// <summary>A folder of .docx files, each made by the action on a new document, saved and closed.</summary>
+        private static string Folder(StandInWord word, params Action<DocumentImpl>[] makers)
+        {
+            string dir = Files.NewFolder();
+            for (int i = 0; i < makers.Length; i++)
+            {
+                DocumentImpl doc = word.NewDocument("");
+                makers[i](doc);
+                object path = Path.Combine(dir, "file" + (i + 1) + ".docx"), missing = Type.Missing, no = false;
+                doc.SaveAs(ref path, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+                doc.Close(ref no, ref missing, ref missing);
+            }
+            return dir;
+        }
+
+        private static DocumentImpl Open(StandInWord word, string path)
+        {
+            object name = path, missing = Type.Missing;
+            return (DocumentImpl)word.App.Documents.Open(ref name, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+        }
+
+        private static DataGridView Grid(Form f) { return Field<DataGridView>(f, "dataGridViewFindAndReplace"); }
+
+        private static void AddRule(Form f, string find, string replace)
+        {
+            Field<ToolStrip>(f, "toolStrip1").Items["tsbAddRow"].PerformClick();
+            DataGridViewRow row = Grid(f).Rows[Grid(f).Rows.Count - 1];
+            row.Cells[1].Value = find;
+            row.Cells[2].Value = replace;
+        }
+
+        /// <summary>Clicks a cell of the rule grid as the mouse does, then the named items of the menu it opens.</summary>
+        private static void ClickCell(Form f, int row, int column, params string[] items)
+        {
+            MethodInfo click = typeof(DataGridView).GetMethod("OnCellMouseClick", BindingFlags.Instance | BindingFlags.NonPublic);
+            click.Invoke(Grid(f), new object[] { new DataGridViewCellMouseEventArgs(column, row, 2, 2, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)) });
+            foreach (string item in items) Field<ToolStripMenuItem>(f, item).PerformClick();
+        }
+
+        private static void Run(Form f, string button)
+        {
+            Field<TabControl>(f, "tabControlFindAndReplace").SelectedIndex = 0;
+            Field<Button>(f, button).PerformClick();
+        }
+
+        private static string[] Results(Form f)
+        {
+            return Field<TreeListView>(f, "treeListView1").Items.Cast<TreeListViewItem>()
+                .Select(i => Path.GetFileName(i.Text.Replace('\\', '/')) + "=" + i.SubItems[1].Text + ":" + string.Join(",", i.Items.Cast<TreeListViewItem>().Select(c => c.SubItems[1].Text)))
+                .OrderBy(x => x).ToArray();
+        }
+
+        private static string Text(Story s) { return s.Content.TrimEnd('\r', ' '); }
+
+        [Fact]
+        public void FindCountsAndHighlights_ReplaceRewritesEveryPartAndSaves_WithAReport()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                string dir = Folder(word,
+                    d =>
+                    {
+                        d.Content.Text = "apple pie and Apple tree";
+                        d.Sections[1].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Text = "apple header";
+                        d.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Text = "apple footer";
+                        d.AddNote(5, "apple note", false);
+                        d.AddNote(10, "apple end", true);
+                        d.AddComment(6, 9, "apple comment", "A", "a");
+                    },
+                    d => d.Content.Text = "no fruit",
+                    d => { d.Content.Text = "box"; d.AddTextBox("apple box"); });
+                DocumentImpl unsaved = word.NewDocument("apple");
+                string[] found = null, replaced = null;
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        Field<ToolStripMenuItem>(f, "tsmiAddFolders").PerformClick();
+                        AddRule(f, "apple", "pear");
+                        ClickCell(f, 0, 4, "tsmiHeader", "tsmiFooter", "tsmiFootnotes", "tsmiEndnotes", "tsmiComments", "tsmiTextBoxesInMainDocument");
+                        ClickCell(f, 0, 5, "tsmiYellow");
+                        Run(f, "btnFind");
+                        found = Results(f);
+                        Field<CheckBox>(f, "chkExportReport").Checked = true;
+                        Run(f, "btnReplace");
+                        replaced = Results(f);
+                        f.Close();
+                    },
+                    Ui.Folder(dir),
+                    Ui.Answer(DialogResult.No, "报告"));
+
+                Assert.Equal(new[] { "file1.docx=7:7", "file2.docx=0:0", "file3.docx=1:1", unsaved.Name + "=1:1" }, found);
+                Assert.Equal(found, replaced);
+                DocumentImpl file1 = Open(word, Path.Combine(dir, "file1.docx"));
+                Assert.Equal("pear pie and pear tree", file1.Content.Text.Replace("\u0002", "").TrimEnd('\r'));
+                Assert.Equal(WdColorIndex.wdYellow, new RangeImpl(file1.Main, 0, 1).HighlightColorIndex);
+                Assert.StartsWith("pear header", file1.Sections[1].Headers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Text);
+                Assert.StartsWith("pear footer", file1.Sections[1].Footers[WdHeaderFooterIndex.wdHeaderFooterPrimary].Range.Text);
+                Assert.StartsWith("pear note", file1.Footnotes[1].Range.Text);
+                Assert.StartsWith("pear end", file1.Endnotes[1].Range.Text);
+                Assert.StartsWith("pear comment", file1.Comments[1].Range.Text);
+                Assert.StartsWith("pear box", Open(word, Path.Combine(dir, "file3.docx")).Shapes.Cast<Shape>().First().TextFrame.TextRange.Text);
+                Assert.StartsWith("pear", unsaved.Content.Text);
+                Assert.False(File.Exists(unsaved.FullName));
+
+                string report = Directory.GetFiles(WYGlobal.g_KutoolsWordFindAndReplacePath, "Report *.docx").OrderBy(File.GetLastWriteTime).Last();
+                DocumentImpl reportDoc = Open(word, report);
+                Assert.Equal(1, reportDoc.Tables.Count);
+                Assert.Contains(reportDoc.Hyperlinks.Cast<Hyperlink>(), h => h.Address.EndsWith("file1.docx"));
+            }
+        }
+    }
+}

@@ -128,5 +128,59 @@ namespace WordKutools.Tests
                 Assert.Contains(reportDoc.Hyperlinks.Cast<Hyperlink>(), h => h.Address.EndsWith("file1.docx"));
             }
         }
+    
+        [Fact]
+        public void SearchTypes_MatchCaseWholeWordWildcardsSoundsLikeAndWordForms()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl doc = word.NewDocument("Apple apple pineapple apples Smith Smyth");
+                string[] found = null;
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        string[][] rules = { new[] { "apple", "tsmiMatchCase" }, new[] { "apple", "tsmiFindWholeWordsOnly" }, new[] { "a?ple", "tsmiUseWildcrds" }, new[] { "Smith", "tsmiSoundsLike" }, new[] { "apple", "tsmiFindAllWordForms" } };
+                        for (int i = 0; i < rules.Length; i++)
+                        {
+                            AddRule(f, rules[i][0], null);
+                            ClickCell(f, i, 3, rules[i][1]);
+                        }
+                        Run(f, "btnFind");
+                        found = Results(f);
+                        f.Close();
+                    });
+
+                Assert.Equal(new[] { doc.Name + "=13:3,2,3,2,3" }, found);
+            }
+        }
+
+        [Fact]
+        public void FindAndReplacementFormats_OnlyTheBoldHitIsReplaced_InItalic()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                // Mono's font dialog gives a font the machine has.
+                string name = System.Drawing.FontFamily.GenericSansSerif.Name;
+                DocumentImpl doc = word.NewDocument("apple apple");
+                doc.Content.Font.Name = name;
+                doc.Content.Font.Size = 12;
+                new RangeImpl(doc.Main, 6, 11).Font.Bold = 1;
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        AddRule(f, "apple", "pear");
+                        ClickCell(f, 0, 6, "tsmFont");
+                        ClickCell(f, 0, 7, "tsmFont");
+                        Run(f, "btnReplace");
+                        f.Close();
+                    },
+                    Ui.Font(new System.Drawing.Font(name, 12, System.Drawing.FontStyle.Bold)),
+                    Ui.Font(new System.Drawing.Font(name, 12, System.Drawing.FontStyle.Italic)));
+
+                Assert.StartsWith("apple pear", doc.Content.Text);
+                Assert.Equal(-1, new RangeImpl(doc.Main, 6, 10).Font.Italic);
+                Assert.Equal(0, new RangeImpl(doc.Main, 0, 5).Font.Italic);
+            }
+        }
     }
 }

@@ -59,6 +59,8 @@ namespace WordKutools.Tests
                 {
                     if (seen.Contains(f) || !f.Visible || !f.IsHandleCreated) continue;
                     seen.Add(f);
+                    // Mono shows a common dialog in the same window each time: once closed, it is new again.
+                    if (f.GetType().DeclaringType == typeof(CommonDialog)) f.VisibleChanged += (o, a) => { if (!f.Visible) seen.Remove(f); };
                     if (f is FrmProgressWaitBar && (queue.Count == 0 || !s_ProgressHandlers.Contains(queue.Peek()))) continue;
                     if (queue.Count == 0)
                     {
@@ -117,14 +119,30 @@ namespace WordKutools.Tests
             };
         }
 
+        /// <summary>The common dialog (file, font...) that owns one of Mono's dialog windows.</summary>
+        private static object Owner(Form f)
+        {
+            Type type = f.GetType();
+            while (type.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic) == null) type = type.BaseType;
+            return type.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+        }
+
+        /// <summary>Picks the font in Mono's font dialog.</summary>
+        public static Action<Form> Font(System.Drawing.Font font)
+        {
+            return f =>
+            {
+                ((FontDialog)Owner(f)).Font = font;
+                f.DialogResult = DialogResult.OK;
+            };
+        }
+
         /// <summary>Types a path into Mono's open or save file dialog and confirms it.</summary>
         public static Action<Form> File(string path)
         {
             return f =>
             {
-                Type type = f.GetType();
-                while (type.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic) == null) type = type.BaseType;
-                object owner = type.GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                object owner = Owner(f);
                 Func<string, object> field = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
                 ((ComboBox)field("fileNameComboBox")).Text = path;
                 ((Button)field("openSaveButton")).PerformClick();

@@ -1404,7 +1404,11 @@ namespace WordKutools2
         {
             CreateXMLFile();
             LoadingExistSchemes();
-            AddCurOpenDoc();
+            // Open documents are Word documents: they are listed for the Word file type only.
+            if (cbbFileType.SelectedIndex == 0)
+            {
+                AddCurOpenDoc();
+            }
             UpdateFileListState();
             chkExportReport.Checked = RegistryCls.ReadFromReg(xRegBatchFindAndReplace, "chkExportReportChecked", false);
         }

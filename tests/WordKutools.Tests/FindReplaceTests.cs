@@ -182,5 +182,64 @@ namespace WordKutools.Tests
                 Assert.Equal(0, new RangeImpl(doc.Main, 0, 5).Font.Italic);
             }
         }
+    
+        [Fact]
+        public void TextAndHtmlFiles_FindCountsAndReplaceRewrites_AFileInUseIsReported()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                word.NewDocument("");
+                string dir = Files.NewFolder();
+                File.WriteAllText(Path.Combine(dir, "a.txt"), "apple and Apple");
+                File.WriteAllText(Path.Combine(dir, "b.html"), "<b>apple</b>");
+                File.WriteAllText(Path.Combine(dir, "c.docx"), "not read");
+                string[] found = null, replaced = null;
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        Field<ComboBox>(f, "cbbFileType").SelectedIndex = 1;
+                        Field<ToolStripMenuItem>(f, "tsmiAddFolders").PerformClick();
+                        AddRule(f, "apple", "pear");
+                        Run(f, "btnFind");
+                        found = Results(f);
+                        Run(f, "btnReplace");
+                        replaced = Results(f);
+                        using (new FileStream(Path.Combine(dir, "a.txt"), FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
+                        {
+                            Run(f, "btnFind");
+                        }
+                        Field<ComboBox>(f, "cbbFileType").SelectedIndex = 0;
+                        f.Close();
+                    },
+                    Ui.Folder(dir),
+                    Ui.Answer(DialogResult.OK, "正在使用"));
+
+                Assert.Equal(new[] { "a.txt=2:2", "b.html=1:1" }, found);
+                Assert.Equal(found, replaced);
+                Assert.Equal("pear and pear", File.ReadAllText(Path.Combine(dir, "a.txt")));
+                Assert.Equal("<b>pear</b>", File.ReadAllText(Path.Combine(dir, "b.html")));
+            }
+        }
+
+        [Fact]
+        public void EmptyFindTextAndNoCheckedFile_AreRefused()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                word.NewDocument("apple");
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        AddRule(f, null, null);
+                        Run(f, "btnFind");
+                        Grid(f).Rows[0].Cells[1].Value = "apple";
+                        Field<TreeView>(f, "tvFiles").Nodes[0].Checked = false;
+                        Run(f, "btnReplace");
+                        f.Close();
+                    },
+                    Ui.Answer(DialogResult.OK, "查找内容为空"),
+                    Ui.Answer(DialogResult.OK, "请选择要处理的文件"));
+            }
+        }
     }
 }

@@ -611,6 +611,12 @@ namespace WordKutools2
         {
             chkAll.Visible = tvFiles.Nodes.Count > 0;
             lblFiles.Visible = !chkAll.Visible;
+            bool all = true;
+            foreach (TreeNode node in tvFiles.Nodes)
+            {
+                all &= NodeCheckState(node) == 1;
+            }
+            chkAll.Checked = all;
         }
 
         private void tsmiAddFiles_Click(object sender, EventArgs e)
@@ -717,12 +723,7 @@ namespace WordKutools2
             {
                 parent.Checked = NodeCheckState(parent) != 0;
             }
-            bool all = true;
-            foreach (TreeNode node in tvFiles.Nodes)
-            {
-                all &= NodeCheckState(node) == 1;
-            }
-            chkAll.Checked = all;
+            UpdateFileListState();
             tvFiles.Invalidate();
         }
 

@@ -241,5 +241,102 @@ namespace WordKutools.Tests
                     Ui.Answer(DialogResult.OK, "请选择要处理的文件"));
             }
         }
+    
+        private static void Raise(Control control, string method, EventArgs e)
+        {
+            control.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+        }
+
+        [Fact]
+        public void FileTree_AddsFilesAndFolders_RemovesThem_ChecksAllAndByFolder()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                string dir = Folder(word, d => { }, d => { }, d => { });
+                string sub = Path.Combine(dir, "sub");
+                Directory.CreateDirectory(sub);
+                File.Copy(Path.Combine(dir, "file1.docx"), Path.Combine(sub, "inner.docx"));
+                string other = Path.Combine(Files.NewFolder(), "extra.docx");
+                File.Copy(Path.Combine(dir, "file1.docx"), other);
+                word.NewDocument("");
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        TreeView tree = Field<TreeView>(f, "tvFiles");
+                        tree.Nodes.Clear();
+                        Field<ToolStripMenuItem>(f, "tsmiAddFolders").PerformClick();
+                        Field<ToolStripMenuItem>(f, "tsmiAddFiles").PerformClick();
+                        Assert.Equal(new[] { "file1.docx,file2.docx,file3.docx", "inner.docx", "extra.docx" }, tree.Nodes.Cast<TreeNode>().Select(n => string.Join(",", n.Nodes.Cast<TreeNode>().Select(c => c.Text).OrderBy(x => x))));
+
+                        tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Text == "file2.docx");
+                        Field<Button>(f, "button1").PerformClick();
+                        tree.SelectedNode = tree.Nodes[2].Nodes[0];
+                        Field<Button>(f, "button1").PerformClick();
+                        Assert.Equal(2, tree.Nodes.Count);
+                        Assert.Equal(2, tree.Nodes[0].Nodes.Count);
+
+                        CheckBox all = Field<CheckBox>(f, "chkAll");
+                        Raise(all, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                        all.Checked = false;
+                        Assert.False(tree.Nodes.Cast<TreeNode>().Any(n => n.Checked || n.Nodes.Cast<TreeNode>().Any(c => c.Checked)));
+                        Raise(all, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0));
+                        all.Checked = true;
+
+                        TreeNode first = tree.Nodes[0].Nodes[0];
+                        first.Checked = false;
+                        Raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(first, MouseButtons.Left, 1, 2, 2));
+                        Assert.True(tree.Nodes[0].Checked);
+                        Assert.False(all.Checked);
+                        TreeNode folder = tree.Nodes[0];
+                        folder.Checked = false;
+                        Raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(folder, MouseButtons.Left, 1, 2, 2));
+                        Assert.False(folder.Nodes[1].Checked);
+                        f.Close();
+                    },
+                    Ui.Folder(dir),
+                    Ui.File(other));
+            }
+        }
+
+        [Fact]
+        public void RuleGrid_BatchAddMoveSpecialCharacterAndDelete()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                word.NewDocument("");
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        DataGridView grid = Grid(f);
+                        ToolStrip bar = Field<ToolStrip>(f, "toolStrip1");
+                        bar.Items["tsbBatch"].PerformClick();
+                        Assert.Equal(new[] { "a>A", "b>B", "c>" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value + ">" + r.Cells[2].Value));
+
+                        ArrayList types = Field<ArrayList>(f, "GTypeArrList");
+                        object typesOfC = types[2];
+                        grid.ClearSelection();
+                        grid.Rows[2].Selected = true;
+                        bar.Items["tsbMoveTop"].PerformClick();
+                        Assert.Equal(new[] { "1c", "2a", "3b" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "" + r.Cells[1].Value));
+                        Assert.Same(typesOfC, types[0]);
+                        bar.Items["tsbMoveDown"].PerformClick();
+                        Assert.Equal("c", grid.Rows[1].Cells[1].Value);
+
+                        grid.CurrentCell = grid.Rows[0].Cells[2];
+                        Field<Button>(f, "FindAndReplaceSpecial").PerformClick();
+                        Field<ToolStripMenuItem>(f, "tsmParagraphMark").PerformClick();
+                        Assert.Equal("A^p", grid.Rows[0].Cells[2].Value);
+
+                        grid.ClearSelection();
+                        grid.Rows[0].Selected = true;
+                        bar.Items["tsbDeleteRow"].PerformClick();
+                        Assert.Equal(new[] { "1c", "2b" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "" + r.Cells[1].Value));
+                        Assert.Equal(2, types.Count);
+                        f.Close();
+                    },
+                    Ui.Dialog(d => Ui.Find<TextBox>(d, "txtBatch").Text = "a\tA\r\nb\tB\r\nc\r\n", "btnOk"),
+                    Ui.Answer(DialogResult.OK, "删除"));
+            }
+        }
     }
 }

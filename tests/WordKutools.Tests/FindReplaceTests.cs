@@ -338,5 +338,75 @@ namespace WordKutools.Tests
                     Ui.Answer(DialogResult.OK, "删除"));
             }
         }
+    
+        [Fact]
+        public void Schemes_SaveOpenEditCloseAndManage_SettingsAreRemembered()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                word.NewDocument("");
+                string schemes = WYGlobal.g_KutoolsWordAppDataPath + "\\FindReplaceScheme.xml";
+                File.Delete(schemes);
+                string exported = Path.Combine(Files.NewFolder(), "S2.xml");
+                Func<Form, ToolStripDropDownButton> open = f => (ToolStripDropDownButton)Field<ToolStrip>(f, "toolStrip1").Items["tsbOpenScenario"];
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        ToolStrip bar = Field<ToolStrip>(f, "toolStrip1");
+                        AddRule(f, "a", "A");
+                        ClickCell(f, 0, 3, "tsmiMatchCase");
+                        ClickCell(f, 0, 5, "tsmiYellow");
+                        bar.Items["tsbSaveAsScenario"].PerformClick();
+                        bar.Items["tsbSaveAsScenario"].PerformClick();
+                        bar.Items["tsbCloseScenario"].PerformClick();
+                        Assert.Equal(0, Grid(f).Rows.Count);
+
+                        open(f).DropDownItems[0].PerformClick();
+                        Assert.Equal(new object[] { "a", "A", Field<ToolStripMenuItem>(f, "tsmiMatchCase").Text, 1 }, new[] { Grid(f).Rows[0].Cells[1].Value, Grid(f).Rows[0].Cells[2].Value, Grid(f).Rows[0].Cells[3].Value, Grid(f).Rows[0].Cells[5].Tag });
+                        Assert.True(((bool[])Field<ArrayList>(f, "GTypeArrList")[0])[0]);
+                        AddRule(f, "b", "B");
+                        ClickCell(f, 1, 5, "tsmiRed");
+                        bar.Items["tsbCloseScenario"].PerformClick();
+                        open(f).DropDownItems[0].PerformClick();
+                        Assert.Equal(2, Grid(f).Rows.Count);
+
+                        bar.Items["tsbManageScenario"].PerformClick();
+                        Assert.Equal("S2", open(f).DropDownItems[0].Text);
+                        Field<ComboBox>(f, "cbbFileType").SelectedIndex = 1;
+                        f.Close();
+                    },
+                    Ui.Input("S1"),
+                    Ui.Answer(DialogResult.OK, "方案已保存"),
+                    Ui.Input("S1"),
+                    Ui.Answer(DialogResult.OK, "方案名称已存在"),
+                    Ui.Answer(DialogResult.Yes, "方案已修改"),
+                    Ui.Answer(DialogResult.OK, "方案已保存"),
+                    m =>
+                    {
+                        Ui.Find<ListBox>(m, "lstSchemes").SelectedIndex = 0;
+                        Ui.Find<Button>(m, "tsbScenarioRename").PerformClick();
+                        Ui.Find<Button>(m, "tsbScenarioExport").PerformClick();
+                        Ui.Find<Button>(m, "tsbScenarioDelete").PerformClick();
+                        Assert.Equal(0, Ui.Find<ListBox>(m, "lstSchemes").Items.Count);
+                        Ui.Find<Button>(m, "tsbScenarioImport").PerformClick();
+                        Ui.Find<Button>(m, "btnClose").PerformClick();
+                    },
+                    Ui.Input("S2"),
+                    Ui.File(exported),
+                    Ui.Answer(DialogResult.OK, "删除该方案"),
+                    Ui.File(exported));
+
+                Assert.Equal(2, System.Xml.Linq.XDocument.Load(schemes).Root.Element("Scheme").Elements("condition").Count());
+                int fileType = -1;
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        fileType = Field<ComboBox>(f, "cbbFileType").SelectedIndex;
+                        Field<ComboBox>(f, "cbbFileType").SelectedIndex = 0;
+                        f.Close();
+                    });
+                Assert.Equal(1, fileType);
+            }
+        }
     }
 }

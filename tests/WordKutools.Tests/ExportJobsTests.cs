@@ -36,6 +36,7 @@ namespace WordKutools.Tests
                 DocumentImpl doc = ThreeComments(word);
                 Ui.Run(() => word.Click("btnOutputComment"), Export(0, "rbtnDoc"));
 
+                Ui.WaitFor(() => word.App.DocumentList.Count == 2 && word.App.DocumentList[1].Content.Text.Contains("third note"));
                 DocumentImpl result = word.App.DocumentList.Last();
                 Assert.NotSame(doc, result);
                 string[] lines = result.Content.Text.Split('\r');
@@ -73,6 +74,7 @@ namespace WordKutools.Tests
                 doc.InsertBreak(8, false);
                 new RangeImpl(doc.Main, 10, 10).Select();
                 Ui.Run(() => word.Click("btnOutputComment"), Export(2, "rbtnDoc"));
+                Ui.WaitFor(() => word.App.DocumentList.Count == 2 && word.App.DocumentList[1].Content.Text.Contains("third note"));
                 DocumentImpl page = word.App.DocumentList.Last();
                 Assert.Contains("Cy:\rthird note", page.Content.Text);
                 Assert.DoesNotContain("Bob", page.Content.Text);

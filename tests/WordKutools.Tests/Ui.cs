@@ -78,6 +78,10 @@ namespace WordKutools.Tests
                 }
             };
             timer.Start();
+            // Word's UI thread posts BackgroundWorker events to its own message loop, as here; the
+            // test runner's context would run them on another thread.
+            System.Threading.SynchronizationContext runner = System.Threading.SynchronizationContext.Current;
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             try
             {
                 action();
@@ -90,12 +94,25 @@ namespace WordKutools.Tests
             }
             finally
             {
+                System.Threading.SynchronizationContext.SetSynchronizationContext(runner);
                 timer.Stop();
                 timer.Dispose();
             }
             if (failures.Count > 0) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failures[0]).Throw();
             Assert.True(unexpected.Count == 0, "unexpected window: " + string.Join("; ", unexpected));
             Assert.True(queue.Count == 0, queue.Count + " expected window(s) did not appear");
+        }
+
+        /// <summary>Waits, pumping messages, until a job that goes on in the background is done.</summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!done() && DateTime.Now < until)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(done(), "the background job did not finish");
         }
 
         /// <summary>Sets what the handler sets on the form, then clicks the named button.</summary>

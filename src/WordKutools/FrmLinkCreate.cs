@@ -388,7 +388,7 @@ namespace WordKutools
             // is skipped.
             if (cbbStyle.SelectedIndex != 4)
             {
-                if (IsStyleEmpty(strweb, lblStyle.Text))
+                if ((bool)Invoke((Func<bool>)(() => IsStyleEmpty(strweb, lblStyle.Text))))
                 {
                     return;
                 }
@@ -410,8 +410,11 @@ namespace WordKutools
                 case 1:
                     if (!Directory.Exists(strweb))
                     {
-                        WordUtils.MsgBoxShow("Txt_LinkCreatFolderNotExist", "Txt_LinkCreateCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        txtboxWeb.Focus();
+                        Invoke((MethodInvoker)delegate
+                        {
+                            WordUtils.MsgBoxShow("Txt_LinkCreatFolderNotExist", "Txt_LinkCreateCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            txtboxWeb.Focus();
+                        });
                         return;
                     }
                     intCount = HyperlinkAllScope(worker, e, strKeyWord, strweb, "", strTipText);
@@ -419,8 +422,11 @@ namespace WordKutools
                 case 2:
                     if (!File.Exists(strweb))
                     {
-                        WordUtils.MsgBoxShow("Txt_LinkCreatFileNotExist", "Txt_LinkCreateCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        txtboxWeb.Focus();
+                        Invoke((MethodInvoker)delegate
+                        {
+                            WordUtils.MsgBoxShow("Txt_LinkCreatFileNotExist", "Txt_LinkCreateCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            txtboxWeb.Focus();
+                        });
                         return;
                     }
                     intCount = HyperlinkAllScope(worker, e, strKeyWord, strweb, "", strTipText);
@@ -440,7 +446,7 @@ namespace WordKutools
                     if (treeViewData.SelectedNode == null)
                     {
                         strMessage = string.Format(LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatSearchFillIn"), lblSearch.Text);
-                        WordUtils.MsgBoxShow(strMessage, "Txt_LinkCreateCaption", 1, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        Invoke((MethodInvoker)delegate { WordUtils.MsgBoxShow(strMessage, "Txt_LinkCreateCaption", 1, MessageBoxButtons.OK, MessageBoxIcon.Asterisk); });
                         return;
                     }
                     else
@@ -460,7 +466,7 @@ namespace WordKutools
                     // no links are made.
                     if (currPosType == LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatocPositionItem1") || currPosType == LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatDocPositionMsg"))
                     {
-                        WordUtils.MsgBoxShow("Txt_LinkCreatocPositionMsg", "Txt_LinkCreateCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        Invoke((MethodInvoker)delegate { WordUtils.MsgBoxShow("Txt_LinkCreatocPositionMsg", "Txt_LinkCreateCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); });
                         return;
                     }
                     // After this loop, currPosType holds the text of the topmost ancestor.
@@ -481,21 +487,25 @@ namespace WordKutools
                     break;
             }
             strMessage = string.Format(LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatResultMsg"), intCount, strKeyWord);
-            try
+            // Windows and message boxes belong to the form's thread: the worker asks it to show them.
+            Invoke((MethodInvoker)delegate
             {
-                // The progress window is hidden while the result message is open and shown again
-                // afterwards; errors from toggling it are ignored.
-                frmProgressBar.Visible = false;
-            }
-            catch { }
-            WordUtils.MsgBoxShow(strMessage, "Txt_LinkCreateCaption", 1, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            try
-            {
-                frmProgressBar.Visible = true;
-            }
-            catch { }
-            // Setting the result ends this dialog with OK once the worker finishes.
-            DialogResult = DialogResult.OK;
+                try
+                {
+                    // The progress window is hidden while the result message is open and shown again
+                    // afterwards; errors from toggling it are ignored.
+                    frmProgressBar.Visible = false;
+                }
+                catch { }
+                WordUtils.MsgBoxShow(strMessage, "Txt_LinkCreateCaption", 1, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                try
+                {
+                    frmProgressBar.Visible = true;
+                }
+                catch { }
+                // Setting the result ends this dialog with OK once the worker finishes.
+                DialogResult = DialogResult.OK;
+            });
 
         }
         #endregion

@@ -86,5 +86,86 @@ namespace WordKutools.Tests
                 Ui.Run(() => word.Click("btnOutputComment"), Export(0, "rbtnExcel"), Ui.Answer(DialogResult.OK, "Unmanaged activation is not supported"));
             }
         }
+    
+        private static Action<Form> Link(string keyword, int style, string address, Action<Form> more = null)
+        {
+            return Ui.Dialog(f =>
+            {
+                Ui.Find<TextBox>(f, "txtSearch").Text = keyword;
+                Ui.Find<ComboBox>(f, "cbbStyle").SelectedIndex = style;
+                if (address != null) Ui.Find<TextBox>(f, "txtboxWeb").Text = address;
+                if (more != null) more(f);
+            }, "btnOK");
+        }
+
+        private static Hyperlink[] Links(Range range)
+        {
+            return range.Hyperlinks.Cast<Hyperlink>().ToArray();
+        }
+
+        [Fact]
+        public void LinkCreate_LinksEveryOccurrenceInTheBodyAndNotes_WithItsTip_AndNotTwice()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl doc = word.NewDocument("key one key");
+                doc.AddNote(7, "key note", false);
+                doc.AddNote(8, "key end", true);
+                Action<Form> dialog = Link("key", 0, "example.com", f =>
+                {
+                    Ui.Find<CheckBox>(f, "chkFootnote").Checked = true;
+                    Ui.Find<CheckBox>(f, "chkEndnote").Checked = true;
+                    Ui.Find<Button>(f, "btnTip").PerformClick();
+                });
+                Action<Form> tip = Ui.Dialog(t => Ui.Find<TextBox>(t, "txtTip").Text = "see it", "btnOK");
+                Ui.Run(() => word.Click("btnLinkCreate"), dialog, tip, Ui.Answer(DialogResult.OK, "共创建了 4 个超链接"));
+                // The second run replaces the links it finds instead of adding more.
+                Ui.Run(() => word.Click("btnLinkCreate"), dialog, tip, Ui.Answer(DialogResult.OK, "个超链接"));
+
+                Hyperlink[] body = Links(doc.Content);
+                Assert.Equal(2, body.Length);
+                Assert.All(body, h => Assert.Equal("http://example.com", h.Address));
+                Assert.All(body, h => Assert.Equal("see it", ((HyperlinkImpl)h).ScreenTip));
+                Assert.Single(Links(doc.Footnotes[1].Range));
+                Assert.Single(Links(doc.Endnotes[1].Range));
+            }
+        }
+
+        [Fact]
+        public void LinkCreate_FolderFileMailAndPlaceStyles_AndTheirMessages()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl doc = word.NewDocument("Title", "key");
+                doc.SetStyle(0, "Heading 1");
+                doc.AddBookmark("mark", 0, 5);
+                string folder = Files.NewFolder();
+                string file = Path.Combine(folder, "a.txt");
+                File.WriteAllText(file, "a");
+                Func<string> address = () => Links(doc.Content).Single(h => h.Range.Text == "key").Address;
+                Func<string> subAddress = () => Links(doc.Content).Single(h => h.Range.Text == "key").SubAddress;
+
+                Ui.Run(() => word.Click("btnLinkCreate"), f => { Link(" ", 1, folder)(f); f.Close(); }, Ui.Answer(DialogResult.OK, "请填写"));
+                Ui.Run(() => word.Click("btnLinkCreate"), Link("key", 1, folder + "-missing"), Ui.Answer(DialogResult.OK, "文件夹不存在"));
+                Assert.Empty(Links(doc.Content));
+                Ui.Run(() => word.Click("btnLinkCreate"), Link("key", 1, folder), Ui.Answer(DialogResult.OK, "共创建了 1 个"));
+                Assert.Equal(folder, address());
+                Ui.Run(() => word.Click("btnLinkCreate"), Link("key", 2, file), Ui.Answer(DialogResult.OK, "共创建了 1 个"));
+                Assert.Equal(file, address());
+                Ui.Run(() => word.Click("btnLinkCreate"), Link("key", 3, "a@b.c", f => Ui.Find<TextBox>(f, "txtboxSbj").Text = "hello"), Ui.Answer(DialogResult.OK, "共创建了 1 个"));
+                Assert.Equal("mailto:a@b.c?subject=hello", address());
+
+                Func<string, Action<Form>> place = path => Link("key", 4, null, f =>
+                {
+                    TreeView tree = Ui.Find<TreeView>(f, "treeViewData");
+                    TreeNode node = tree.Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>().SelectMany(c => new[] { c }.Concat(c.Nodes.Cast<TreeNode>()))).First(n => n.FullPath.EndsWith(path));
+                    tree.SelectedNode = node;
+                });
+                Ui.Run(() => word.Click("btnLinkCreate"), place("Title"), Ui.Answer(DialogResult.OK, "共创建了 1 个"));
+                Assert.Equal("_Title", subAddress());
+                Ui.Run(() => word.Click("btnLinkCreate"), place("mark"), Ui.Answer(DialogResult.OK, "共创建了 1 个"));
+                Assert.Equal("mark", subAddress());
+            }
+        }
     }
 }

@@ -210,7 +210,8 @@ namespace WordStandIn
     {
         /// <summary>
         /// Adds a caption paragraph (label, SEQ number, title) above or below the table, picture
-        /// or paragraph of the selection, in the Caption style, and leaves the selection at its end.
+        /// or paragraph of the selection, in the Caption style, or at the insertion point when
+        /// nothing is selected, and leaves the selection at its end.
         /// </summary>
         public static void Insert(SelectionImpl sel, object label, object title, object position, object excludeLabel)
         {
@@ -235,11 +236,20 @@ namespace WordStandIn
                 }
                 int at = pos == WdCaptionPosition.wdCaptionPositionAbove ? itemStart : itemEnd;
                 string prefix = exclude ? "" : l.Name + " ";
-                s.Insert(at, "\r", new CharProps());
-                ParaFormat para = s.Props[at].Para;
-                para.Style = "Caption";
-                para.Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
-                para.FirstLineIndent = 0;
+                // At an insertion point with nothing selected, Word puts the caption right there.
+                bool inline = tables.Count == 0 && sel.R.S == sel.R.E;
+                if (inline)
+                {
+                    at = sel.R.S;
+                }
+                else
+                {
+                    s.Insert(at, "\r", new CharProps());
+                    ParaFormat para = s.Props[at].Para;
+                    para.Style = "Caption";
+                    para.Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
+                    para.FirstLineIndent = 0;
+                }
                 s.Insert(at, prefix + titleText, new CharProps());
                 FieldImpl f = FieldImpl.Create(s, at + prefix.Length, at + prefix.Length, " SEQ " + l.Name + " \\* " + NumberFormat(l.NumberStyle) + " ");
                 int end = f.E + titleText.Length;

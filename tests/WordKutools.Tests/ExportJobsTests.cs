@@ -167,5 +167,74 @@ namespace WordKutools.Tests
                 Assert.Equal("mark", subAddress());
             }
         }
+    
+        /// <summary>Two equations and two tables (after "x=1" and at the end).</summary>
+        private static DocumentImpl TablesAndEquations(StandInWord word)
+        {
+            DocumentImpl doc = word.NewDocument("intro", "x=1", "middle", "y=2", "end");
+            doc.AddEquation(6, 9);
+            int y = doc.Content.Text.IndexOf("y=2");
+            doc.AddEquation(y, y + 3);
+            object missing = Type.Missing;
+            foreach (string before in new[] { "middle", "end" })
+            {
+                int at = doc.Content.Text.IndexOf(before);
+                Table table = doc.Tables.Add(new RangeImpl(doc.Main, at, at), 1, 2, ref missing, ref missing);
+                table.Cell(1, 1).Range.Text = "cell";
+            }
+            return doc;
+        }
+
+        private static void Caption(StandInWord word)
+        {
+            Ui.Run(() => word.Click("btnBatchInserCapt"), f =>
+            {
+                Ui.Find<CheckBox>(f, "chkboxTable").Checked = true;
+                Ui.Find<CheckBox>(f, "chkboxFormula").Checked = true;
+                Ui.Find<Button>(f, "btnOK").PerformClick();
+                f.Close();
+            });
+        }
+
+        private static string[] Paragraphs(DocumentImpl doc)
+        {
+            return doc.Paragraphs.Cast<Paragraph>().Select(p => p.Range.Text.TrimEnd('\r', '\a')).Where(t => t != "cell" && t != "").ToArray();
+        }
+
+        [Fact]
+        public void BatchInsertCaption_NumbersTablesBelowAndEquationsOnTheirLine()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl doc = TablesAndEquations(word);
+                Caption(word);
+
+                Assert.Equal(new[] { "intro", "x=1\t式（ 1 ）", "表 1", "middle", "y=2\t式（ 2 ）", "end", "表 2" }, Paragraphs(doc));
+                Assert.Equal(new[] { "SEQ Equation", "SEQ Table", "SEQ Equation", "SEQ Table" }, doc.Fields.Cast<Field>().Select(f => string.Join(" ", f.Code.Text.Split(' ').Where(w => w != "").Take(2))));
+                TabStopModel tab = doc.Main.ParaAt(doc.Content.Text.IndexOf("x=1")).Tabs.Single();
+                Assert.Equal(WdTabAlignment.wdAlignTabRight, tab.Alignment);
+            }
+        }
+
+        [Fact]
+        public void BatchInsertCaption_EquationCaptionBelow_IsItsOwnCentredParagraph()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl doc = TablesAndEquations(word);
+                WordKutools.Properties.Settings.Default.EquationCaptionVertical = 1;
+                try
+                {
+                    Caption(word);
+                }
+                finally
+                {
+                    WordKutools.Properties.Settings.Default.EquationCaptionVertical = 2;
+                }
+
+                Assert.Equal(new[] { "intro", "x=1", "式（ 1 ）", "表 1", "middle", "y=2", "式（ 2 ）", "end", "表 2" }, Paragraphs(doc));
+                Assert.Equal(WdParagraphAlignment.wdAlignParagraphCenter, doc.Paragraphs.Cast<Paragraph>().First(p => p.Range.Text.StartsWith("式")).Alignment);
+            }
+        }
     }
 }

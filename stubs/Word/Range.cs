@@ -181,6 +181,17 @@ namespace WordStandIn
 
         public void CopyAsPicture()
         {
+            // A picture alone is copied as itself; anything else as a drawing of its text.
+            InlineShapeImpl shape = E - S == 1 ? Story.Props[S].Shape : null;
+            if (shape != null && shape.Picture != null)
+            {
+                using (System.IO.MemoryStream data = new System.IO.MemoryStream(shape.Picture))
+                using (System.Drawing.Image picture = System.Drawing.Image.FromStream(data))
+                {
+                    System.Windows.Forms.Clipboard.SetImage(new System.Drawing.Bitmap(picture));
+                }
+                return;
+            }
             Clip.CopyAsPicture(Text);
         }
 

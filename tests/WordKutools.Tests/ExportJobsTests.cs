@@ -236,5 +236,44 @@ namespace WordKutools.Tests
                 Assert.Equal(WdParagraphAlignment.wdAlignParagraphCenter, doc.Paragraphs.Cast<Paragraph>().First(p => p.Range.Text.StartsWith("式")).Alignment);
             }
         }
+    
+        [Fact]
+        public void ExportPicture_ListsItemsByType_AndWritesIndexHtm()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl doc = word.NewDocument("a", "b", "c", "d");
+                string picture = Path.Combine(Files.NewFolder(), "p.png");
+                Files.Picture(picture, 30, 20);
+                WdInlineShapeType[] types = { WdInlineShapeType.wdInlineShapePicture, WdInlineShapeType.wdInlineShapeChart, WdInlineShapeType.wdInlineShapeSmartArt };
+                for (int i = 0; i < types.Length; i++)
+                {
+                    int at = doc.Content.Text.IndexOf("bcd"[i]);
+                    object range = new RangeImpl(doc.Main, at, at);
+                    object missing = Type.Missing;
+                    ((InlineShapeImpl)doc.InlineShapes.AddPicture(picture, ref missing, ref missing, ref range)).Type = types[i];
+                }
+                object end = new RangeImpl(doc.Main, doc.Main.Length - 1, doc.Main.Length - 1), m = Type.Missing;
+                doc.Tables.Add((Range)end, 1, 1, ref m, ref m);
+                string folder = Files.NewFolder();
+                string[] listed = null;
+                Ui.Run(() => word.Click("btnExportPicture"), f =>
+                {
+                    Ui.Find<ComboBox>(f, "cbbType").SelectedIndex = 0;
+                    Ui.Find<ComboBox>(f, "cbbExpType").SelectedIndex = 5;
+                    Ui.Find<ComboBox>(f, "cbbPath").Text = folder;
+                    Ui.Find<CheckBox>(f, "chkHtml").Checked = true;
+                    listed = Ui.Find<TreeView>(f, "treeViewPic").Nodes.Cast<TreeNode>().Select(n => n.Text + ":" + string.Join(",", n.Nodes.Cast<TreeNode>().Select(c => c.Text))).ToArray();
+                    // The files are written, then handing the folder to the shell fails on this platform (see README).
+                    Assert.Throws<ArgumentException>(() => Ui.Find<Button>(f, "btnExport").PerformClick());
+                    f.Close();
+                });
+
+                Assert.Equal(new[] { "图表:图表_2,图表_3", "图片:图片_1", "表格:表格_4" }, listed);
+                // Mono's Clipboard.GetImage gives nothing back, so the pictures themselves cannot be
+                // written here (see README); the index page is.
+                Assert.Contains("<html>", File.ReadAllText(Path.Combine(folder, "Index.htm")));
+            }
+        }
     }
 }

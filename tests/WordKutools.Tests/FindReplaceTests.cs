@@ -369,9 +369,10 @@ namespace WordKutools.Tests
                         bar.Items["tsbCloseScenario"].PerformClick();
                         open(f).DropDownItems[0].PerformClick();
                         Assert.Equal(2, Grid(f).Rows.Count);
+                        bar.Items["tsbSaveAsScenario"].PerformClick();
 
                         bar.Items["tsbManageScenario"].PerformClick();
-                        Assert.Equal("S2", open(f).DropDownItems[0].Text);
+                        Assert.Equal(new[] { "S0", "S2" }, open(f).DropDownItems.Cast<ToolStripItem>().Select(i => i.Text));
                         Field<ComboBox>(f, "cbbFileType").SelectedIndex = 1;
                         f.Close();
                     },
@@ -381,13 +382,20 @@ namespace WordKutools.Tests
                     Ui.Answer(DialogResult.OK, "方案名称已存在"),
                     Ui.Answer(DialogResult.Yes, "方案已修改"),
                     Ui.Answer(DialogResult.OK, "方案已保存"),
+                    Ui.Input("S0"),
+                    Ui.Answer(DialogResult.OK, "方案已保存"),
                     m =>
                     {
-                        Ui.Find<ListBox>(m, "lstSchemes").SelectedIndex = 0;
+                        ListBox list = Ui.Find<ListBox>(m, "lstSchemes");
+                        Assert.Equal(new[] { "S0", "S1" }, list.Items.Cast<string>());
+                        list.SelectedIndex = 1;
+                        Ui.Find<Button>(m, "tsbScenarioMoveUp").PerformClick();
+                        Assert.Equal(new[] { "S1", "S0" }, list.Items.Cast<string>());
+                        Ui.Find<Button>(m, "tsbScenarioMoveDown").PerformClick();
                         Ui.Find<Button>(m, "tsbScenarioRename").PerformClick();
                         Ui.Find<Button>(m, "tsbScenarioExport").PerformClick();
                         Ui.Find<Button>(m, "tsbScenarioDelete").PerformClick();
-                        Assert.Equal(0, Ui.Find<ListBox>(m, "lstSchemes").Items.Count);
+                        Assert.Equal(new[] { "S0" }, list.Items.Cast<string>());
                         Ui.Find<Button>(m, "tsbScenarioImport").PerformClick();
                         Ui.Find<Button>(m, "btnClose").PerformClick();
                     },

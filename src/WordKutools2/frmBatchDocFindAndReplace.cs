@@ -555,30 +555,36 @@ namespace WordKutools2
         #region 文件列表
 
         /// <summary>
-        /// Adds a file under the node of its folder ("last folder (full folder)", as
-        /// AddCurOpenDoc names it), checked; a file already listed is not added twice.
+        /// The node of a folder, added when missing. Its text is "last folder (full folder)", for
+        /// example "Docs (C:\Work\Docs)"; matching is on this exact text, so the files of one
+        /// folder share a node.
         /// </summary>
-        private void AddFileNode(string filePath)
+        private TreeNode FolderNode(string folder)
         {
-            string folder = Path.GetDirectoryName(filePath);
             string folderText = folder.Substring(folder.LastIndexOf(Path.DirectorySeparatorChar) + 1) + " (" + folder + ")";
-            TreeNode folderNode = null;
             foreach (TreeNode node in tvFiles.Nodes)
             {
                 if (node.Text == folderText)
                 {
-                    folderNode = node;
+                    return node;
                 }
             }
-            if (folderNode == null)
-            {
-                folderNode = tvFiles.Nodes.Add(folderText);
-                folderNode.ImageIndex = GFolderIcon;
-                folderNode.SelectedImageIndex = GFolderIcon;
-                folderNode.ToolTipText = folder;
-                folderNode.Tag = "1";
-                folderNode.Checked = true;
-            }
+            TreeNode folderNode = tvFiles.Nodes.Add(folderText);
+            folderNode.ImageIndex = GFolderIcon;
+            folderNode.SelectedImageIndex = GFolderIcon;
+            folderNode.ToolTipText = folder;
+            folderNode.Tag = "1";
+            return folderNode;
+        }
+
+        /// <summary>
+        /// Adds a file under the node of its folder, checked; a file already listed is not added
+        /// twice.
+        /// </summary>
+        private void AddFileNode(string filePath)
+        {
+            TreeNode folderNode = FolderNode(Path.GetDirectoryName(filePath));
+            folderNode.Checked = true;
             string fileName = Path.GetFileName(filePath);
             foreach (TreeNode node in folderNode.Nodes)
             {
@@ -1562,29 +1568,7 @@ namespace WordKutools2
 					// whose path is empty, becomes a top-level node of its own.
 					if (document.Path.Trim() != "")
 					{
-						string directoryName = Path.GetDirectoryName(document.FullName);
-						string text = directoryName;
-						// The folder node text is "last folder (full folder)", for example "Docs
-						// (C:\Work\Docs)". Matching is on this exact text, so two documents from
-						// one folder share a node.
-						directoryName = directoryName.Substring(directoryName.LastIndexOf("\\") + 1) + " (" + text + ")";
-						foreach (TreeNode node in tvFiles.Nodes)
-						{
-							if (node.Text == directoryName)
-							{
-								treeNode = node;
-								break;
-							}
-						}
-						if (treeNode == null)
-						{
-							treeNode = new TreeNode(directoryName);
-							tvFiles.Nodes.Add(treeNode);
-							treeNode.ImageIndex = GFolderIcon;
-							treeNode.SelectedImageIndex = GFolderIcon;
-							treeNode.ToolTipText = text;
-							treeNode.Tag = "1";
-						}
+						treeNode = FolderNode(Path.GetDirectoryName(document.FullName));
 						string fileName = Path.GetFileName(document.Name);
 						TreeNode treeNode2 = treeNode.Nodes.Add(fileName);
 						imageIndex = GWordIcon;

@@ -130,8 +130,7 @@ namespace WordKutools.Tests
         {
             return f =>
             {
-                FolderBrowserDialog owner = (FolderBrowserDialog)f.GetType().GetField("owner", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
-                owner.SelectedPath = path;
+                ((FolderBrowserDialog)Owner(f)).SelectedPath = path;
                 f.DialogResult = DialogResult.OK;
             };
         }

@@ -226,16 +226,7 @@ namespace WordStandIn
             }
         }
 
-        public void InsertAfter(string Text)
-        {
-            lock (Story.Sync)
-            {
-                string t = RangeImpl.Normalize(Text);
-                int p = R.E;
-                Story.Insert(p, t);
-                R.E = p + t.Length;
-            }
-        }
+        public void InsertAfter(string Text) { R.InsertAfter(Text); }
 
         public void InsertCaption(ref object Label, ref object Title, ref object TitleAutoText, ref object Position, ref object ExcludeLabel)
         {

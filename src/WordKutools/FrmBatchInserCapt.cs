@@ -47,6 +47,9 @@ namespace WordKutools
                 return;
             }
 
+            if (chkboxSmArt.Checked || chkboxChart.Checked || chkboxNmPic.Checked)
+                PictureCaptionInsert();
+
             if (chkboxTable.Checked)
             {
                 if (Settings.Default.TableCaptionPrefix.Length != 0)
@@ -359,15 +362,20 @@ namespace WordKutools
             }
             else
             {
-                // Visits inline shapes from last to first. Embedded OLE objects are left to the
-                // equation pass.
+                // Visits inline shapes from last to first and captions those of the ticked kinds.
+                // Embedded OLE objects are left to the equation pass.
                 for (int i = GlobalAddin.GXLWordApplication.ActiveDocument.InlineShapes.Count; i > 0; i--)
                 {
                     try
                     {
                         InlineShape inlineShape = GlobalAddin.GXLWordApplication.ActiveDocument.InlineShapes[i];
-                        if (inlineShape.Type != WdInlineShapeType.wdInlineShapeEmbeddedOLEObject)
+                        if (inlineShape.Type == WdInlineShapeType.wdInlineShapeSmartArt ? chkboxSmArt.Checked
+                            : inlineShape.Type == WdInlineShapeType.wdInlineShapeChart ? chkboxChart.Checked
+                            : inlineShape.Type != WdInlineShapeType.wdInlineShapeEmbeddedOLEObject && chkboxNmPic.Checked)
+                        {
                             inlineShape.Select();
+                            InsertFigureCaption();
+                        }
                     }
                     catch
                     {

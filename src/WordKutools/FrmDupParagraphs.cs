@@ -9,9 +9,9 @@ namespace WordKutools
     public partial class FrmDupParagraphs : Form
     {
         /// <summary>
-        /// Keys are the exact paragraph text, including the trailing paragraph mark. The default
-        /// string comparer is ordinal and case-sensitive. The dictionary is cleared at the start of
-        /// each OK click.
+        /// Keys are the exact paragraph text, including the trailing paragraph mark. The comparer
+        /// is ordinal, case-sensitive only when chkCase is ticked. The dictionary is made anew at
+        /// the start of each OK click.
         /// </summary>
         private Dictionary<string, Paragraph> xDicp = new Dictionary<string, Paragraph>();
 
@@ -53,7 +53,7 @@ namespace WordKutools
             // Screen updating is switched off for the whole pass. The finally block turns it back
             // on, including after the early return for an empty document.
             GlobalAddin.GXLWordApplication.ScreenUpdating = false;
-            xDicp.Clear();
+            xDicp = new Dictionary<string, Paragraph>(chkCase.Checked ? StringComparer.Ordinal : StringComparer.OrdinalIgnoreCase);
             try
             {
                 // The count is read once. The colour branches never change it, so it stays valid
@@ -101,7 +101,7 @@ namespace WordKutools
                                         for (int k = j - 1; k > 0; k--)
                                         {
                                             xp1 = GlobalAddin.GXLWordApplication.ActiveDocument.Paragraphs[k].Range;
-                                            if (xp1.Text == xstr)
+                                            if (xDicp.Comparer.Equals(xp1.Text, xstr))
                                             {
                                                 SetColor(xp1);
                                             }
@@ -166,7 +166,7 @@ namespace WordKutools
                                             xstr1 = xp1.Text;
                                             if (xstr1.Trim() != "")
                                             {
-                                                if (xstr1 == xstr)
+                                                if (xDicp.Comparer.Equals(xstr1, xstr))
                                                 {
                                                     xMark++;
                                                 }
@@ -242,7 +242,7 @@ namespace WordKutools
                                     for (int k = y - 1; k > 0; k--)
                                     {
                                         xp1 = GlobalAddin.GXLWordApplication.ActiveDocument.Paragraphs[k].Range;
-                                        if (xp1.Text == xstr)
+                                        if (xDicp.Comparer.Equals(xp1.Text, xstr))
                                         {
                                             xp1.Delete(ref xmiss1, ref xmissing1);
                                             xMark++;
@@ -316,7 +316,7 @@ namespace WordKutools
                                             xstr1 = xp1.Text;
                                             if (xstr1.Trim() != "")
                                             {
-                                                if (xstr1 == xstr)
+                                                if (xDicp.Comparer.Equals(xstr1, xstr))
                                                 {
                                                     xMark++;
                                                     break;

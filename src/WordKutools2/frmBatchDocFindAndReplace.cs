@@ -3771,16 +3771,15 @@ namespace WordKutools2
                         // The file is read again for every grid row, with the system ANSI code
                         // page rather than a detected encoding.
                         string str = File.ReadAllText(filepath, Encoding.Default);
-                        if (!tsmiMatchCase.Checked)
+                        // Match case is the row's own search type. The find text is escaped, so
+                        // it is matched as written.
+                        if (!((bool[])GTypeArrList[i])[0])
                         {
-                            // The find text is used as a .NET regular expression, not as a
-                            // literal. Characters such as "." or "(" take their regex meaning, and
-                            // a pattern that cannot be parsed throws here.
-                            Count = Regex.Matches(str, dg_cell.Value.ToString(), RegexOptions.IgnoreCase).Count;
+                            Count = Regex.Matches(str, Regex.Escape(dg_cell.Value.ToString()), RegexOptions.IgnoreCase).Count;
                         }
                         else
                         {
-                            Count = Regex.Matches(str, dg_cell.Value.ToString()).Count;
+                            Count = Regex.Matches(str, Regex.Escape(dg_cell.Value.ToString())).Count;
                         }
                         AllCount += Count;
                         ((ListViewItem)treeListView1.Items[GTLVIndex].Items[i]).SubItems.Add(Count.ToString());
@@ -3878,19 +3877,19 @@ namespace WordKutools2
                         // apply in grid order, and a later row sees the text left by earlier ones.
                         // For example, rows a->b and then b->c turn "a" into "c".
                         string str = File.ReadAllText(filepath, Encoding.Default);
-                        if (!tsmiMatchCase.Checked)
+                        if (!((bool[])GTypeArrList[i])[0])
                         {
                             // The count is taken before the replace on the same text, so it
                             // reports the matches this row replaced.
-                            Count = Regex.Matches(str, cell.Value.ToString(), RegexOptions.IgnoreCase).Count;
-                            // The replacement string goes through Regex.Replace, so "$1" or "$$"
+                            Count = Regex.Matches(str, Regex.Escape(cell.Value.ToString()), RegexOptions.IgnoreCase).Count;
+                            // The replacement string goes through Regex.Replace, so "$0" or "$$"
                             // in it are substitution tokens, not literal text.
-                            str = Regex.Replace(str, cell.Value.ToString(), str2, RegexOptions.IgnoreCase);
+                            str = Regex.Replace(str, Regex.Escape(cell.Value.ToString()), str2, RegexOptions.IgnoreCase);
                         }
                         else
                         {
-                            Count = Regex.Matches(str, cell.Value.ToString()).Count;
-                            str = Regex.Replace(str, cell.Value.ToString(), str2);
+                            Count = Regex.Matches(str, Regex.Escape(cell.Value.ToString())).Count;
+                            str = Regex.Replace(str, Regex.Escape(cell.Value.ToString()), str2);
                         }
                         // The whole file is rewritten once per grid row, and always with the ANSI
                         // code page.

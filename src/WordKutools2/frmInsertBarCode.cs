@@ -43,7 +43,10 @@ namespace WordKutools2
             BarcodeWriter writer = new BarcodeWriter();
             writer.Format = (BarcodeFormat)Enum.Parse(typeof(BarcodeFormat), cbbBarCodeType.Text);
             writer.Options = new EncodingOptions { Width = (int)nud1DWidth.Value, Height = (int)nud1DHeight.Value, PureBarcode = !chk1DShowTxt.Checked };
-            Bitmap bitmap = writer.Write(txtBarCodeData.Text);
+            // Rotated as a 32bpp copy: libgdiplus can corrupt its heap rotating the 24bpp bitmap ZXing returns.
+            Bitmap bitmap;
+            using (Bitmap code = writer.Write(txtBarCodeData.Text))
+                bitmap = new Bitmap(code);
             bitmap.RotateFlip(new[] { RotateFlipType.RotateNoneFlipNone, RotateFlipType.Rotate90FlipNone, RotateFlipType.Rotate180FlipNone, RotateFlipType.Rotate270FlipNone }[cbbOrientation.SelectedIndex]);
             return bitmap;
         }

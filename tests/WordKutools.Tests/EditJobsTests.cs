@@ -61,10 +61,11 @@ namespace WordKutools.Tests
             }
         }
 
-        private static Action<Form> DupRule(string rule, bool delete, bool background, bool font)
+        private static Action<Form> DupRule(string rule, bool delete, bool background, bool font, bool matchCase = false)
         {
             return Ui.Dialog(f =>
             {
+                Ui.Find<CheckBox>(f, "chkCase").Checked = matchCase;
                 Ui.Find<RadioButton>(f, rule).Checked = true;
                 Ui.Find<RadioButton>(f, delete ? "rbtnDelPar" : "rbtnFillCol").Checked = true;
                 Ui.Find<CheckBox>(f, "chkBkgCol").Checked = background;
@@ -102,13 +103,13 @@ namespace WordKutools.Tests
                 Ui.Run(() => word.Click("btnDupOrUniquePara"), DupRule("rbtnUnqPara", false, false, true));
                 Assert.Equal(new[] { true, false, true, false }, doc.Paragraphs.Cast<Paragraph>().Take(4).Select(x => x.Range.Font.Color == WdColor.wdColorYellow).ToArray());
 
-                doc = DupDocument(word, "a", "b", "a", "b", "a");
+                doc = DupDocument(word, "a", "b", "A", "b", "a");
                 Ui.Run(() => word.Click("btnDupOrUniquePara"), DupRule("rbtnAllDupPar", true, false, false));
                 Assert.Equal(new[] { "a" }, Texts(doc));
 
-                doc = DupDocument(word, "a", "b", "a", "c");
-                Ui.Run(() => word.Click("btnDupOrUniquePara"), DupRule("rbtnDupExpOne", true, false, false));
-                Assert.Equal(new[] { "b", "a", "c", "a" }, Texts(doc));
+                doc = DupDocument(word, "a", "b", "A", "c", "a");
+                Ui.Run(() => word.Click("btnDupOrUniquePara"), DupRule("rbtnDupExpOne", true, false, false, true));
+                Assert.Equal(new[] { "b", "A", "c", "a", "a" }, Texts(doc));
 
                 doc = DupDocument(word, "a", "b", "a", "c");
                 Ui.Run(() => word.Click("btnDupOrUniquePara"), DupRule("rbtnUniFirstPar", true, false, false));

@@ -185,10 +185,11 @@ namespace WordKutools.Tests
             return doc;
         }
 
-        private static void Caption(StandInWord word)
+        private static void Caption(StandInWord word, bool chart = true)
         {
             Ui.Run(() => word.Click("btnBatchInserCapt"), f =>
             {
+                Ui.Find<CheckBox>(f, "chkboxChart").Checked = chart;
                 Ui.Find<CheckBox>(f, "chkboxTable").Checked = true;
                 Ui.Find<CheckBox>(f, "chkboxFormula").Checked = true;
                 Ui.Find<Button>(f, "btnOK").PerformClick();
@@ -207,10 +208,17 @@ namespace WordKutools.Tests
             using (StandInWord word = new StandInWord())
             {
                 DocumentImpl doc = TablesAndEquations(word);
-                Caption(word);
+                string picture = Path.Combine(Files.NewFolder(), "p.png");
+                Files.Picture(picture, 30, 20);
+                foreach (WdInlineShapeType type in new[] { WdInlineShapeType.wdInlineShapePicture, WdInlineShapeType.wdInlineShapeChart })
+                {
+                    object range = new RangeImpl(doc.Main, 0, 0), missing = Type.Missing;
+                    ((InlineShapeImpl)doc.InlineShapes.AddPicture(picture, ref missing, ref missing, ref range)).Type = type;
+                }
+                Caption(word, false);
 
-                Assert.Equal(new[] { "intro", "x=1\t式（ 1 ）", "表 1", "middle", "y=2\t式（ 2 ）", "end", "表 2" }, Paragraphs(doc));
-                Assert.Equal(new[] { "SEQ Equation", "SEQ Table", "SEQ Equation", "SEQ Table" }, doc.Fields.Cast<Field>().Select(f => string.Join(" ", f.Code.Text.Split(' ').Where(w => w != "").Take(2))));
+                Assert.Equal(new[] { "\u0001\u0001intro", WordKutools.Properties.Settings.Default.FigureCaptionPrefix + " 1", "x=1\t式（ 1 ）", "表 1", "middle", "y=2\t式（ 2 ）", "end", "表 2" }, Paragraphs(doc));
+                Assert.Equal(new[] { "SEQ Figure", "SEQ Equation", "SEQ Table", "SEQ Equation", "SEQ Table" }, doc.Fields.Cast<Field>().Select(f => string.Join(" ", f.Code.Text.Split(' ').Where(w => w != "").Take(2))));
                 TabStopModel tab = doc.Main.ParaAt(doc.Content.Text.IndexOf("x=1")).Tabs.Single();
                 Assert.Equal(WdTabAlignment.wdAlignTabRight, tab.Alignment);
             }

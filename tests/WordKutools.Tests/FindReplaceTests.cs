@@ -190,7 +190,7 @@ namespace WordKutools.Tests
             {
                 word.NewDocument("");
                 string dir = Files.NewFolder();
-                File.WriteAllText(Path.Combine(dir, "a.txt"), "apple and Apple");
+                File.WriteAllText(Path.Combine(dir, "a.txt"), "apple and Apple (X");
                 File.WriteAllText(Path.Combine(dir, "b.html"), "<b>apple</b>");
                 File.WriteAllText(Path.Combine(dir, "c.docx"), "not read");
                 string[] found = null, replaced = null;
@@ -200,6 +200,8 @@ namespace WordKutools.Tests
                         Field<ComboBox>(f, "cbbFileType").SelectedIndex = 1;
                         Field<ToolStripMenuItem>(f, "tsmiAddFolders").PerformClick();
                         AddRule(f, "apple", "pear");
+                        ClickCell(f, 0, 3, "tsmiMatchCase");
+                        AddRule(f, "(x", "y");
                         Run(f, "btnFind");
                         found = Results(f);
                         Run(f, "btnReplace");
@@ -214,9 +216,9 @@ namespace WordKutools.Tests
                     Ui.Folder(dir),
                     Ui.Answer(DialogResult.OK, "正在使用"));
 
-                Assert.Equal(new[] { "a.txt=2:2", "b.html=1:1" }, found);
+                Assert.Equal(new[] { "a.txt=2:1,1", "b.html=1:1,0" }, found);
                 Assert.Equal(found, replaced);
-                Assert.Equal("pear and pear", File.ReadAllText(Path.Combine(dir, "a.txt")));
+                Assert.Equal("pear and Apple y", File.ReadAllText(Path.Combine(dir, "a.txt")));
                 Assert.Equal("<b>pear</b>", File.ReadAllText(Path.Combine(dir, "b.html")));
             }
         }
@@ -237,7 +239,7 @@ namespace WordKutools.Tests
                         Run(f, "btnReplace");
                         f.Close();
                     },
-                    Ui.Answer(DialogResult.OK, "查找内容为空"),
+                    Ui.Answer(DialogResult.OK, "为空或无效"),
                     Ui.Answer(DialogResult.OK, "请选择要处理的文件"));
             }
         }

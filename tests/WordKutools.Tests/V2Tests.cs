@@ -135,6 +135,7 @@ namespace WordKutools.Tests
                         Ui.Find<TextBox>(f, "txtBarCodeData").Text = "abc";
                         Ui.Find<Button>(f, "btnInsert").PerformClick();
                         Ui.Find<TextBox>(f, "txtBarCodeData").Text = "1234567";
+                        Ui.Find<ComboBox>(f, "cbbOrientation").SelectedIndex = 1;
                         Ui.Find<CheckBox>(f, "chkSave1DImg").Checked = true;
                         Ui.Find<Button>(f, "btnInsert").PerformClick();
                         Ui.Find<TextBox>(f, "txt1DSavePath").Text = saved;
@@ -144,7 +145,7 @@ namespace WordKutools.Tests
                     Ui.Answer(DialogResult.OK, "保存路径"));
 
                 Assert.Equal(1, doc.InlineShapes.Count);
-                using (System.Drawing.Image image = System.Drawing.Image.FromFile(saved)) Assert.Equal(300, image.Width);
+                using (System.Drawing.Image image = System.Drawing.Image.FromFile(saved)) Assert.Equal(300, image.Height);
             }
         }
     

@@ -1,8 +1,9 @@
 /*
  * Stand-in for Microsoft Word (see Model.cs): reading and writing .docx through the served
  * DocumentFormat.OpenXml: paragraphs with their style and alignment, runs (bold, size, colour,
- * shading), page and section breaks, tables, fields, hyperlinks, bookmarks, comments, and the
- * headers and footers of each section.
+ * shading), page and section breaks, tables, fields, hyperlinks, bookmarks, comments, inline
+ * pictures, equations (their text), the headers and footers of each section, and (read only) the
+ * document's enforced protection and revision tracking.
  */
 using System;
 using System.Collections.Generic;
@@ -12,6 +13,11 @@ using System.Text;
 using DocumentFormat.OpenXml;
 using DocumentFormat.OpenXml.Packaging;
 using W = DocumentFormat.OpenXml.Wordprocessing;
+using A = DocumentFormat.OpenXml.Drawing;
+using DW = DocumentFormat.OpenXml.Drawing.Wordprocessing;
+using Pic = DocumentFormat.OpenXml.Drawing.Pictures;
+using M = DocumentFormat.OpenXml.Math;
+using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 
 namespace WordStandIn
@@ -227,8 +233,9 @@ namespace WordStandIn
                     if (i == contentEnd) break;
                     HyperlinkImpl h = s.Anchors.OfType<HyperlinkImpl>().FirstOrDefault(x => x.S <= i && i < x.E);
                     FieldImpl f = s.Anchors.OfType<FieldImpl>().FirstOrDefault(x => x.S <= i && i < x.E);
+                    OMathImpl math = s.Anchors.OfType<OMathImpl>().FirstOrDefault(x => x.S <= i && i < x.E);
                     int stop = contentEnd;
-                    foreach (Span sp in s.Anchors.Where(x => x is HyperlinkImpl || x is FieldImpl || x is BookmarkImpl))
+                    foreach (Span sp in s.Anchors.Where(x => x is HyperlinkImpl || x is FieldImpl || x is BookmarkImpl || x is OMathImpl))
                     {
                         if (sp.S > i && sp.S < stop) stop = sp.S;
                         if (sp.E > i && sp.E < stop) stop = sp.E;
@@ -238,7 +245,7 @@ namespace WordStandIn
                         if (c.ScopeSpan.S > i && c.ScopeSpan.S < stop) stop = c.ScopeSpan.S;
                         if (c.ScopeSpan.E > i && c.ScopeSpan.E < stop) stop = c.ScopeSpan.E;
                     }
-                    List<OpenXmlElement> runs = Runs(s, i, stop);
+                    List<OpenXmlElement> runs = math != null ? new List<OpenXmlElement> { new M.OfficeMath(new M.Run(new M.Text(s.Text.ToString(i, stop - i)))) } : Runs(s, i, stop);
                     OpenXmlElement container = null;
                     if (f != null)
                     {
@@ -296,6 +303,7 @@ namespace WordStandIn
                                 if (note.IsEndnote) run.Append(new W.EndnoteReference { Id = Notes.Count });
                                 else run.Append(new W.FootnoteReference { Id = Notes.Count });
                             }
+                            if (c == '\u0001' && s.Props[j].Shape != null && s.Props[j].Shape.Picture != null) run.Append(Drawing(s.Props[j].Shape));
                             if (c == '\t') run.Append(new W.TabChar());
                             else if (c == '\v') run.Append(new W.Break());
                             else if (c == '\f') run.Append(new W.Break { Type = W.BreakValues.Page });
@@ -308,6 +316,24 @@ namespace WordStandIn
                     i = j;
                 }
                 return r;
+            }
+
+            /// <summary>An inline picture in its plainest form: its size and the image part it shows.</summary>
+            private W.Drawing Drawing(InlineShapeImpl shape)
+            {
+                string type = shape.Picture[0] == 0xFF ? "image/jpeg" : shape.Picture[0] == 'G' ? "image/gif" : shape.Picture[0] == 'B' ? "image/bmp" : "image/png";
+                ImagePart part = m_Part.AddNewPart<ImagePart>(type, null);
+                using (System.IO.MemoryStream ms = new System.IO.MemoryStream(shape.Picture)) part.FeedData(ms);
+                long cx = (long)(shape.Width * 12700), cy = (long)(shape.Height * 12700);
+                uint id = (uint)Id(shape);
+                return new W.Drawing(new DW.Inline(
+                    new DW.Extent { Cx = cx, Cy = cy },
+                    new DW.DocProperties { Id = id, Name = shape.FileName ?? "" },
+                    new A.Graphic(new A.GraphicData(new Pic.Picture(
+                        new Pic.NonVisualPictureProperties(new Pic.NonVisualDrawingProperties { Id = id, Name = shape.FileName ?? "" }, new Pic.NonVisualPictureDrawingProperties()),
+                        new Pic.BlipFill(new A.Blip { Embed = m_Part.GetIdOfPart(part) }, new A.Stretch(new A.FillRectangle())),
+                        new Pic.ShapeProperties(new A.Transform2D(new A.Offset { X = 0, Y = 0 }, new A.Extents { Cx = cx, Cy = cy }), new A.PresetGeometry { Preset = A.ShapeTypeValues.Rectangle })))
+                    { Uri = "http://schemas.openxmlformats.org/drawingml/2006/picture" })));
             }
 
             private static bool Same(CharFormat x, CharFormat y)
@@ -374,6 +400,16 @@ namespace WordStandIn
                 lock (doc.App.Sync)
                 {
                     doc.Main.Delete(0, doc.Main.Length);
+                    W.Settings settings = main.DocumentSettingsPart == null ? null : main.DocumentSettingsPart.Settings;
+                    W.DocumentProtection protection = settings == null ? null : settings.GetFirstChild<W.DocumentProtection>();
+                    if (protection != null && protection.Enforcement != null && protection.Enforcement.Value && protection.Edit != null)
+                    {
+                        W.DocumentProtectionValues edit = protection.Edit.Value;
+                        doc.ProtectionType = edit == W.DocumentProtectionValues.ReadOnly ? WdProtectionType.wdAllowOnlyReading : edit == W.DocumentProtectionValues.Comments ? WdProtectionType.wdAllowOnlyComments
+                            : edit == W.DocumentProtectionValues.TrackedChanges ? WdProtectionType.wdAllowOnlyRevisions : edit == W.DocumentProtectionValues.Forms ? WdProtectionType.wdAllowOnlyFormFields : WdProtectionType.wdNoProtection;
+                    }
+                    W.TrackRevisions track = settings == null ? null : settings.GetFirstChild<W.TrackRevisions>();
+                    doc.TrackRevisions = track != null && (track.Val == null || track.Val.Value);
                     Reader r = new Reader(doc, main, main, styleNames);
                     W.Body body = main.Document.Body;
                     r.Blocks(doc.Main, body.Elements());
@@ -562,6 +598,13 @@ namespace WordStandIn
                         if (m_CommentStarts.TryGetValue(id, out start)) CommentScopes[id] = new[] { start, Pos };
                     }
                     else if (e is W.SdtRun) Inline(e.Descendants<W.SdtContentRun>().SelectMany(x => x.Elements()), pf);
+                    else if (e is M.Paragraph) Inline(e.Elements(), pf);
+                    else if (e is M.OfficeMath)
+                    {
+                        int start = Pos;
+                        Append(string.Concat(e.Descendants<M.Text>().Select(t => t.Text)), new CharFormat());
+                        m_Story.Anchor(new OMathImpl { S = start, E = Pos });
+                    }
                     else if (e is W.InsertedRun) Inline(e.Elements(), pf);
                 }
             }
@@ -631,6 +674,23 @@ namespace WordStandIn
                         Story box = m_Doc.AddTextBox("");
                         box.Delete(0, box.Length);
                         new Reader(m_Doc, m_Main, m_Part, m_Styles).Blocks(box, e.Descendants<W.TextBoxContent>().First().Elements());
+                    }
+                    else if (e is W.Drawing && e.Descendants<A.Blip>().Any() && e.GetFirstChild<DW.Inline>() != null)
+                    {
+                        DW.Extent size = e.GetFirstChild<DW.Inline>().Extent;
+                        ImagePart part = (ImagePart)m_Part.GetPartById(e.Descendants<A.Blip>().First().Embed.Value);
+                        using (System.IO.Stream data = part.GetStream())
+                        using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+                        {
+                            data.CopyTo(ms);
+                            InlineShapeImpl shape = InlineShapeImpl.FromPicture(ms.ToArray(), System.IO.Path.GetFileName(part.Uri.OriginalString));
+                            shape.LockAspectRatio = MsoTriState.msoFalse;
+                            shape.Width = size.Cx.Value / 12700f;
+                            shape.Height = size.Cy.Value / 12700f;
+                            shape.LockAspectRatio = MsoTriState.msoTrue;
+                            shape.StoryRef = m_Story;
+                            m_Story.InsertProps(Pos, "\u0001", new List<CharProps> { new CharProps { Font = font.Clone(), Table = m_Table, Shape = shape } });
+                        }
                     }
                     else if (e is W.Break)
                     {

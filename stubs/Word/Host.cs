@@ -3,7 +3,8 @@
  * given, loads the add-ins of WordKutools.dll beside it by their [ProgId], connects them
  * (OnConnection, GetCustomUI, the XML's onLoad) and shows one window: a ribbon row with a button
  * per ribbon-XML button (label, image and tips through the XML's callbacks), the active
- * document's text, and Open and Save. A click calls the XML's onAction callback by its name,
+ * document's text, and Open and Save. The text shows the document's selection in the main story,
+ * and where the user clicks or selects in it becomes the document's selection. A click calls the XML's onAction callback by its name,
  * through reflection, as Office does by IDispatch.
  */
 using System;
@@ -149,11 +150,19 @@ namespace WordStandIn
                 foreach (XElement b in ui.Descendants().Where(e => e.Name.LocalName == "button"))
                 {
                     XElement group = b.Ancestors().FirstOrDefault(e => e.Name.LocalName == "group");
-                    loaded.Buttons.Add(new RibbonButton(loaded, b, group == null ? "" : (string)group.Attribute("label") ?? (string)group.Attribute("id")));
+                    loaded.Buttons.Add(new RibbonButton(loaded, b, group == null ? "" : GroupLabel(loaded, group)));
                 }
             }
             addIn.OnStartupComplete(ref custom);
             AddIns.Add(loaded);
+        }
+
+        /// <summary>A group's label: its getLabel callback's answer, as for buttons, else its label or id.</summary>
+        private static string GroupLabel(LoadedAddIn loaded, XElement group)
+        {
+            string getLabel = (string)group.Attribute("getLabel");
+            string id = (string)group.Attribute("id");
+            return (getLabel == null ? null : loaded.Call(getLabel, new RibbonControlImpl { Id = id }) as string) ?? (string)group.Attribute("label") ?? id;
         }
 
         public RibbonButton Button(string id)
@@ -169,6 +178,10 @@ namespace WordStandIn
         private readonly TextBox m_Text = new TextBox();
         private readonly ToolTip m_Tips = new ToolTip();
         private readonly Timer m_Timer = new Timer { Interval = 1000 };
+        /// <summary>The display offset of each character of the shown story, and of its end.</summary>
+        private List<int> m_Starts = new List<int> { 0 };
+        private Story m_Story;
+        private int m_SelStart = -1, m_SelEnd = -1;
 
         public WordWindow(AddInHost host)
         {
@@ -192,6 +205,9 @@ namespace WordStandIn
                     ribbon.Controls.Add(Group(g.Key, panel));
                 }
             }
+            m_Text.HideSelection = false;
+            m_Text.MouseUp += (s, e) => ViewSelected();
+            m_Text.KeyUp += (s, e) => ViewSelected();
             Controls.Add(m_Text);
             Controls.Add(ribbon);
             host.App.ActiveDocumentChanged += (s, e) => RefreshDocument();
@@ -281,19 +297,42 @@ namespace WordStandIn
         {
             DocumentImpl doc = m_Host.App.ActiveDoc;
             string title = doc == null ? "Word" : doc.Name + " - Word";
-            string text = doc == null ? "" : DisplayText(doc.Main);
+            List<int> starts = new List<int>();
+            string text = doc == null ? "" : DisplayText(doc.Main, starts);
             if (Text != title) Text = title;
+            bool changed = m_Text.Text != text || m_Story != (doc == null ? null : doc.Main);
             if (m_Text.Text != text) m_Text.Text = text;
+            m_Starts = doc == null ? new List<int> { 0 } : starts;
+            m_Story = doc == null ? null : doc.Main;
+            if (doc == null || doc.Window.Sel.Story != doc.Main) return;
+            int start = doc.Window.Sel.Start, end = doc.Window.Sel.End;
+            if (!changed && start == m_SelStart && end == m_SelEnd) return;
+            m_SelStart = start;
+            m_SelEnd = end;
+            m_Text.Select(m_Starts[Math.Min(start, m_Starts.Count - 1)], m_Starts[Math.Min(end, m_Starts.Count - 1)] - m_Starts[Math.Min(start, m_Starts.Count - 1)]);
         }
 
-        /// <summary>The story as the window shows it: cells apart by " | ", breaks as lines.</summary>
-        public static string DisplayText(Story s)
+        /// <summary>The user's cursor or selection in the text becomes the document's selection in its main story.</summary>
+        private void ViewSelected()
+        {
+            DocumentImpl doc = m_Host.App.ActiveDoc;
+            if (doc == null || m_Story != doc.Main) return;
+            int at = m_Starts.BinarySearch(m_Text.SelectionStart), to = m_Starts.BinarySearch(m_Text.SelectionStart + m_Text.SelectionLength);
+            m_SelStart = at >= 0 ? at : ~at - 1;
+            m_SelEnd = Math.Max(m_SelStart, Math.Min(to >= 0 ? to : ~to, doc.Main.Length));
+            doc.Window.Sel.SetRange(doc.Main, m_SelStart, m_SelEnd);
+        }
+
+        /// <summary>The story as the window shows it: cells apart by " | ", breaks as lines.
+        /// starts receives the display offset of each character and of the end.</summary>
+        public static string DisplayText(Story s, List<int> starts)
         {
             StringBuilder sb = new StringBuilder();
             lock (s.Sync)
             {
                 for (int i = 0; i < s.Length; i++)
                 {
+                    starts.Add(sb.Length);
                     char c = s.Text[i];
                     CharProps p = s.Props[i];
                     if (p.CellEnd) sb.Append(" | ");
@@ -304,6 +343,7 @@ namespace WordStandIn
                     else if (c == '\u0002') sb.Append("[注]");
                     else sb.Append(c);
                 }
+                starts.Add(sb.Length);
             }
             return sb.ToString();
         }

@@ -2,7 +2,5 @@ namespace Extensibility
 {
     public enum ext_DisconnectMode
     {
-        ext_dm_HostShutdown = 0,
-        ext_dm_UserClosed = 1
     }
 }

@@ -1,8 +1,7 @@
 /*
  * Stand-in for the user32.dll and gdi32.dll functions the add-in imports. Windows is not here:
  * Mono maps those imports to this library (see WordKutools.dll.config). There is no Win32 window
- * of Word, no Win32 clipboard and no workstation to lock, so those functions report that; the
- * screen is 96 dpi.
+ * of Word and no Win32 clipboard, so those functions report that; the screen is 96 dpi.
  */
 #include <stddef.h>
 #include <stdint.h>
@@ -21,8 +20,6 @@ int GetDeviceCaps(void *hdc, int index)
 /* No window of class OpusApp exists, so no handle is found and nothing is re-parented. */
 void *FindWindow(const void *class_name, const void *window_name) { (void)class_name; (void)window_name; return NULL; }
 intptr_t SetWindowLong(void *hwnd, int index, intptr_t value) { (void)hwnd; (void)index; (void)value; return 0; }
-int GetWindowRect(void *hwnd, int32_t *rect) { (void)hwnd; rect[0] = rect[1] = rect[2] = rect[3] = 0; return 0; }
-int SendMessage(void *hwnd, int msg, int wparam, int lparam) { (void)hwnd; (void)msg; (void)wparam; (void)lparam; return 0; }
 
 /* The clipboard opens and closes, but it never holds data in any Win32 format. */
 int OpenClipboard(void *owner) { (void)owner; return 1; }
@@ -30,5 +27,3 @@ int CloseClipboard(void) { return 1; }
 int EmptyClipboard(void) { return 1; }
 int IsClipboardFormatAvailable(unsigned int format) { (void)format; return 0; }
 void *GetClipboardData(unsigned int format) { (void)format; return NULL; }
-
-int LockWorkStation(void) { return 0; }

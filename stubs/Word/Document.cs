@@ -229,11 +229,6 @@ namespace WordStandIn
 
         // ------------------------------------------------------------ files
 
-        internal void SetFullName(string path)
-        {
-            m_FullName = path;
-        }
-
         public void Activate()
         {
             App.ActiveDoc = this;
@@ -314,7 +309,6 @@ namespace WordStandIn
         {
             WdPrintOutRange range = RangeImpl.IsMissing(Range) ? WdPrintOutRange.wdPrintAllDocument : (WdPrintOutRange)Convert.ToInt32(Range);
             WdPrintOutItem item = RangeImpl.IsMissing(Item) ? WdPrintOutItem.wdPrintDocumentContent : (WdPrintOutItem)Convert.ToInt32(Item);
-            WdPrintOutPages pageType = RangeImpl.IsMissing(PageType) ? WdPrintOutPages.wdPrintAllPages : (WdPrintOutPages)Convert.ToInt32(PageType);
             int copies = RangeImpl.IsMissing(Copies) ? 1 : Convert.ToInt32(Copies);
             string pages = RangeImpl.IsMissing(Pages) ? "" : Convert.ToString(Pages);
             int count = Model.PageCount(Main);
@@ -323,9 +317,6 @@ namespace WordStandIn
             {
                 case WdPrintOutRange.wdPrintCurrentPage:
                     list.Add(Window.Sel.R.StoryRef == Main ? Model.PageOf(Main, Window.Sel.R.S) : 1);
-                    break;
-                case WdPrintOutRange.wdPrintFromTo:
-                    for (int n = Convert.ToInt32(From); n <= Convert.ToInt32(To); n++) list.Add(n);
                     break;
                 case WdPrintOutRange.wdPrintRangeOfPages:
                     foreach (string part in pages.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries))
@@ -338,7 +329,7 @@ namespace WordStandIn
                     for (int n = 1; n <= count; n++) list.Add(n);
                     break;
             }
-            list.RemoveAll(n => n < 1 || n > count || (pageType == WdPrintOutPages.wdPrintOddPagesOnly && n % 2 == 0) || (pageType == WdPrintOutPages.wdPrintEvenPagesOnly && n % 2 == 1));
+            list.RemoveAll(n => n < 1 || n > count);
 
             System.Text.StringBuilder record = new System.Text.StringBuilder();
             record.AppendLine(string.Format("PrintOut document={0} range={1} pages={2} item={3} copies={4}", Name, range, string.Join(",", list), item, copies));

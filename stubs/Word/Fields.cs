@@ -127,7 +127,7 @@ namespace WordStandIn
                                 else if (!fw.Any(x => x.Equals("\\c", StringComparison.OrdinalIgnoreCase))) n++;
                                 if (f == this) break;
                             }
-                            result = w.Any(x => x.Equals("\\h", StringComparison.OrdinalIgnoreCase)) ? "" : Number(n, w);
+                            result = w.Any(x => x.Equals("\\h", StringComparison.OrdinalIgnoreCase)) ? "" : n.ToString();
                             break;
                         }
                     case WdFieldType.wdFieldRef:
@@ -143,29 +143,6 @@ namespace WordStandIn
                 if (result != null && result != Result) story.ReplaceKeeping(this, result);
                 return true;
             }
-        }
-
-        private static string Number(int n, string[] words)
-        {
-            int i = Array.IndexOf(words, "\\*");
-            string format = i >= 0 && i + 1 < words.Length ? words[i + 1] : "ARABIC";
-            switch (format)
-            {
-                case "ROMAN": return Roman(n);
-                case "roman": return Roman(n).ToLowerInvariant();
-                case "ALPHABETIC": return n > 0 ? ((char)('A' + (n - 1) % 26)).ToString() : "";
-                case "alphabetic": return n > 0 ? ((char)('a' + (n - 1) % 26)).ToString() : "";
-            }
-            return n.ToString();
-        }
-
-        private static string Roman(int n)
-        {
-            int[] v = { 1000, 900, 500, 400, 100, 90, 50, 40, 10, 9, 5, 4, 1 };
-            string[] s = { "M", "CM", "D", "CD", "C", "XC", "L", "XL", "X", "IX", "V", "IV", "I" };
-            StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < v.Length; i++) while (n >= v[i]) { sb.Append(s[i]); n -= v[i]; }
-            return sb.ToString();
         }
     }
 
@@ -251,22 +228,10 @@ namespace WordStandIn
                     para.FirstLineIndent = 0;
                 }
                 s.Insert(at, prefix + titleText, new CharProps());
-                FieldImpl f = FieldImpl.Create(s, at + prefix.Length, at + prefix.Length, " SEQ " + l.Name + " \\* " + NumberFormat(l.NumberStyle) + " ");
+                FieldImpl f = FieldImpl.Create(s, at + prefix.Length, at + prefix.Length, " SEQ " + l.Name + " \\* ARABIC ");
                 int end = f.E + titleText.Length;
                 sel.SetRange(s, end, end);
             }
-        }
-
-        private static string NumberFormat(WdCaptionNumberStyle style)
-        {
-            switch (style)
-            {
-                case WdCaptionNumberStyle.wdCaptionNumberStyleUppercaseRoman: return "ROMAN";
-                case WdCaptionNumberStyle.wdCaptionNumberStyleLowercaseRoman: return "roman";
-                case WdCaptionNumberStyle.wdCaptionNumberStyleUppercaseLetter: return "ALPHABETIC";
-                case WdCaptionNumberStyle.wdCaptionNumberStyleLowercaseLetter: return "alphabetic";
-            }
-            return "ARABIC";
         }
     }
 

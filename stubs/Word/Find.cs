@@ -41,9 +41,6 @@ namespace WordStandIn
         public bool Forward { get; set; }
         public WdFindWrap Wrap { get; set; }
         public bool Format { get; set; }
-        public bool MatchCase { get; set; }
-        public bool MatchWholeWord { get; set; }
-        public bool MatchWildcards { get; set; }
         internal readonly FormatFontImpl FormatFont = new FormatFontImpl();
         public Font Font { get { return FormatFont; } }
 
@@ -58,9 +55,9 @@ namespace WordStandIn
         public bool Execute(ref object FindText, ref object MatchCase, ref object MatchWholeWord, ref object MatchWildcards, ref object MatchSoundsLike, ref object MatchAllWordForms, ref object Forward, ref object Wrap, ref object Format, ref object ReplaceWith, ref object Replace, ref object MatchKashida, ref object MatchDiacritics, ref object MatchAlefHamza, ref object MatchControl)
         {
             if (!RangeImpl.IsMissing(FindText)) Text = (string)FindText;
-            if (!RangeImpl.IsMissing(MatchCase)) this.MatchCase = Convert.ToBoolean(MatchCase);
-            if (!RangeImpl.IsMissing(MatchWholeWord)) this.MatchWholeWord = Convert.ToBoolean(MatchWholeWord);
-            if (!RangeImpl.IsMissing(MatchWildcards)) this.MatchWildcards = Convert.ToBoolean(MatchWildcards);
+            bool matchCase = !RangeImpl.IsMissing(MatchCase) && Convert.ToBoolean(MatchCase);
+            bool wholeWord = !RangeImpl.IsMissing(MatchWholeWord) && Convert.ToBoolean(MatchWholeWord);
+            bool wildcards = !RangeImpl.IsMissing(MatchWildcards) && Convert.ToBoolean(MatchWildcards);
             bool soundsLike = !RangeImpl.IsMissing(MatchSoundsLike) && Convert.ToBoolean(MatchSoundsLike);
             bool allWordForms = !RangeImpl.IsMissing(MatchAllWordForms) && Convert.ToBoolean(MatchAllWordForms);
             if (!RangeImpl.IsMissing(Forward)) this.Forward = Convert.ToBoolean(Forward);
@@ -74,7 +71,7 @@ namespace WordStandIn
             Story story = target.StoryRef;
             lock (story.Sync)
             {
-                Regex regex = BuildRegex(Text, this.MatchCase, this.MatchWholeWord, this.MatchWildcards);
+                Regex regex = BuildRegex(Text, matchCase, wholeWord, wildcards);
                 // Sounds like: English words with the find text's Soundex code. All word forms: the
                 // word with a regular English ending (-s, -es, -ed, -d, -ing).
                 string sound = Soundex(Text);

@@ -86,15 +86,11 @@ namespace WordStandIn
     public class LoadedAddIn
     {
         public readonly object Instance;
-        public readonly string ProgId;
-        public readonly string RibbonXml;
         public readonly List<RibbonButton> Buttons = new List<RibbonButton>();
 
-        internal LoadedAddIn(object instance, string progId, string ribbonXml)
+        internal LoadedAddIn(object instance)
         {
             Instance = instance;
-            ProgId = progId;
-            RibbonXml = ribbonXml;
         }
 
         /// <summary>Calls a callback of the add-in by its name, as Office does through IDispatch.</summary>
@@ -141,7 +137,7 @@ namespace WordStandIn
             Array custom = new object[0];
             addIn.OnConnection(App, ext_ConnectMode.ext_cm_Startup, new ComAddInImpl { ProgId = progId }, ref custom);
             string xml = addIn is IRibbonExtensibility ? ((IRibbonExtensibility)addIn).GetCustomUI("Microsoft.Word.Document") : null;
-            LoadedAddIn loaded = new LoadedAddIn(addIn, progId, xml);
+            LoadedAddIn loaded = new LoadedAddIn(addIn);
             if (!string.IsNullOrEmpty(xml))
             {
                 XDocument ui = XDocument.Parse(xml);

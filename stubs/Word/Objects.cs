@@ -693,7 +693,6 @@ namespace WordStandIn
         public string Initial { get; set; }
         public DateTime Date { get; set; }
         public Range Range { get { return new RangeImpl(TextStory, 0, Math.Max(0, TextStory.Length - 1)); } }
-        public Range Scope { get { return new RangeImpl(ScopeSpan.StoryRef, ScopeSpan.S, ScopeSpan.E); } }
     }
 
     public class NoteImpl : Footnote, Endnote
@@ -857,7 +856,6 @@ namespace WordStandIn
         internal readonly DocumentImpl Doc;
         internal readonly SelectionImpl Sel;
         private readonly List<PaneImpl> m_Panes = new List<PaneImpl>();
-        internal Story SavedStory;
         internal int SavedStart, SavedEnd;
 
         public WindowImpl(DocumentImpl doc)

@@ -141,12 +141,9 @@ namespace WordStandIn
                         return S < Story.Length && Story.Props[S].Table != null
                             || (E > S && Story.Props[E - 1].Table != null);
                     case WdInformation.wdActiveEndPageNumber:
-                    case WdInformation.wdActiveEndAdjustedPageNumber:
                         return Model.PageOf(main, mainEnd);
                     case WdInformation.wdNumberOfPagesInDocument:
                         return Model.PageCount(main);
-                    case WdInformation.wdActiveEndSectionNumber:
-                        return Doc.SectionIndexAt(mainEnd) + 1;
                     case WdInformation.wdFirstCharacterLineNumber:
                         {
                             int pageStart = Model.PageStart(main, Model.PageOf(main, mainStart));
@@ -156,18 +153,6 @@ namespace WordStandIn
                                 if (Model.EndsParagraph(main, i)) line++;
                             }
                             return line;
-                        }
-                    case WdInformation.wdFirstCharacterColumnNumber:
-                        return S - Model.ParaStart(Story, S) + 1;
-                    case WdInformation.wdStartOfRangeRowNumber:
-                    case WdInformation.wdEndOfRangeRowNumber:
-                    case WdInformation.wdStartOfRangeColumnNumber:
-                    case WdInformation.wdEndOfRangeColumnNumber:
-                        {
-                            int p = Type == WdInformation.wdStartOfRangeRowNumber || Type == WdInformation.wdStartOfRangeColumnNumber ? S : Math.Max(S, E - 1);
-                            int row, col;
-                            if (!TableImpl.CellAt(Story, p, out row, out col)) return -1;
-                            return Type == WdInformation.wdStartOfRangeRowNumber || Type == WdInformation.wdEndOfRangeRowNumber ? row : col;
                         }
                 }
                 return 0;

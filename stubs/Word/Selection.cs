@@ -161,55 +161,23 @@ namespace WordStandIn
             m_ExtendMode = true;
         }
 
+        /// <summary>Goes to a page, the only item the add-in asks for: the page Name gives, else the
+        /// Count-th page (or the Count-th after the current one for wdGoToNext).</summary>
         public Range GoTo(ref object What, ref object Which, ref object Count, ref object Name)
         {
             lock (Story.Sync)
             {
-                int what = Int(What, (int)WdGoToItem.wdGoToPage);
                 int which = Int(Which, (int)WdGoToDirection.wdGoToFirst);
                 int count = Int(Count, 1);
                 Story main = Doc.Main;
-                int target = 0;
                 int name;
                 bool hasName = int.TryParse(RangeImpl.IsMissing(Name) ? "" : Name.ToString(), out name);
-                if (what == (int)WdGoToItem.wdGoToPage || what == (int)WdGoToItem.wdGoToSection || what == (int)WdGoToItem.wdGoToLine)
-                {
-                    int current = Model.PageOf(main, Story == main ? R.E : 0);
-                    int page;
-                    if (hasName) page = name;
-                    else if (which == (int)WdGoToDirection.wdGoToNext) page = current + count;
-                    else if (which == (int)WdGoToDirection.wdGoToPrevious) page = current - count;
-                    else if (which == (int)WdGoToDirection.wdGoToLast) page = Model.PageCount(main);
-                    else page = count;
-                    if (what == (int)WdGoToItem.wdGoToPage)
-                    {
-                        target = Model.PageStart(main, Math.Max(1, page));
-                    }
-                    else if (what == (int)WdGoToItem.wdGoToSection)
-                    {
-                        target = Doc.SectionStart(Math.Max(1, page));
-                    }
-                    else
-                    {
-                        List<int[]> paras = Model.Paragraphs(main, 0, main.Length);
-                        target = paras[Math.Max(0, Math.Min(paras.Count - 1, page - 1))][0];
-                    }
-                }
-                else if (what == (int)WdGoToItem.wdGoToBookmark)
-                {
-                    string bookmark = Name as string;
-                    BookmarkImpl b = Doc.BookmarkList.FirstOrDefault(x => x.Name == bookmark);
-                    if (b == null) throw new System.Runtime.InteropServices.COMException("书签不存在。");
-                    SetRange(b.StoryRef, b.S, b.E);
-                    return Range;
-                }
-                else if (what == (int)WdGoToItem.wdGoToTable)
-                {
-                    List<TableModel> tables = Model.Tables(main, 0, main.Length);
-                    int ts, te;
-                    Model.TableBounds(main, tables[Math.Max(0, Math.Min(tables.Count - 1, (hasName ? name : count) - 1))], out ts, out te);
-                    target = ts;
-                }
+                int current = Model.PageOf(main, Story == main ? R.E : 0);
+                int page;
+                if (hasName) page = name;
+                else if (which == (int)WdGoToDirection.wdGoToNext) page = current + count;
+                else page = count;
+                int target = Model.PageStart(main, Math.Max(1, page));
                 if (Story != main)
                 {
                     SetRange(main, target, target);

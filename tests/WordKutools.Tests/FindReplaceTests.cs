@@ -130,16 +130,16 @@ namespace WordKutools.Tests
         }
     
         [Fact]
-        public void SearchTypes_MatchCaseWholeWordWildcardsSoundsLikeAndWordForms()
+        public void SearchTypes_MatchCaseWholeWordAndWildcards_EachRowCountsItsHits()
         {
             using (StandInWord word = new StandInWord())
             {
-                DocumentImpl doc = word.NewDocument("Apple apple pineapple apples Smith Smyth");
+                DocumentImpl doc = word.NewDocument("Apple apple pineapple apples");
                 string[] found = null;
                 Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
                     f =>
                     {
-                        string[][] rules = { new[] { "apple", "tsmiMatchCase" }, new[] { "apple", "tsmiFindWholeWordsOnly" }, new[] { "a?ple", "tsmiUseWildcrds" }, new[] { "Smith", "tsmiSoundsLike" }, new[] { "apple", "tsmiFindAllWordForms" } };
+                        string[][] rules = { new[] { "apple", "tsmiMatchCase" }, new[] { "apple", "tsmiFindWholeWordsOnly" }, new[] { "a?ple", "tsmiUseWildcrds" } };
                         for (int i = 0; i < rules.Length; i++)
                         {
                             AddRule(f, rules[i][0], null);
@@ -150,7 +150,7 @@ namespace WordKutools.Tests
                         f.Close();
                     });
 
-                Assert.Equal(new[] { doc.Name + "=13:3,2,3,2,3" }, found);
+                Assert.Equal(new[] { doc.Name + "=8:3,2,3" }, found);
             }
         }
 

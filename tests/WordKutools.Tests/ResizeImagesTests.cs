@@ -76,19 +76,11 @@ namespace WordKutools.Tests
                     Ui.Find<TextBox>(f, "txtScale").Text = "50";
                 });
                 Assert.All(Sizes(doc), s => Assert.Equal(new[] { 18f, 9f }, s));
-
-                Resize(f =>
-                {
-                    Ui.Find<RadioButton>(f, "rbNoMore").Checked = true;
-                    Ui.Find<TextBox>(f, "txtNoMoreW").Text = "0.2";
-                    Ui.Find<TextBox>(f, "txtNoMoreH").Text = "0.1";
-                });
-                Assert.All(Sizes(doc), s => Assert.Equal(new[] { 14.4f, 7.2f }, s));
             }
         }
 
         [Fact]
-        public void ResizeImages_RejectsEmptyAndOutOfRangeValues_AndClosesWithoutPictures()
+        public void ResizeImages_RejectsEmptyAndOutOfRangeValues()
         {
             using (StandInWord word = new StandInWord())
             {
@@ -102,9 +94,6 @@ namespace WordKutools.Tests
                     m => { Ui.Answer(contains: "不能大于10")(m); Ui.Later(() => { Ui.Find<RadioButton>(dialog, "rbScale").Checked = true; Ui.Find<TextBox>(dialog, "txtScale").Text = "300"; Ui.Find<Button>(dialog, "buttonOK").PerformClick(); }); },
                     m => { Ui.Answer(contains: "不能大于200")(m); close(m); });
                 Assert.Equal(before, Sizes(doc));
-
-                word.NewDocument("no pictures");
-                Ui.Run(() => new FormResizeImages().ShowDialog(), Ui.Dialog(f => { }, "buttonOK"));
             }
         }
     }

@@ -56,7 +56,7 @@ namespace WordKutools.Tests
                 Ui.Run(() => word.Click("btnTransposeTable"), Ui.Answer(contains: "只读"));
                 doc.ProtectionType = WdProtectionType.wdNoProtection;
                 doc.TrackRevisions = true;
-                Ui.Run(() => ((IConnect)word.Connect).CallActions("btnMultiItemsSearch", 0), Ui.Answer(contains: "只读"));
+                Ui.Run(() => word.Click("btnMultiItemsSearch"), Ui.Answer(contains: "只读"));
             }
         }
 

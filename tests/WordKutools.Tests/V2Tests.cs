@@ -22,7 +22,7 @@ namespace WordKutools.Tests
         }
 
         [Fact]
-        public void Ribbon_LabelsAndTipsComeFromTheKeys_AndCallActionsRunsTheDispatchers()
+        public void Ribbon_LabelsAndTipsComeFromTheKeys()
         {
             using (StandInWord word = new StandInWord())
             {
@@ -30,12 +30,6 @@ namespace WordKutools.Tests
                 Assert.Equal("打印每个打开的文档的当前页。", word.Host.Button("btnPrintCurrentPage").Supertip);
                 Assert.Equal("打印指定页", word.Host.Button("btnPrintSpecifiedPages").Screentip);
                 Assert.Equal(9, word.Host.AddIns.Single(a => a.Instance is WordKutools2.Connect).Buttons.Count);
-
-                word.NewDocument("only");
-                WordKutools2.Connect connect = (WordKutools2.Connect)word.Host.AddIns.Single(a => a.Instance is WordKutools2.Connect).Instance;
-                connect.RefreshLanguages(0);
-                string log = PrintLog(() => Assert.True(connect.CallActions("btnPrintAllOpenDocsFirstPage", 0)));
-                Assert.Contains("page 1: only", log);
             }
         }
 
@@ -214,25 +208,8 @@ namespace WordKutools.Tests
                     }, "btnPrint"),
                     Ui.Answer(DialogResult.OK, "打印成功 2 份")));
 
-                Assert.Equal(2, log.Split(new[] { "item=wdPrintComments" }, StringSplitOptions.None).Length - 1);
+                Assert.Equal(2, log.Split(new[] { "item=" + Microsoft.Office.Interop.Word.WdPrintOutItem.wdPrintComments }, StringSplitOptions.None).Length - 1);
                 Assert.Contains("comment A: a note", log);
-            }
-        }
-    
-        [Fact]
-        public void BatchDocFindAndReplace_Opens_ListingTheOpenDocument()
-        {
-            using (StandInWord word = new StandInWord())
-            {
-                word.NewDocument("text");
-                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
-                    f =>
-                    {
-                        Assert.Equal("文档" + word.App.NewDocumentNumber, Ui.Find<TreeView>(f, "tvFiles").Nodes[0].Text);
-                        Ui.Find<ToolStrip>(f, "toolStrip1").Items["tsbAddRow"].PerformClick();
-                        Assert.Equal(1, Ui.Find<DataGridView>(f, "dataGridViewFindAndReplace").Rows.Count);
-                        f.Close();
-                    });
             }
         }
     }

@@ -10,6 +10,5 @@ namespace Microsoft.Office.Interop.Word
         string Initial { get; set; }
         System.DateTime Date { get; }
         Range Range { get; }
-        Range Scope { get; }
     }
 }

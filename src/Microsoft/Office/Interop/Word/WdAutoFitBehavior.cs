@@ -3,7 +3,6 @@ namespace Microsoft.Office.Interop.Word
     public enum WdAutoFitBehavior
     {
         wdAutoFitFixed = 0,
-        wdAutoFitContent = 1,
-        wdAutoFitWindow = 2
+        wdAutoFitContent = 1
     }
 }

@@ -5,8 +5,6 @@ namespace Microsoft.Office.Interop.Word
         wdBorderTop = -1,
         wdBorderLeft = -2,
         wdBorderBottom = -3,
-        wdBorderRight = -4,
-        wdBorderHorizontal = -5,
-        wdBorderVertical = -6
+        wdBorderRight = -4
     }
 }

@@ -2,8 +2,6 @@ namespace Microsoft.Office.Interop.Word
 {
     public enum WdCellVerticalAlignment
     {
-        wdCellAlignVerticalTop = 0,
-        wdCellAlignVerticalCenter = 1,
-        wdCellAlignVerticalBottom = 3
+        wdCellAlignVerticalCenter = 1
     }
 }

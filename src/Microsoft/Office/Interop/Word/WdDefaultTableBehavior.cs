@@ -2,7 +2,6 @@ namespace Microsoft.Office.Interop.Word
 {
     public enum WdDefaultTableBehavior
     {
-        wdWord8TableBehavior = 0,
         wdWord9TableBehavior = 1
     }
 }

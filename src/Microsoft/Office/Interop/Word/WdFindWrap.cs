@@ -3,7 +3,6 @@ namespace Microsoft.Office.Interop.Word
     public enum WdFindWrap
     {
         wdFindStop = 0,
-        wdFindContinue = 1,
-        wdFindAsk = 2
+        wdFindContinue = 1
     }
 }

@@ -2,10 +2,6 @@ namespace Microsoft.Office.Interop.Word
 {
     public enum WdGoToItem
     {
-        wdGoToBookmark = -1,
-        wdGoToSection = 0,
-        wdGoToPage = 1,
-        wdGoToTable = 2,
-        wdGoToLine = 3
+        wdGoToPage = 1
     }
 }

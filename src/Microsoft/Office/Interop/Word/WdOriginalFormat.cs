@@ -2,8 +2,6 @@ namespace Microsoft.Office.Interop.Word
 {
     public enum WdOriginalFormat
     {
-        wdWordDocument = 0,
-        wdOriginalDocumentFormat = 1,
-        wdPromptUser = 2
+        wdOriginalDocumentFormat = 1
     }
 }

@@ -5,7 +5,6 @@ namespace Microsoft.Office.Interop.Word
         wdAlignParagraphLeft = 0,
         wdAlignParagraphCenter = 1,
         wdAlignParagraphRight = 2,
-        wdAlignParagraphJustify = 3,
-        wdAlignParagraphDistribute = 4
+        wdAlignParagraphJustify = 3
     }
 }

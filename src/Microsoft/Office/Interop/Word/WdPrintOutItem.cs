@@ -9,7 +9,6 @@ namespace Microsoft.Office.Interop.Word
         wdPrintStyles = 3,
         wdPrintAutoTextEntries = 4,
         wdPrintKeyAssignments = 5,
-        wdPrintEnvelope = 6,
         wdPrintDocumentWithMarkup = 7
     }
 }

@@ -4,10 +4,7 @@ namespace Microsoft.Office.Interop.Word
     {
         wdFormatDocument = 0,
         wdFormatText = 2,
-        wdFormatRTF = 6,
-        wdFormatHTML = 8,
         wdFormatXMLDocument = 12,
-        wdFormatDocumentDefault = 16,
-        wdFormatPDF = 17
+        wdFormatDocumentDefault = 16
     }
 }

@@ -3,7 +3,6 @@ namespace Microsoft.Office.Interop.Word
     public enum WdSaveOptions
     {
         wdDoNotSaveChanges = 0,
-        wdSaveChanges = -1,
-        wdPromptToSaveChanges = -2
+        wdSaveChanges = -1
     }
 }

@@ -4,7 +4,6 @@ namespace Microsoft.Office.Interop.Word
     {
         wdSeekMainDocument = 0,
         wdSeekPrimaryHeader = 1,
-        wdSeekPrimaryFooter = 4,
         wdSeekCurrentPageHeader = 9,
         wdSeekCurrentPageFooter = 10
     }

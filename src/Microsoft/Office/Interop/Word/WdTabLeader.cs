@@ -2,7 +2,6 @@ namespace Microsoft.Office.Interop.Word
 {
     public enum WdTabLeader
     {
-        wdTabLeaderSpaces = 0,
-        wdTabLeaderDots = 1
+        wdTabLeaderSpaces = 0
     }
 }

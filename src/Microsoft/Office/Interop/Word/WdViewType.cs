@@ -4,8 +4,6 @@ namespace Microsoft.Office.Interop.Word
     {
         wdNormalView = 1,
         wdOutlineView = 2,
-        wdPrintView = 3,
-        wdWebView = 6,
-        wdReadingView = 7
+        wdPrintView = 3
     }
 }

@@ -675,10 +675,13 @@ namespace WordStandIn
                         box.Delete(0, box.Length);
                         new Reader(m_Doc, m_Main, m_Part, m_Styles).Blocks(box, e.Descendants<W.TextBoxContent>().First().Elements());
                     }
-                    else if (e is W.Drawing && e.Descendants<A.Blip>().Any() && e.GetFirstChild<DW.Inline>() != null)
+                    else if (e is W.Drawing && e.GetFirstChild<DW.Inline>() != null)
                     {
                         DW.Extent size = e.GetFirstChild<DW.Inline>().Extent;
-                        ImagePart part = (ImagePart)m_Part.GetPartById(e.Descendants<A.Blip>().First().Embed.Value);
+                        A.Blip blip = e.Descendants<A.Blip>().FirstOrDefault();
+                        ImagePart part = blip == null || blip.Embed == null ? null : m_Part.GetPartById(blip.Embed.Value) as ImagePart;
+                        // Embedded bitmaps only (those the stand-in measures); others are left out.
+                        if (part == null || !new[] { "image/png", "image/jpeg", "image/gif", "image/bmp" }.Contains(part.ContentType)) continue;
                         using (System.IO.Stream data = part.GetStream())
                         using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
                         {

@@ -41,6 +41,7 @@ namespace WordStandIn
         public bool Forward { get; set; }
         public WdFindWrap Wrap { get; set; }
         public bool Format { get; set; }
+        private bool m_MatchCase, m_MatchWholeWord, m_MatchWildcards;
         internal readonly FormatFontImpl FormatFont = new FormatFontImpl();
         public Font Font { get { return FormatFont; } }
 
@@ -55,9 +56,9 @@ namespace WordStandIn
         public bool Execute(ref object FindText, ref object MatchCase, ref object MatchWholeWord, ref object MatchWildcards, ref object MatchSoundsLike, ref object MatchAllWordForms, ref object Forward, ref object Wrap, ref object Format, ref object ReplaceWith, ref object Replace, ref object MatchKashida, ref object MatchDiacritics, ref object MatchAlefHamza, ref object MatchControl)
         {
             if (!RangeImpl.IsMissing(FindText)) Text = (string)FindText;
-            bool matchCase = !RangeImpl.IsMissing(MatchCase) && Convert.ToBoolean(MatchCase);
-            bool wholeWord = !RangeImpl.IsMissing(MatchWholeWord) && Convert.ToBoolean(MatchWholeWord);
-            bool wildcards = !RangeImpl.IsMissing(MatchWildcards) && Convert.ToBoolean(MatchWildcards);
+            if (!RangeImpl.IsMissing(MatchCase)) m_MatchCase = Convert.ToBoolean(MatchCase);
+            if (!RangeImpl.IsMissing(MatchWholeWord)) m_MatchWholeWord = Convert.ToBoolean(MatchWholeWord);
+            if (!RangeImpl.IsMissing(MatchWildcards)) m_MatchWildcards = Convert.ToBoolean(MatchWildcards);
             bool soundsLike = !RangeImpl.IsMissing(MatchSoundsLike) && Convert.ToBoolean(MatchSoundsLike);
             bool allWordForms = !RangeImpl.IsMissing(MatchAllWordForms) && Convert.ToBoolean(MatchAllWordForms);
             if (!RangeImpl.IsMissing(Forward)) this.Forward = Convert.ToBoolean(Forward);
@@ -71,7 +72,7 @@ namespace WordStandIn
             Story story = target.StoryRef;
             lock (story.Sync)
             {
-                Regex regex = BuildRegex(Text, matchCase, wholeWord, wildcards);
+                Regex regex = BuildRegex(Text, m_MatchCase, m_MatchWholeWord, m_MatchWildcards);
                 // Sounds like: English words with the find text's Soundex code. All word forms: the
                 // word with a regular English ending (-s, -es, -ed, -d, -ing).
                 string sound = Soundex(Text);

@@ -4,8 +4,8 @@
  * (OnConnection, GetCustomUI, the XML's onLoad) and shows one window: a ribbon row with a button
  * per ribbon-XML button (label, image and tips through the XML's callbacks), the active
  * document's text, and Open and Save. The text shows the document's selection in the main story,
- * and where the user clicks or selects in it becomes the document's selection. A click calls the XML's onAction callback by its name,
- * through reflection, as Office does by IDispatch.
+ * and where the user clicks or selects in it becomes the document's selection. A click calls the
+ * XML's onAction callback by its name, through reflection, as Office does by IDispatch.
  */
 using System;
 using System.Collections.Generic;
@@ -305,7 +305,8 @@ namespace WordStandIn
             if (!changed && start == m_SelStart && end == m_SelEnd) return;
             m_SelStart = start;
             m_SelEnd = end;
-            m_Text.Select(m_Starts[Math.Min(start, m_Starts.Count - 1)], m_Starts[Math.Min(end, m_Starts.Count - 1)] - m_Starts[Math.Min(start, m_Starts.Count - 1)]);
+            int from = m_Starts[Math.Min(start, m_Starts.Count - 1)], to = m_Starts[Math.Min(end, m_Starts.Count - 1)];
+            m_Text.Select(from, to - from);
         }
 
         /// <summary>The user's cursor or selection in the text becomes the document's selection in its main story.</summary>

@@ -64,7 +64,6 @@ namespace WordKutools
             }
             Range WordRange = null;
             WordRange = GlobalAddin.GXLWordApplication.Selection.Range;
-            MessageBox.Show(WordRange.Text);
             // Comments in the selection take priority. The whole document is offered only when the
             // selection holds none. Word collections are 1-based, hence 1..Count.
             if (WordRange.Comments.Count > 0)

@@ -19,6 +19,7 @@ namespace WordKutools
             // The list is filled in page order, so list index i is page i + 1. DelSpecificPages
             // relies on this.
             int xPages = GlobalAddin.GXLWordApplication.ActiveDocument.ActiveWindow.Panes[1].Pages.Count;
+            nUpDownMin.Maximum = nUpDownMax.Maximum = Math.Max(nUpDownMax.Maximum, xPages);
             nUpDownMin.Value = 1;
             nUpDownMax.Value = xPages;
             for (int i = 1; i <= xPages; i++)
@@ -65,9 +66,9 @@ namespace WordKutools
 
 
             }
-            catch
+            catch (Exception ex)
             {
-
+                WordUtils.MsgBoxShow(ex.Message, "Txt_JalbetorCaption", 1, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -115,7 +116,11 @@ namespace WordKutools
             for (int i = cListBoxPages.Items.Count - 1; i >= 0; i--)
             {
                 if (this.cListBoxPages.GetItemChecked(i))
+                {
+                    // Deleting a page can change the count, so it is read again before each one.
+                    xPages = GlobalAddin.GXLWordApplication.ActiveDocument.ActiveWindow.Panes[1].Pages.Count;
                     DelPages(i + 1, i + 1, xPages, xSel);
+                }
 
             }
         }

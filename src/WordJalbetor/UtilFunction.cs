@@ -55,13 +55,15 @@ namespace WordKutools
             try
             {
                 // FileMode.Create overwrites an existing file. Any failure returns false.
-                System.IO.FileStream xFileStream = new System.IO.FileStream(xFileName, System.IO.FileMode.Create);
-                // This encoding writes a UTF-8 byte order mark at the start of the file.
-                System.IO.StreamWriter xStreamWriter = new System.IO.StreamWriter(xFileStream, System.Text.Encoding.GetEncoding("utf-8"));
-                xStreamWriter.Write(xStr);
-                xFileStream.Flush();
-                xStreamWriter.Close();
-                xR = true;
+                using (System.IO.FileStream xFileStream = new System.IO.FileStream(xFileName, System.IO.FileMode.Create))
+                {
+                    // This encoding writes a UTF-8 byte order mark at the start of the file.
+                    System.IO.StreamWriter xStreamWriter = new System.IO.StreamWriter(xFileStream, System.Text.Encoding.GetEncoding("utf-8"));
+                    xStreamWriter.Write(xStr);
+                    xFileStream.Flush();
+                    xStreamWriter.Close();
+                    xR = true;
+                }
             }
             catch
             { }

@@ -204,11 +204,11 @@ namespace WordKutools
         /// <returns></returns>
         public static string StrFileName(string xFileStr)
         {
-           // Only characters from GetInvalidPathChars become underscores, so "a<b>.doc" becomes
+           // Characters from GetInvalidFileNameChars become underscores, so "a:b?.doc" becomes
            // "a_b_.doc".
            System.Text.StringBuilder xFileName = new System.Text.StringBuilder(xFileStr);
 
-            char[] chrInvalidPathChars = System.IO.Path.GetInvalidPathChars();
+            char[] chrInvalidPathChars = System.IO.Path.GetInvalidFileNameChars();
             foreach (char ch in chrInvalidPathChars)
             {
                 xFileName = xFileName.Replace(ch, '_');
@@ -327,6 +327,12 @@ namespace WordKutools
         public static extern bool CloseClipboard();
 
         /// <summary>
+        /// 复制增强型图元文件（剪贴板里的句柄归剪贴板所有）
+        /// </summary>
+        [DllImport("gdi32.dll")]
+        public static extern IntPtr CopyEnhMetaFile(IntPtr hemfSrc, string lpszFile);
+
+        /// <summary>
         /// 清空剪贴板
         /// </summary>
         public static void ClipboardClear()
@@ -358,7 +364,7 @@ namespace WordKutools
                         IntPtr ptr = GetClipboardData(14u);
                         if (!ptr.Equals(new System.IntPtr(0)))
                         {
-                            img = new Metafile(ptr, true);
+                            img = new Metafile(CopyEnhMetaFile(ptr, null), true);
                         }
                     }
                     // The clipboard is closed only after the Metafile has been built from the
@@ -386,7 +392,7 @@ namespace WordKutools
                         IntPtr ptr = GetClipboardData(14u);
                         if (!ptr.Equals(new System.IntPtr(0)))
                         {
-                            img = new Metafile(ptr, true);
+                            img = new Metafile(CopyEnhMetaFile(ptr, null), true);
                         }
                     }
                     CloseClipboard();

@@ -114,11 +114,13 @@ namespace WordKutools
                 
 
                 e.Graphics.FillRectangle(curbrush,rShow);
+                curbrush.Dispose();
                 e.Graphics.DrawRectangle(Pens.Gray, rShow);
 
                 if(index==18)
                  {
-                     e.Graphics.DrawString("...", new Font("Arial", 12, FontStyle.Bold), new SolidBrush(Color.Black), rShow.Width + 5, rShow.Y - 5.5f);
+                     using (Font font = new Font("Arial", 12, FontStyle.Bold))
+                         e.Graphics.DrawString("...", font, Brushes.Black, rShow.Width + 5, rShow.Y - 5.5f);
                  }
             }
         }

@@ -62,41 +62,45 @@ namespace WordKutools
             }
 
             GlobalAddin.GXLWordApplication.ScreenUpdating = false;
-
-            Word.Table tbl1 = selection.Tables[1];
-            Word.Table tbl2;
-            int cols = tbl1.Columns.Count, rows = tbl1.Rows.Count;
-            tbl1.Select();
-
-            selection = GlobalAddin.GXLWordApplication.Selection;
-            selection.MoveDown(Word.WdUnits.wdLine);
-            selection.TypeParagraph();
-            tbl2 = GlobalAddin.GXLWordApplication.ActiveDocument.Tables.Add(selection.Range, cols, rows, Word.WdDefaultTableBehavior.wdWord9TableBehavior, Word.WdAutoFitBehavior.wdAutoFitFixed);
-            //设置为与原表格相同样式
             try
             {
-                tbl2.set_Style(tbl1.get_Style());
-            }
-            catch
-            { }
+                Word.Table tbl1 = selection.Tables[1];
+                Word.Table tbl2;
+                int cols = tbl1.Columns.Count, rows = tbl1.Rows.Count;
+                tbl1.Select();
 
-            for (int i = 1; i <= rows; i++)
-            {
-                for (int j = 1; j <= cols; j++)
+                selection = GlobalAddin.GXLWordApplication.Selection;
+                selection.MoveDown(Word.WdUnits.wdLine);
+                selection.TypeParagraph();
+                tbl2 = GlobalAddin.GXLWordApplication.ActiveDocument.Tables.Add(selection.Range, cols, rows, Word.WdDefaultTableBehavior.wdWord9TableBehavior, Word.WdAutoFitBehavior.wdAutoFitFixed);
+                //设置为与原表格相同样式
+                try
                 {
-                    tbl1.Cell(i, j).Range.Copy();
-                    tbl2.Cell(j, i).Range.PasteAndFormat(Word.WdRecoveryType.wdTableOverwriteCells);
+                    tbl2.set_Style(tbl1.get_Style());
+                }
+                catch
+                { }
+
+                for (int i = 1; i <= rows; i++)
+                {
+                    for (int j = 1; j <= cols; j++)
+                    {
+                        tbl1.Cell(i, j).Range.Copy();
+                        tbl2.Cell(j, i).Range.PasteAndFormat(Word.WdRecoveryType.wdTableOverwriteCells);
+                    }
+                }
+
+                if (WordUtils.MsgBoxShow("Txt_DeleteOrgTable", "Txt_KutoolsCaption", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
+                {
+                    tbl1.Delete();
+                    selection.MoveUp(Word.WdUnits.wdLine);
+                    selection.Delete();
                 }
             }
-
-            if (WordUtils.MsgBoxShow("Txt_DeleteOrgTable", "Txt_KutoolsCaption", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.Yes)
+            finally
             {
-                tbl1.Delete();
-                selection.MoveUp(Word.WdUnits.wdLine);
-                selection.Delete();
+                GlobalAddin.GXLWordApplication.ScreenUpdating = true;
             }
-
-            GlobalAddin.GXLWordApplication.ScreenUpdating = true;
         }
         #endregion
 
@@ -415,6 +419,7 @@ namespace WordKutools
             FrmSplitDocument FrmSplitDocumentForm = new FrmSplitDocument();
             WordUtils.SetWordAsParent(FrmSplitDocumentForm.Handle);
             FrmSplitDocumentForm.ShowDialog();
+            FrmSplitDocumentForm.Dispose();
         }
 
         public void On_btnFrmDupOrUniPara_Action()
@@ -422,6 +427,7 @@ namespace WordKutools
             FrmDupParagraphs FrmDupParagraphsForm = new FrmDupParagraphs();
             WordUtils.SetWordAsParent(FrmDupParagraphsForm.Handle);
             FrmDupParagraphsForm.ShowDialog();
+            FrmDupParagraphsForm.Dispose();
         }
 
         public void On_btnFrmMultiItemsSearch_Action()
@@ -429,6 +435,7 @@ namespace WordKutools
             FrmMultiItemsSearch FrmMultiItemsSearchForm = new FrmMultiItemsSearch();
             WordUtils.SetWordAsParent(FrmMultiItemsSearchForm.Handle);
             FrmMultiItemsSearchForm.ShowDialog();
+            FrmMultiItemsSearchForm.Dispose();
         }
 
         public void On_btnFrmBatchConvert_Action()
@@ -437,6 +444,7 @@ namespace WordKutools
 
             WordUtils.SetWordAsParent(FrmBatchConvertForm.Handle);
             FrmBatchConvertForm.ShowDialog();
+            FrmBatchConvertForm.Dispose();
         }
 
         public void On_btnPictureInsertTable_Action()
@@ -449,6 +457,7 @@ namespace WordKutools
             FrmChgCommName FrmChgCommNameForm = new FrmChgCommName();
             WordUtils.SetWordAsParent(FrmChgCommNameForm.Handle);
             FrmChgCommNameForm.ShowDialog();
+            FrmChgCommNameForm.Dispose();
         }
 
         public void On_btnDelSpecificPages_Action()
@@ -456,6 +465,7 @@ namespace WordKutools
             FrmDelSpecificPages FrmDelSpecificPagesForm = new FrmDelSpecificPages();
             WordUtils.SetWordAsParent(FrmDelSpecificPagesForm.Handle);
             FrmDelSpecificPagesForm.ShowDialog();
+            FrmDelSpecificPagesForm.Dispose();
         }
 
         public void On_btnSuperLinkCreate_Action()
@@ -463,6 +473,7 @@ namespace WordKutools
             FrmLinkCreate FrmSuperLinkCreateForm = new FrmLinkCreate();
             WordUtils.SetWordAsParent(FrmSuperLinkCreateForm.Handle);
             FrmSuperLinkCreateForm.ShowDialog();
+            FrmSuperLinkCreateForm.Dispose();
         }
 
         public void On_btnBatchInsertCap_Action()
@@ -470,6 +481,7 @@ namespace WordKutools
             FrmBatchInserCapt FrmBatchInserCaptForm = new FrmBatchInserCapt();
             WordUtils.SetWordAsParent(FrmBatchInserCaptForm.Handle);
             FrmBatchInserCaptForm.ShowDialog();
+            FrmBatchInserCaptForm.Dispose();
         }
 
         public void On_btnOutputComment_Action()
@@ -484,6 +496,7 @@ namespace WordKutools
             FrmExportTableToPic FrmExportTableToPicForm = new FrmExportTableToPic();
             WordUtils.SetWordAsParent(FrmExportTableToPicForm.Handle);
             FrmExportTableToPicForm.ShowDialog();
+            FrmExportTableToPicForm.Dispose();
         }
 
         public void On_btnLinkCreate_Action()
@@ -491,6 +504,7 @@ namespace WordKutools
             FrmLinkCreate FrmLinkCreateForm = new FrmLinkCreate();
             WordUtils.SetWordAsParent(FrmLinkCreateForm.Handle);
             FrmLinkCreateForm.ShowDialog();
+            FrmLinkCreateForm.Dispose();
         }
         #endregion
 

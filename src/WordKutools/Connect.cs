@@ -96,6 +96,7 @@ namespace WordKutools
             System.Xml.XmlDocument xDoc = LoadDocGroupXML();
             FrmAddDocToGroup FrmAddDocToGroupForm = new FrmAddDocToGroup(g_DocumentGroupFullPath, xDoc);
             FrmAddDocToGroupForm.ShowDialog();
+            FrmAddDocToGroupForm.Dispose();
         }
         #endregion
 
@@ -138,6 +139,8 @@ namespace WordKutools
                 try
                 {
                     iSumPictures = int.Parse(Microsoft.VisualBasic.Interaction.InputBox("指定每行需要存放几列图片", "批量插入图片至表格", "1", -1, -1));
+                    // A table needs at least one column.
+                    if (iSumPictures < 1) throw new FormatException();
                 }
                 catch
                 {

@@ -96,6 +96,7 @@ namespace WordKutools
                 if (lIcon == null)
                     lIcon = new Icon((Icon)lObj, defaultSize, defaultSize);
                 lResult = lIcon.ToBitmap();
+                lIcon.Dispose();
             } catch { }
             return lResult;
         }
@@ -246,6 +247,7 @@ namespace WordKutools
                 if (lIcon == null)
                     lIcon = new Icon((Icon)lObj, pDefaultSize, pDefaultSize);
                 lResult = lIcon.ToBitmap();
+                lIcon.Dispose();
             }
             catch { }
             return lResult;

@@ -76,7 +76,12 @@ namespace WordKutools
                 }
             }
 
-            if (chkboxFormula.Checked)
+            if (chkboxFormula.Checked && Settings.Default.EquationCaptionPrefix.Length == 0)
+            {
+                WordUtils.MsgBoxShow("Txt_BatchInsertCaptionFormulaMsg", "Txt_KutoolsCaption",
+                    MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+            }
+            else if (chkboxFormula.Checked)
             {
                 var done = false;
                 try
@@ -390,6 +395,7 @@ namespace WordKutools
         /// </summary>
         private void InsertFigureCaption()
         {
+            var newLabel = false;
             CaptionLabel captionLabel = null;
             CaptionLabel builtInLabel = null;
             GlobalAddin.GXLWordApplication.ScreenUpdating = false;
@@ -415,6 +421,7 @@ namespace WordKutools
                     }
                     if (builtInLabel != null)
                         captionLabel.NumberStyle = builtInLabel.NumberStyle;
+                    newLabel = true;
                 }
                 captionLabel.Position = (WdCaptionPosition)Settings.Default.FigureCaptionVertical;
                 ArrayList filedCodes = UtilFunction.GetSelectionSEQFiledCodes();
@@ -430,6 +437,7 @@ namespace WordKutools
                 Field newSeqField = UtilFunction.GetNewSEQField(filedCodes);
                 if (newSeqField != null)
                     UtilFunction.ReplaceSEQFieldName(newSeqField, JalbetorAddIn.JalbetorFigureCaptionPrefix);
+                UtilFunction.RefreshCaption(GlobalAddin.GXLWordApplication.ActiveDocument);
             }
             catch
             {
@@ -437,6 +445,8 @@ namespace WordKutools
             }
             finally
             {
+                if (newLabel && captionLabel != null)
+                    captionLabel.Delete();
                 GlobalAddin.GXLWordApplication.ScreenUpdating = true;
             }
         }

@@ -67,6 +67,7 @@ namespace WordKutools
             // two items.
             SizeF sizef = mGraphics.MeasureString(cbbComm.Items[1].ToString(), cbbComm.Font);
             dropdownwidth = (int)sizef.Width;
+            mGraphics.Dispose();
             cbbComm.DropDownWidth = dropdownwidth;
             this.tbOldChar.Enabled = false;
             this.SetFileTypeChose(true);
@@ -83,11 +84,11 @@ namespace WordKutools
             if (folderDialog.ShowDialog() == DialogResult.OK)
             {
                 DefaultFileStr = folderDialog.SelectedPath;
+                // The trailing backslash is later stripped by cbbPath_SelectedIndexChanged.
+                DefaultFileStr += "\\";
+                cbbPath.Text = DefaultFileStr;
+                cbbPath.Items.Add(DefaultFileStr);
             }
-            // The trailing backslash is later stripped by cbbPath_SelectedIndexChanged.
-            DefaultFileStr += "\\";
-            cbbPath.Text = DefaultFileStr;
-            cbbPath.Items.Add(DefaultFileStr);
         }
 
         /// <summary>
@@ -212,8 +213,8 @@ namespace WordKutools
                     oldStr = this.tbOldChar.Text;
                     for (int i = 0; i < chkListBoxRes.Items.Count; i++)
                     {
-                        // Substitution runs over the whole name, extension included.
-                        chkListBoxRes.Items[i] = ListShowData[i].Name.Replace(oldStr, newStr);
+                        // Only the part before the last dot is substituted; the extension is kept.
+                        chkListBoxRes.Items[i] = Path.GetFileNameWithoutExtension(ListShowData[i].Name).Replace(oldStr, newStr) + Path.GetExtension(ListShowData[i].Name);
                     }
                 }
             }
@@ -238,11 +239,11 @@ namespace WordKutools
                     // The first file gets the bare new name and the others get "_" plus their row
                     // index. For example, "Report" with a.doc and b.txt gives "Report.doc" and
                     // "Report_1.txt". The extension is taken from the last dot.
-                    chkListBoxRes.Items[0] = newStr + Str.Substring(Str.LastIndexOf('.'), Str.Length - Str.LastIndexOf('.'));
+                    chkListBoxRes.Items[0] = newStr + Path.GetExtension(Str);
                     for (int i = 1; i < chkListBoxRes.Items.Count; i++)
                     {
                         Str = ListShowData[i].Name;
-                        chkListBoxRes.Items[i] = newStr + "_" + i + Str.Substring(Str.LastIndexOf('.'), Str.Length - Str.LastIndexOf('.'));
+                        chkListBoxRes.Items[i] = newStr + "_" + i + Path.GetExtension(Str);
                     }
                 }
             }
@@ -282,7 +283,7 @@ namespace WordKutools
                         name = ListShowData[i].Name;
                         // The suffix goes before the last dot. For example, "a.b.doc" with "_x"
                         // gives "a.b_x.doc".
-                        chkListBoxRes.Items[i] = name.Substring(0, name.LastIndexOf('.')) + newStr + name.Substring(name.LastIndexOf('.'), name.Length - name.LastIndexOf('.')); ;
+                        chkListBoxRes.Items[i] = Path.GetFileNameWithoutExtension(name) + newStr + Path.GetExtension(name); ;
                     }
                 }
             }
@@ -424,11 +425,11 @@ namespace WordKutools
                 {
                     Str = ListShowData[0].Name;
                     // Same numbering as in rbtReplaceAll_CheckedChanged: row 0 gets no suffix.
-                    chkListBoxRes.Items[0] = newStr + Str.Substring(Str.LastIndexOf('.'), Str.Length - Str.LastIndexOf('.'));
+                    chkListBoxRes.Items[0] = newStr + Path.GetExtension(Str);
                     for (int j = 1; j < chkListBoxRes.Items.Count; j++)
                     {
-                        Str = (string)chkListBoxRes.Items[j];
-                        chkListBoxRes.Items[j] = newStr + "_" + j + Str.Substring(Str.LastIndexOf('.'), Str.Length - Str.LastIndexOf('.'));
+                        Str = ListShowData[j].Name;
+                        chkListBoxRes.Items[j] = newStr + "_" + j + Path.GetExtension(Str);
                     }
                     return;
                 }
@@ -445,7 +446,7 @@ namespace WordKutools
                     for (int j = 0; j < chkListBoxRes.Items.Count; j++)
                     {
                         Str = ListShowData[j].Name;
-                        chkListBoxRes.Items[j] = Str.Substring(0, Str.LastIndexOf('.')) + newStr + Str.Substring(Str.LastIndexOf('.'), Str.Length - Str.LastIndexOf('.'));
+                        chkListBoxRes.Items[j] = Path.GetFileNameWithoutExtension(Str) + newStr + Path.GetExtension(Str);
                     }
                     return;
                 }
@@ -459,7 +460,7 @@ namespace WordKutools
                             Str = ListShowData[j].Name;
                             // Only the part before the last dot is substituted; the extension is
                             // kept.
-                            chkListBoxRes.Items[j] = Str.Substring(0, Str.LastIndexOf('.')).Replace(oldChar, newStr) + Str.Substring(Str.LastIndexOf('.'), Str.Length - Str.LastIndexOf('.')); ;
+                            chkListBoxRes.Items[j] = Path.GetFileNameWithoutExtension(Str).Replace(oldChar, newStr) + Path.GetExtension(Str); ;
                         }
                     }
                     return;

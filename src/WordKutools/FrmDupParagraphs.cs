@@ -185,9 +185,9 @@ namespace WordKutools
                     #region 唯一段落（包含第一次）
                     else if (rbtnUniFirstPar.Checked)
                     {
-                        // This colours the last occurrence of each non-blank text outside tables.
-                        // That covers unique paragraphs plus one copy of each repeated one.
-                        for (int j = xi; j > 0; j--)
+                        // This colours the first occurrence of each non-blank text outside tables.
+                        // That covers unique paragraphs plus the first copy of each repeated one.
+                        for (int j = 1; j <= xi; j++)
                         {
                             xRng = GlobalAddin.GXLWordApplication.ActiveDocument.Paragraphs[j];
                             xp = xRng.Range;
@@ -336,10 +336,10 @@ namespace WordKutools
                     #region 唯一段落（包括第一次）
                     else if (rbtnUniFirstPar.Checked)
                     {
-                        // The first time a text is met while walking backwards is its last
-                        // occurrence. So this deletes each unique paragraph and the last copy of
-                        // each repeated one.
-                        for (int j = xi; j > 0; j--)
+                        // Walking forwards, the first time a text is met is its first occurrence.
+                        // So this deletes each unique paragraph and the first copy of each
+                        // repeated one; the next paragraph then takes index j.
+                        for (int j = 1; j <= xi; j++)
                         {
                             xRng = GlobalAddin.GXLWordApplication.ActiveDocument.Paragraphs[j];
                             xp = xRng.Range;
@@ -352,6 +352,8 @@ namespace WordKutools
                                     {
                                         xDicp.Add(xstr, xRng);
                                         xp.Delete(ref xmiss1, ref xmissing1);
+                                        j--;
+                                        xi--;
                                     }
                                 }
                             }
@@ -361,8 +363,9 @@ namespace WordKutools
                 }//end  delete par
                 #endregion
             }
-            catch
+            catch (Exception ex)
             {
+                WordUtils.MsgBoxShow(ex.Message, "Txt_btnDupOrUniquePara", 1, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

@@ -272,6 +272,7 @@ namespace WordKutools
         Document fDoc = GlobalAddin.GXLWordApplication.ActiveDocument;
         System.Collections.ArrayList fListBool = new System.Collections.ArrayList();
         System.Collections.ArrayList fListTypeBool = new System.Collections.ArrayList();
+        System.Collections.Generic.List<int> fShapeIndex = new System.Collections.Generic.List<int>();
         string fPath;
         System.ComponentModel.BackgroundWorker bkgWork;
 

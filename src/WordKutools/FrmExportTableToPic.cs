@@ -103,8 +103,10 @@ namespace WordKutools
                     // fListBool holds the checked state in the tree. fListTypeBool holds whether
                     // the item is listed under the current type filter. Both stay parallel to the
                     // items: shape entries first in document order, then tables, at index n - 1.
+                    // fShapeIndex holds the shape's own index among all inline shapes.
                     fListBool.Add(true);
                     fListTypeBool.Add(false);
+                    fShapeIndex.Add(i);
                 }
                 else if (ils.Type == WdInlineShapeType.wdInlineShapePicture)
                 {
@@ -113,6 +115,7 @@ namespace WordKutools
                     fDicionary.Add(count, itemText);
                     fListBool.Add(true);
                     fListTypeBool.Add(false);
+                    fShapeIndex.Add(i);
                 }
             }
 
@@ -183,6 +186,11 @@ namespace WordKutools
         private void cbbType_SelectedIndexChanged(object sender, EventArgs e)
         {
             treeViewPic.Nodes.Clear();
+            // Every rebuilt node shows as checked, so every item is checked again.
+            for (int i = 0; i < fListBool.Count; i++)
+            {
+                fListBool[i] = true;
+            }
             // Index 0 lists all three types, and 1..3 list a single type, in the order of the
             // cbbType items.
             switch (cbbType.SelectedIndex)
@@ -312,13 +320,14 @@ namespace WordKutools
                     bgimp = null;
                     bg = null;
 
-                    // The first fDicionary.Count list entries are inline shapes. The rest are
-                    // tables, and entry i is table i + 1 - fDicionary.Count.
+                    // The first fDicionary.Count list entries are inline shapes, entry i being
+                    // shape fShapeIndex[i]. The rest are tables, and entry i is table
+                    // i + 1 - fDicionary.Count.
                     if (i - fDicionary.Count < 0)
                     {
                         try
                         {
-                            fDoc.InlineShapes[i + 1].Select();
+                            fDoc.InlineShapes[fShapeIndex[i]].Select();
                             // The pause between copying and reading the clipboard gives Word time
                             // to place the picture there.
                             GlobalAddin.GXLWordApplication.Selection.CopyAsPicture();
@@ -507,7 +516,7 @@ namespace WordKutools
                     {
                         if (kvp.Value == e.Node.Text)
                         {
-                            fDoc.InlineShapes[kvp.Key].Select();
+                            fDoc.InlineShapes[fShapeIndex[kvp.Key - 1]].Select();
                         }
                     }
                 }

@@ -267,13 +267,10 @@ namespace WordKutools
                     }
                 }
             }
-            catch
-            {
-            }
             finally
             {
-                // Screen updating is turned back on even when the search throws; any exception
-                // ends this range and the count so far is returned.
+                // Screen updating is turned back on even when the search throws; the exception
+                // leaves the worker and is reported when it completes.
                 GlobalAddin.GXLWordApplication.ScreenUpdating = true;
             }
             return intCount;
@@ -459,12 +456,12 @@ namespace WordKutools
                     var currPosType = string.Empty;
 
                     var taggedNode = treeViewData.SelectedNode.Parent;
-                    currPosType = taggedNode.Text;
+                    currPosType = taggedNode?.Text;
                     #region 获取当前节点属性
 
-                    // When the node's direct parent has one of these texts, a message is shown and
-                    // no links are made.
-                    if (currPosType == LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatocPositionItem1") || currPosType == LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatDocPositionMsg"))
+                    // When the node is a root, or its direct parent has one of these texts, a message
+                    // is shown and no links are made.
+                    if (taggedNode == null || currPosType == LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatocPositionItem1") || currPosType == LanguageXML.g_LanguageXML.GetLanguageByName("Txt_LinkCreatDocPositionMsg"))
                     {
                         Invoke((MethodInvoker)delegate { WordUtils.MsgBoxShow("Txt_LinkCreatocPositionMsg", "Txt_LinkCreateCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk); });
                         return;

@@ -110,6 +110,9 @@ namespace WordKutools
 				// old "A;B" with new "B;C" turns every A into C.
 				for(int i = 0; i < oldTextArray.Length; i++)
 				{
+                    // The closing ';' leaves an empty last item, which has nothing to find.
+                    if (oldTextArray[i] == "")
+                        continue;
                     // Each item restarts from an empty range at the document start.
                     d.Range(ref start, ref end).Select();
 					//条件设置
@@ -134,7 +137,10 @@ namespace WordKutools
 					}
 				}
             }
-            catch { }
+            catch (Exception ex)
+            {
+                WordUtils.MsgBoxShow(ex.Message, "Txt_KutoolsCaption", 1, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 GlobalAddin.GXLWordApplication.ScreenUpdating = true;

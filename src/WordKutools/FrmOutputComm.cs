@@ -95,7 +95,7 @@ namespace WordKutools
                         break;
                     case 2://页面
                         fRange = SelectRange();    
-                        fRange.Select();
+                        fRange?.Select();
                         break;
                 }
                
@@ -116,8 +116,10 @@ namespace WordKutools
                 frmProgressBar.ShowDialog(this);
                 frmProgressBar.Close();
             }
-            catch
-            {}
+            catch (Exception ex)
+            {
+                WordUtils.MsgBoxShow(ex.Message, "Txt_KutoolsCaption", 1, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally
             {
                 this.Visible = true;

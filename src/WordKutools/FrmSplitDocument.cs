@@ -622,9 +622,9 @@ namespace WordKutools
                 what = xEndPage;
                 cur.GoTo(name,count,which, what);
                  endPos = GlobalAddin.GXLWordApplication.Selection.Start;
-                // If both jumps land on the same start, no later page was reached. The range then
-                // runs to the end of the document instead of being empty.
-                if (startPos == endPos)
+                // If both jumps land on the same start, or xEndPage is past the last page, no later
+                // page was reached. The range then runs to the end of the document.
+                if (startPos == endPos || xEndPage > GlobalAddin.GXLWordApplication.ActiveDocument.ActiveWindow.Panes[1].Pages.Count)
                 {
                     endPos = GlobalAddin.GXLWordApplication.ActiveDocument.Range().End;
                 }
@@ -833,7 +833,7 @@ int pages, y, startno, endno;
                 if (multiple >= pages)
                 {
                     multiple = pages;
-                    endno = multiple - 1;
+                    endno = multiple;
                 }
                 else
                 {
@@ -920,17 +920,19 @@ int pages, y, startno, endno;
             // Turns the comma list in txtBoxPages into preview rows, one per nonempty token, named
             // prefix + "_" + the token as typed. With 10 pages, "1,3-5" gives Page_1 and Page_3-5.
             // fFlag is raised for a token with more than one dash, or for a single number that is
-            // 0 or above the page count. Only a key press in the box clears it, and btnOK refuses
-            // to run while it is set. xArray keeps the raw tokens for SplitDocbyCustomize.
+            // 0 or above the page count. It is worked out again on each listing, and btnOK refuses
+            // to run while it is set. xArray keeps the nonempty tokens for SplitDocbyCustomize,
+            // so token i is preview row i.
             int xPage = -1, xPages, i = 0;
             string xPageList, xNewDocName;
+            fFlag = false;
             xPageList = txtBoxPages.Text;
             xNewDocName = tbNewName.Text;
             xPages = GlobalAddin.GXLWordApplication.ActiveDocument.ActiveWindow.Panes[1].Pages.Count;
             listBoxShow.Items.Clear();
             if (xPageList.Trim() == "") return;
             xArray = null;
-            xArray = xPageList.Split(',');
+            xArray = Array.FindAll(xPageList.Split(','), t => t.Trim() != "");
             foreach (string s in xArray)
             {
                 if (s.Trim() != "")
@@ -1024,6 +1026,7 @@ int pages, y, startno, endno;
                     else
                     {
                         SplitDocByPages(xWorker, e, xPage, xPage, iLen + 1);
+                        if (e.Cancel) break;
                     }
                 }
                
@@ -1047,6 +1050,7 @@ int pages, y, startno, endno;
         private void cbbSpitType_SelectedIndexChanged(object sender, EventArgs e)
         {
             int xType = cbbSpitType.SelectedIndex;
+            fFlag = false;
             lblMultiple.Visible = false;
             upMultiple.Visible = false;
             txtBoxPages.Visible = false;
@@ -1328,13 +1332,12 @@ int pages, y, startno, endno;
         }
 
         /// <summary>
-        /// KeyPress comes before the text changes. Clearing fFlag here and rebuilding the preview
-        /// in TextChanged therefore works the flag out again from the edited text.
+        /// KeyPress comes before the text changes. Rebuilding the preview in TextChanged works
+        /// fFlag out again from the edited text.
         /// </summary>
         private void txtBoxPages_KeyPress(object sender, KeyPressEventArgs e)
         {
             char yhj = e.KeyChar;
-            fFlag = false;
           
             if (!Char.IsNumber(yhj)&&(yhj!=(char)8)&&(yhj!=',')&&(yhj!= '-'))
             {

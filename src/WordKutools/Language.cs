@@ -124,8 +124,9 @@ namespace WordKutools
             // e.g. LCID 1036 loads "French (France).xml".
             string strpublic = Environment.GetEnvironmentVariable("Public");
             m_CustomLanguageFilePath = strpublic + "\\Documents\\ZallaRix\\WordKutools\\Languages\\" + GetLanguageNameByLCID(LCID) + ".xml";
-            // If the file is missing or fails to load, m_LanguageCurrent keeps its previous node
-            // (null at first), and lookups use the default node.
+            // If the file is missing or fails to load, m_LanguageCurrent is null, and lookups use
+            // the default node.
+            m_LanguageCurrent = null;
             if (File.Exists(m_CustomLanguageFilePath))
             {
                 try
@@ -169,6 +170,7 @@ namespace WordKutools
                 catch (System.Exception)
                 {
                 }
+                RK.Close();
             }
             return LCID;
         }
@@ -188,6 +190,7 @@ namespace WordKutools
             catch (System.Exception)
             {
             }
+            RK?.Close();
         }
 
         //直接选择某个XML

@@ -72,6 +72,7 @@ namespace WordKutools2
 					icon = new Icon((Icon)resourceIcon, lDefaultSize, lDefaultSize);
 				}
 				bitmapIcon = icon.ToBitmap();
+				icon.Dispose();
 			}
 			catch
 			{}

@@ -22,6 +22,7 @@ namespace WordKutools2
 					icon = new Icon((Icon)resourceIcon, pDefaultSize, pDefaultSize);
 				}
 				bitmapIcon = icon.ToBitmap();
+				icon.Dispose();
 			}
 			catch
 			{}

@@ -27,3 +27,6 @@ int CloseClipboard(void) { return 1; }
 int EmptyClipboard(void) { return 1; }
 int IsClipboardFormatAvailable(unsigned int format) { (void)format; return 0; }
 void *GetClipboardData(unsigned int format) { (void)format; return NULL; }
+
+/* No enhanced metafile ever comes from this clipboard, so there is none to copy. */
+void *CopyEnhMetaFile(void *src, const void *file) { (void)src; (void)file; return NULL; }

@@ -17,21 +17,21 @@ namespace WordKutools.Tests
         }
 
         /// <summary>Opens batch rename on the folder, applies a rule, checks the preview, presses OK.</summary>
-        private static void Rename(StandInWord word, string dir, string rule, string newName, string oldChars, bool sub, string[] preview)
+        private static void Rename(StandInWord word, string dir, string rule, string newName, string oldChars, bool sub, string[] preview, string pattern = "*.txt,*.doc;", bool input = true)
         {
             Ui.Run(() => word.Click("btnBatchRename"), f =>
             {
                 Ui.Find<CheckBox>(f, "chkSubPath").Checked = sub;
                 Ui.Find<RadioButton>(f, "rdbSpecial").Checked = true;
                 ComboBox special = Ui.Find<ComboBox>(f, "cbbSpecial");
-                special.Items.Add("*.txt,*.doc;");
+                special.Items.Add(pattern);
                 Ui.Find<Button>(f, "btnPath").PerformClick();
                 Ui.Find<ComboBox>(f, "cbbPath").SelectedIndex = 0;
                 special.SelectedIndex = 0;
                 Ui.Find<TextBox>(f, "tbNewName").Text = newName;
                 Ui.Find<TextBox>(f, "tbOldChar").Text = oldChars;
                 Ui.Find<RadioButton>(f, rule).Checked = true;
-                Ui.Find<Button>(f, "btnInput").PerformClick();
+                if (input) Ui.Find<Button>(f, "btnInput").PerformClick();
                 Assert.Equal(preview, Ui.Find<CheckedListBox>(f, "chkListBoxRes").Items.Cast<object>().Select(o => o.ToString()).OrderBy(n => n).ToArray());
                 Ui.Find<Button>(f, "btnOK").PerformClick();
             }, Ui.Folder(dir));
@@ -58,6 +58,16 @@ namespace WordKutools.Tests
 
                 Rename(word, dir, "rbtReplaceAll", "doc", "", false, new[] { "doc.txt", "doc_1.doc" });
                 Assert.Equal(new[] { ".hidden.txt", "c.png", "doc.txt", "doc_1.doc", "sub/d_v2.txt" }, Names(dir));
+
+                // The rule's own preview keeps the extension.
+                Rename(word, dir, "rbtReplaceLocal", "0", "o", false, new[] { "d0c.txt", "d0c_1.doc" }, input: false);
+                Assert.Equal(new[] { ".hidden.txt", "c.png", "d0c.txt", "d0c_1.doc", "sub/d_v2.txt" }, Names(dir));
+
+                // A name without an extension.
+                string plain = Files.NewFolder();
+                File.WriteAllText(Path.Combine(plain, "notes"), "n");
+                Rename(word, plain, "rbtReplaceAll", "r", "", false, new[] { "r" }, "*;");
+                Assert.Equal(new[] { "r" }, Names(plain));
             }
         }
 
@@ -165,12 +175,12 @@ namespace WordKutools.Tests
                 CommentImpl c2 = doc.AddComment(8, 13, "second", "B", "b");
                 ((Document)doc).Range(0, 3).Select();
                 Action<Form> names = Ui.Dialog(f => { Ui.Find<ComboBox>(f, "cbbUName").Text = "张三"; Ui.Find<ComboBox>(f, "cbbSName").Text = "ZS"; });
-                Ui.Run(() => word.Click("btnChangeCommName"), names, Ui.Answer(contains: "one"));
+                Ui.Run(() => word.Click("btnChangeCommName"), names);
                 Assert.Equal(new[] { "张三", "B" }, new[] { c1.Author, c2.Author });
                 Assert.Equal("ZS", c1.Initial);
 
                 ((Document)doc).Range(4, 7).Select();
-                Ui.Run(() => word.Click("btnChangeCommName"), names, Ui.Answer(), Ui.Answer(DialogResult.Yes, "所有批注"));
+                Ui.Run(() => word.Click("btnChangeCommName"), names, Ui.Answer(DialogResult.Yes, "所有批注"));
                 Assert.Equal(new[] { "张三", "张三" }, new[] { c1.Author, c2.Author });
             }
         }
@@ -215,6 +225,17 @@ namespace WordKutools.Tests
                     f.Close();
                 });
                 Assert.Equal("P2\fP3\fP4\f\r", doc.Content.Text);
+
+                // More than a hundred pages: the last one can be chosen.
+                doc = word.NewDocument(string.Join("\f", Enumerable.Range(1, 120).Select(i => "Q" + i)));
+                Ui.Run(() => word.Click("btnDelSpecificPages"), f =>
+                {
+                    Ui.Find<RadioButton>(f, "rbtnRangePage").Checked = true;
+                    Ui.Find<NumericUpDown>(f, "nUpDownMin").Value = 101;
+                    Ui.Find<Button>(f, "btnOK").PerformClick();
+                    f.Close();
+                });
+                Assert.Equal(string.Join("\f", Enumerable.Range(1, 100).Select(i => "Q" + i)) + "\f\r", doc.Content.Text);
             }
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Office.Interop.Word;
 using WordStandIn;
@@ -165,6 +166,9 @@ namespace WordKutools.Tests
                 Assert.Equal("_Title", subAddress());
                 Ui.Run(() => word.Click("btnLinkCreate"), place("mark"), Ui.Answer(DialogResult.OK, "共创建了 1 个"));
                 Assert.Equal("mark", subAddress());
+                // A root of the tree is no place.
+                Ui.Run(() => word.Click("btnLinkCreate"), Link("key", 4, null, f => { TreeView tree = Ui.Find<TreeView>(f, "treeViewData"); tree.SelectedNode = tree.Nodes[2]; }), Ui.Answer(DialogResult.OK, "请选择一个具体的标题"));
+                Assert.Equal("mark", subAddress());
             }
         }
     
@@ -281,6 +285,41 @@ namespace WordKutools.Tests
                 // Mono's Clipboard.GetImage gives nothing back, so the pictures themselves cannot be
                 // written here (see README); the index page is.
                 Assert.Contains("<html>", File.ReadAllText(Path.Combine(folder, "Index.htm")));
+            }
+        }
+
+        [Fact]
+        public void ExportPicture_TakesTheShapeOfEachCheckedItem_PastOtherShapes()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl doc = word.NewDocument("a", "b", "c", "d");
+                string picture = Path.Combine(Files.NewFolder(), "p.png");
+                Files.Picture(picture, 30, 20);
+                foreach (char at in "bcd")
+                {
+                    object range = new RangeImpl(doc.Main, doc.Content.Text.IndexOf(at), doc.Content.Text.IndexOf(at)), missing = Type.Missing;
+                    doc.InlineShapes.AddPicture(picture, ref missing, ref missing, ref range);
+                }
+                ((InlineShapeImpl)doc.InlineShapes[1]).Type = WdInlineShapeType.wdInlineShapeEmbeddedOLEObject;
+                Func<int, int> shapeAt = n => doc.InlineShapes[n].Range.Start;
+                int selected = -1;
+                Ui.Run(() => word.Click("btnExportPicture"), f =>
+                {
+                    TreeView tree = Ui.Find<TreeView>(f, "treeViewPic");
+                    Ui.Find<ComboBox>(f, "cbbType").SelectedIndex = 0;
+                    Ui.Find<ComboBox>(f, "cbbPath").Text = Files.NewFolder();
+                    tree.SelectedNode = tree.Nodes[0].Nodes[0];
+                    selected = word.App.Selection.Start;
+                    // Unticked, then listed again by type: it shows as ticked and is exported.
+                    tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                    typeof(TreeView).GetMethod("OnNodeMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(tree, new object[] { new TreeNodeMouseClickEventArgs(tree.SelectedNode, MouseButtons.Left, 2, 0, 0) });
+                    Ui.Find<ComboBox>(f, "cbbType").SelectedIndex = 2;
+                    Assert.Throws<ArgumentException>(() => Ui.Find<Button>(f, "btnExport").PerformClick());
+                    f.Close();
+                });
+                Assert.Equal(shapeAt(2), selected);
+                Assert.Equal(shapeAt(3), word.App.Selection.Start);
             }
         }
     }

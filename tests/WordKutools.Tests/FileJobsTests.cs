@@ -75,6 +75,25 @@ namespace WordKutools.Tests
                 Assert.Equal(new[] { "Page_1", "Page_3-4" }, r.Skip(1));
                 Assert.Equal("H1a\rone", OpenText(word, Path.Combine(r[0], "Page_1.docx")));
                 Assert.Equal("H1b\rthree\ffour", OpenText(word, Path.Combine(r[0], "Page_3-4.docx")));
+
+                // A chunk or a range that reaches the last page holds it; an empty token makes no row.
+                r = Split(word, 4, null, 5);
+                Assert.Equal("H1a\rone\r\f\rtwo\r\f\rH1b\rthree\ffour\r\f\rfive", OpenText(word, Path.Combine(r[0], "Page_1-5.docx")));
+                r = Split(word, 5, "1,,4-5", 0);
+                Assert.Equal(new[] { "Page_1", "Page_4-5" }, r.Skip(1));
+                Assert.Equal("four\r\f\rfive", OpenText(word, Path.Combine(r[0], "Page_4-5.docx")));
+
+                // A pasted prefix names the rows listed after it; what no file name may hold becomes "_".
+                string dir = Files.NewFolder();
+                Ui.Run(() => word.Click("btnSplitDocument"), f =>
+                {
+                    Ui.Find<ComboBox>(f, "cbbSpitType").SelectedIndex = 4;
+                    Ui.Find<TextBox>(f, "tbSavePath").Text = dir;
+                    Ui.Find<TextBox>(f, "tbNewName").Text = "a/b";
+                    Ui.Find<NumericUpDown>(f, "upMultiple").Value = 2;
+                    Ui.Find<Button>(f, "btnOK").PerformClick();
+                });
+                Assert.Equal(new[] { "a_b_1-2.docx", "a_b_3-4.docx", "a_b_5-5.docx" }, Directory.GetFiles(dir).Select(Path.GetFileName).OrderBy(n => n));
             }
         }
 

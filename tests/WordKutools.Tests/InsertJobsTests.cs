@@ -43,7 +43,7 @@ namespace WordKutools.Tests
         }
 
         [Fact]
-        public void PicInsertTable_WithoutPictures_SaysSoAndLeavesNoTable()
+        public void PicInsertTable_WithoutPicturesOrColumns_SaysSoAndLeavesNoTable()
         {
             using (StandInWord word = new StandInWord())
             {
@@ -53,6 +53,11 @@ namespace WordKutools.Tests
                 Ui.Run(() => word.Click("btnPicInsertTable"), Ui.Folder(dir), Ui.Input("3"), Ui.Answer(contains: "没有图片"));
                 Assert.Equal(0, doc.Tables.Count);
                 Assert.Equal("only text\r", doc.Content.Text);
+
+                // No columns: refused, and the screen updates again.
+                Ui.Run(() => word.Click("btnPicInsertTable"), Ui.Folder(dir), Ui.Input("0"), Ui.Answer(contains: "请输入正确的数字"));
+                Assert.True(word.App.ScreenUpdating);
+                Assert.Equal(0, doc.Tables.Count);
             }
         }
 

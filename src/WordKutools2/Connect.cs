@@ -97,7 +97,7 @@ namespace WordKutools2
 			SaveFileDialog saveFileDialog1 = new SaveFileDialog();
 			saveFileDialog1.AddExtension = true;
 			saveFileDialog1.CheckPathExists = true;
-			saveFileDialog1.Filter = "Excel Workbooks (*.xlsx) | *.xlsx";
+			saveFileDialog1.Filter = "Excel XML Spreadsheets (*.xml) | *.xml";
 			saveFileDialog1.OverwritePrompt = true;
 
 			saveFileDialog1.Title = "Save Excel Formatted Report";
@@ -314,7 +314,8 @@ namespace WordKutools2
 			object visible = false;
 			_Document newDocument = docs.Add(ref template, ref newTemplate, ref documentType, ref visible);
 			newDocument.Content.Paste();
-			object background = true;
+			// The temporary document is closed right after printing, so it prints in the foreground.
+			object background = false;
 			object append = Missing.Value;
 			object range = WdPrintOutRange.wdPrintAllDocument;
 			object outputFileName = Missing.Value;

@@ -224,6 +224,7 @@ namespace WordKutools2
                 catch (Exception exp)
                 {
                 }
+                theKey.Close();
             }
             return LCID;
         }
@@ -247,6 +248,7 @@ namespace WordKutools2
             catch (Exception exp)
             {
             }
+            theKey?.Close();
         }
         /// <summary>
         ///  リソースデータから検索

@@ -26,6 +26,7 @@ namespace WordKutools2
                 catch
                 {
                 }
+                theKey.Close();
             }
             else
             {
@@ -52,6 +53,7 @@ namespace WordKutools2
                 catch
                 {
                 }
+                theKey.Close();
             }
             else
             {
@@ -76,6 +78,7 @@ namespace WordKutools2
                 catch
                 {
                 }
+                theKey.Close();
             }
             else
             {
@@ -102,6 +105,7 @@ namespace WordKutools2
                 catch
                 {
                 }
+                theKey.Close();
             }
             return result;
         }
@@ -122,6 +126,7 @@ namespace WordKutools2
                 catch
                 {
                 }
+                theKey.Close();
             }
             return result;
         }
@@ -142,6 +147,7 @@ namespace WordKutools2
                 catch (Exception exp)
                 {
                 }
+                theKey.Close();
             }
             return result;
         }

@@ -370,7 +370,8 @@ namespace WordKutools2
             // Takes the horizontal DPI of the form's own window. At 144 DPI the factor below is
             // 144/96 = 1.5, so a 22 pixel row becomes 33 pixels. This reads this.Handle, which
             // forces the window handle to be created inside the constructor.
-            this.CurrentPPI = (int)Graphics.FromHwnd(this.Handle).DpiX;
+            using (Graphics graphics = Graphics.FromHwnd(this.Handle))
+                this.CurrentPPI = (int)graphics.DpiX;
             // The names list is positional. Index 0 is the folder, 1 Word, 2 web page and 3 text,
             // which lines up with GFolderIcon, GWordIcon, GHtmlIcon and GTxtIcon. Reordering it
             // changes which icon each file type shows.
@@ -2050,13 +2051,12 @@ namespace WordKutools2
 				}
 				catch
 				{
-					// Any failure while building or saving the report quits the whole Word
-					// application, not only the hidden report document.
-					Microsoft.Office.Interop.Word.Application application = document.Application;
+					// Any failure while building or saving the report closes only the hidden
+					// report document, unsaved.
 					Length = System.Type.Missing;
 					Start = System.Type.Missing;
-					saveChanges = System.Type.Missing;
-					((Microsoft.Office.Interop.Word._Application)application).Quit(ref Length, ref Start, ref saveChanges);
+					saveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
+					((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges, ref Start, ref Length);
 				}
 			}
 		}
@@ -2132,11 +2132,10 @@ namespace WordKutools2
 				}
 				catch
 				{
-					Microsoft.Office.Interop.Word.Application application = document.Application;
 					Length = System.Type.Missing;
 					Start = System.Type.Missing;
-					saveChanges = System.Type.Missing;
-					((Microsoft.Office.Interop.Word._Application)application).Quit(ref Length, ref Start, ref saveChanges);
+					saveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
+					((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges, ref Start, ref Length);
 				}
 			}
 		}
@@ -2254,9 +2253,12 @@ namespace WordKutools2
             if (!this.GReplaceOrFind)
             {
               // The trailing space gives the search range a character beyond any hit at the very
-              // end of the header. This inserts text into the document.
+              // end of the header. It is deleted again after the search.
               selection.InsertAfter(" ");
+              Range padding = selection.Range;
+              padding.SetRange(padding.End - 1, padding.End);
               num += this.FindRangeInOthers(selection, i);
+              padding.Delete();
             }
             else
               num += this.ReplaceRangeOfHeaderFooter(selection, i);
@@ -2290,10 +2292,13 @@ namespace WordKutools2
             // In footers the space is appended in both find and replace mode, unlike headers where
             // only find mode adds it.
             selection.InsertAfter(" ");
+            Range padding = selection.Range;
+            padding.SetRange(padding.End - 1, padding.End);
             if (!this.GReplaceOrFind)
               num += this.FindRangeInOthers(selection, i);
             else
               num += this.ReplaceRangeOfHeaderFooter(selection, i);
+            padding.Delete();
           }
         }
       }
@@ -2411,18 +2416,35 @@ namespace WordKutools2
           Doc.ToggleFormsDesign();
           flag = true;
         }
-        // Each shape's text is padded with a trailing space before it is searched. A shape without
-        // a text frame throws, and the catch ends the whole loop.
+        // Each shape's text is padded with a trailing space before it is searched, and the space
+        // is deleted again afterwards. A shape without a text frame throws and is skipped.
         foreach (Shape shape in Doc.Shapes)
         {
-          shape.TextFrame.TextRange.Select();
+          try
+          {
+            shape.TextFrame.TextRange.Select();
+          }
+          catch
+          {
+            continue;
+          }
           Selection selection = Doc.Application.Selection;
           selection.InsertAfter(" ");
+          Range padding = selection.Range;
+          padding.SetRange(padding.End - 1, padding.End);
           if (!this.GReplaceOrFind)
             num1 += this.FindRangeOfTextBox(selection, i);
           else
             num1 += this.ReplaceRangeOfOthers(selection, i);
+          padding.Delete();
         }
+      }
+      catch
+      {
+      }
+      finally
+      {
+        // The count slot is written and the two settings are reversed even after a failure.
         this.GCountArr[6] = 0;
         this.GCountArr[6] = num1;
         if (flag)
@@ -2430,9 +2452,6 @@ namespace WordKutools2
           Doc.ActiveWindow.View.ShowXMLMarkup = 0;
           Doc.ToggleFormsDesign();
         }
-      }
-      catch
-      {
       }
       return num1;
     }
@@ -2694,7 +2713,10 @@ namespace WordKutools2
         range.Find.Replacement.ClearFormatting();
         bool flag = false;
         if (this.dataGridViewFindAndReplace.Rows[i].Cells[6].Tag != null)
+        {
           this.FindFormatOfOthers(range, i);
+          flag = true;
+        }
         if (this.dataGridViewFindAndReplace.Rows[i].Cells[7].Tag != null)
         {
           this.ReplacementFormatOfOthers(range, i);
@@ -2749,7 +2771,10 @@ namespace WordKutools2
         range.Find.Replacement.ClearFormatting();
         bool flag = false;
         if (this.dataGridViewFindAndReplace.Rows[i].Cells[6].Tag != null)
+        {
           this.FindFormatOfOthers(range, i);
+          flag = true;
+        }
         if (this.dataGridViewFindAndReplace.Rows[i].Cells[7].Tag != null)
         {
           this.ReplacementFormatOfOthers(range, i);
@@ -2820,8 +2845,7 @@ namespace WordKutools2
                 int start = range.Start;
                 int end = range.End;
                 Sel = range.Application.Selection;
-                // Collapses the live selection one character to the left before searching; the
-                // loop below then reads its next range from the selection.
+                // Collapses the live selection one character to the left before searching.
                 Sel.MoveLeft(WdUnits.wdCharacter, 1, Missing.Value);
                 range.Find.Replacement.ClearFormatting();
                 // Column 6 and 7 tags mark that find or replacement formatting was chosen for this
@@ -2834,33 +2858,20 @@ namespace WordKutools2
                 {
                     this.ReplacementFormatOfOthers(range, i);
                 }
-                // Arguments after the flags are Forward = true, Format = false, wrap = continue,
-                // then the replacement text. With wdFindContinue, a pass that never moves past end
-                // could loop without stopping; each match moves the selection right to avoid this.
+                // Arguments after the flags are Forward = true, Wrap = false (stop at the end),
+                // Format = 1 (true), then the replacement text.
                 while (range.Find.Execute(dataGridViewCell.Value.ToString(), array[0], array[1], array[2], array[3], array[4], true, false, WdFindWrap.wdFindContinue, text, WdReplace.wdReplaceOne, Missing.Value, Missing.Value, Missing.Value, Missing.Value))
                 {
                     // The image cell's tag is an index into xHightColor, so it must parse as an
                     // int within that array's bounds.
                     WdColorIndex highlightColorIndex = this.xHightColor[int.Parse(textAndImageCell.Tag.ToString())];
                     range.HighlightColorIndex = highlightColorIndex;
-                    // With an empty replacement the match is removed, so the move is zero
-                    // characters; otherwise one character steps past it. The search always
-                    // continues from the selection, not from the matched range.
-                    if (text.Length == 0)
-                    {
-                        Sel = range.Application.Selection;
-                        Sel.MoveRight(WdUnits.wdCharacter, 0, Missing.Value);
-                    }
-                    else
-                    {
-                        Sel = range.Application.Selection;
-                        Sel.MoveRight(WdUnits.wdCharacter, 1, Missing.Value);
-                    }
-                    // The next range runs from the selection end to the original end. Example: end
-                    // 500 and selection ending at 120 give 120..500.
-                    range = range.Application.Selection.Range;
+                    // The next range runs from the end of the replaced match to the original end.
+                    // Example: end 500 and a match ending at 120 give 120..500.
                     range.SetRange(range.End, end);
                     num++;
+                    if (range.Start >= range.End)
+                        break;
                 }
                 // Forces Word to repaint so the new highlights show while the batch is still
                 // running.
@@ -3252,6 +3263,7 @@ namespace WordKutools2
         {
             int num = 0;
             bool flag = false;
+            bool failed = false;
             Document document = null;
             bool[] array = new bool[7];
             try
@@ -3274,6 +3286,7 @@ namespace WordKutools2
                                 {
                                     num = 0;
                                     flag = false;
+                                    failed = false;
                                     try
                                     {
                                         // Files not in use are opened with Visible = false (the
@@ -3393,6 +3406,7 @@ namespace WordKutools2
                                     }
                                     catch
                                     {
+                                        failed = true;
                                     }
                                     // Only documents opened by this method are saved and closed;
                                     // documents that were already open stay open and unsaved.
@@ -3403,11 +3417,12 @@ namespace WordKutools2
                                         missing2 = WdOriginalFormat.wdOriginalDocumentFormat;
                                         missing3 = false;
                                         ((_Document)document2).Close(ref missing, ref missing2, ref missing3);
+                                        document = null;
                                     }
-                                    // Sets the file's total and done status, then advances the
-                                    // index and progress bar once per processed file.
+                                    // Sets the file's total and its done or failed status, then
+                                    // advances the index and progress bar once per processed file.
                                     this.treeListView1.Items[this.GTLVIndex].SubItems[1].Text = num.ToString();
-                                    this.treeListView1.Items[this.GTLVIndex].SubItems[2].Text = LanguageXML.g_LanguageXML.GetLanguageByName("Process_1");
+                                    this.treeListView1.Items[this.GTLVIndex].SubItems[2].Text = LanguageXML.g_LanguageXML.GetLanguageByName(failed ? "Process_2" : "Process_1");
                                     this.GTLVIndex++;
                                     this.progressBar1.Value = this.progressBar1.Value + 1;
                                 }
@@ -3427,9 +3442,9 @@ namespace WordKutools2
                     }
                     catch
                     {
-                        // If a step throws, a document opened here is still saved and closed. If
-                        // the document is null, Close throws inside the catch.
-                        if (!flag)
+                        // If a step throws, a document opened here and not yet closed is still
+                        // saved and closed.
+                        if (!flag && document != null)
                         {
                             Document document3 = document;
                             missing3 = WdSaveOptions.wdSaveChanges;
@@ -3495,6 +3510,7 @@ namespace WordKutools2
         {
             Document document = null;
             bool flag = false;
+            bool failed = false;
             bool[] array = new bool[7];
             // num is reset only when a file exists. It is definitely assigned before use because
             // reads happen only after that reset.
@@ -3515,6 +3531,7 @@ namespace WordKutools2
                             {
                                 num = 0;
                                 flag = false;
+                                failed = false;
                                 try
                                 {
                                     if (!IsFileInUse(treeNode.Parent.ToolTipText + "\\" + treeNode.Text))
@@ -3622,6 +3639,7 @@ namespace WordKutools2
                                 }
                                 catch
                                 {
+                                    failed = true;
                                 }
                                 if (!flag)
                                 {
@@ -3630,9 +3648,10 @@ namespace WordKutools2
                                     missing2 = WdOriginalFormat.wdOriginalDocumentFormat;
                                     missing3 = false;
                                     ((_Document)document2).Close(ref missing, ref missing2, ref missing3);
+                                    document = null;
                                 }
                                 this.treeListView1.Items[this.GTLVIndex].SubItems[1].Text = num.ToString();
-                                this.treeListView1.Items[this.GTLVIndex].SubItems[2].Text = LanguageXML.g_LanguageXML.GetLanguageByName("Process_1");
+                                this.treeListView1.Items[this.GTLVIndex].SubItems[2].Text = LanguageXML.g_LanguageXML.GetLanguageByName(failed ? "Process_2" : "Process_1");
                                 this.GTLVIndex++;
                                 this.progressBar1.Value = this.progressBar1.Value + 1;
                             }
@@ -3649,7 +3668,7 @@ namespace WordKutools2
                 }
                 catch
                 {
-                    if (!flag)
+                    if (!flag && document != null)
                     {
                         Document document3 = document;
                         missing3 = WdSaveOptions.wdSaveChanges;
@@ -3738,6 +3757,29 @@ namespace WordKutools2
         /// in each file, without changing the file. Folders are skipped by their icon index, and a
         /// file's path is its parent node's ToolTipText joined to the node text.
         /// </summary>
+        /// <summary>
+        /// Reads a text file as UTF-8 (a byte order mark names another Unicode encoding), or with
+        /// the system ANSI code page when it is not valid UTF-8. encoding is the one used, so the
+        /// file can be written back in it.
+        /// </summary>
+        private static string ReadTextFile(string path, out Encoding encoding)
+        {
+            try
+            {
+                using (StreamReader reader = new StreamReader(path, new UTF8Encoding(false, true), true))
+                {
+                    string text = reader.ReadToEnd();
+                    encoding = reader.CurrentEncoding;
+                    return text;
+                }
+            }
+            catch (DecoderFallbackException)
+            {
+                encoding = Encoding.Default;
+                return File.ReadAllText(path, encoding);
+            }
+        }
+
         private void GetCheckedNodeOfTxtType(TreeNodeCollection Ns)
         {
             long Count;
@@ -3768,9 +3810,8 @@ namespace WordKutools2
                     {
                         Count = 0L;
                         DataGridViewCell dg_cell = dataGridViewFindAndReplace.Rows[i].Cells[1];
-                        // The file is read again for every grid row, with the system ANSI code
-                        // page rather than a detected encoding.
-                        string str = File.ReadAllText(filepath, Encoding.Default);
+                        // The file is read again for every grid row, in its own encoding.
+                        string str = ReadTextFile(filepath, out Encoding encoding);
                         // Match case is the row's own search type. The find text is escaped, so
                         // it is matched as written.
                         if (!((bool[])GTypeArrList[i])[0])
@@ -3876,24 +3917,24 @@ namespace WordKutools2
                         // The file is read back after the previous row's write. Rows therefore
                         // apply in grid order, and a later row sees the text left by earlier ones.
                         // For example, rows a->b and then b->c turn "a" into "c".
-                        string str = File.ReadAllText(filepath, Encoding.Default);
+                        string str = ReadTextFile(filepath, out Encoding encoding);
                         if (!((bool[])GTypeArrList[i])[0])
                         {
                             // The count is taken before the replace on the same text, so it
                             // reports the matches this row replaced.
                             Count = Regex.Matches(str, Regex.Escape(cell.Value.ToString()), RegexOptions.IgnoreCase).Count;
-                            // The replacement string goes through Regex.Replace, so "$0" or "$$"
-                            // in it are substitution tokens, not literal text.
-                            str = Regex.Replace(str, Regex.Escape(cell.Value.ToString()), str2, RegexOptions.IgnoreCase);
+                            // "$" is doubled, so the replacement text is written as typed and not
+                            // read as substitution tokens.
+                            str = Regex.Replace(str, Regex.Escape(cell.Value.ToString()), str2.Replace("$", "$$"), RegexOptions.IgnoreCase);
                         }
                         else
                         {
                             Count = Regex.Matches(str, Regex.Escape(cell.Value.ToString())).Count;
-                            str = Regex.Replace(str, Regex.Escape(cell.Value.ToString()), str2);
+                            str = Regex.Replace(str, Regex.Escape(cell.Value.ToString()), str2.Replace("$", "$$"));
                         }
-                        // The whole file is rewritten once per grid row, and always with the ANSI
-                        // code page.
-                        File.WriteAllText(filepath, str, Encoding.Default);
+                        // The whole file is rewritten once per grid row, in the encoding it was
+                        // read in.
+                        File.WriteAllText(filepath, str, encoding);
                         AllCount += Count;
                         ((ListViewItem)treeListView1.Items[GTLVIndex].Items[i]).SubItems.Add(Count.ToString());
                     }

@@ -108,9 +108,9 @@ namespace WordKutools3
         private void txtFixedW_KeyPress(object sender, KeyPressEventArgs e)
         {
             int i = Convert.ToInt32(e.KeyChar);
-            // Only character codes 48 to 58 and backspace (8) reach the box; every other key is
+            // Only the digits, codes 48 to 57, and backspace (8) reach the box; every other key is
             // swallowed, so a decimal point cannot be typed, though pasted text still can.
-            if (48 <= i && i <= 58) return;
+            if (48 <= i && i <= 57) return;
             if (i == 8) return;
             e.Handled = true;
         }
@@ -126,7 +126,7 @@ namespace WordKutools3
                     return flag;
                 }
                 // Input is in inches and capped at 10. Text that does not parse throws, and the
-                // outer catch turns that into a silent false.
+                // catch below asks for the sizes again.
                 if (Convert.ToDouble(txtFixedW.Text) > 10 || Convert.ToDouble(txtFixedH.Text) > 10)
                 {
                     // Every "1" in the localized message is replaced with the limit.
@@ -169,6 +169,10 @@ namespace WordKutools3
                     "FixedHeight", txtFixedH.Text);
 
 
+            }
+            catch (FormatException)
+            {
+                WordUtils.MsgBoxShow("msgResizeImagesEmptyErr", "Txt_KutoolsCaption", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
             catch (Exception)
             {
@@ -232,10 +236,15 @@ namespace WordKutools3
                     {
                         // Both sides are read before either is written. If the aspect ratio is
                         // locked, setting the width also changes the height, and the height must
-                        // still be scaled from its original value.
+                        // still be scaled from its original value. A picture that rejects the new
+                        // size is skipped so the rest are still scaled.
                         float ins_w = ins.Width, ins_h = ins.Height;
-                        ins.Width = ins_w * scale;
-                        ins.Height = ins_h * scale;
+                        try
+                        {
+                            ins.Width = ins_w * scale;
+                            ins.Height = ins_h * scale;
+                        }
+                        catch (Exception) { }
                     }
                 }
                 flag = true;

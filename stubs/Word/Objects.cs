@@ -587,6 +587,7 @@ namespace WordStandIn
             get { return m_Width; }
             set
             {
+                CheckSize(value);
                 if (LockAspectRatio == MsoTriState.msoTrue && m_Width > 0) m_Height = m_Height * value / m_Width;
                 m_Width = value;
             }
@@ -597,9 +598,16 @@ namespace WordStandIn
             get { return m_Height; }
             set
             {
+                CheckSize(value);
                 if (LockAspectRatio == MsoTriState.msoTrue && m_Height > 0) m_Width = m_Width * value / m_Height;
                 m_Height = value;
             }
+        }
+
+        /// <summary>Word takes a picture side from 0 to 1584 points (22 inches) and refuses any other.</summary>
+        private static void CheckSize(float value)
+        {
+            if (value < 0 || value > 1584) throw new System.Runtime.InteropServices.COMException("度量值必须介于 0 磅和 1584 磅之间。");
         }
 
         internal int Position

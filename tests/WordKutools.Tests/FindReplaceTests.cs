@@ -130,6 +130,35 @@ namespace WordKutools.Tests
         }
     
         [Fact]
+        public void AReportThatCannotBeSaved_ClosesOnlyTheReport()
+        {
+            using (StandInWord word = new StandInWord())
+            {
+                DocumentImpl open = word.NewDocument("apple");
+                string folder = WYGlobal.g_KutoolsWordFindAndReplacePath;
+                WYGlobal.g_KutoolsWordFindAndReplacePath = Path.Combine(Files.NewFolder(), "missing");
+                try
+                {
+                    Ui.Run(() => word.Click("btnBatchDocFindAndReplace"), f =>
+                    {
+                        AddRule(f, "apple", "pear");
+                        Field<CheckBox>(f, "chkExportReport").Checked = true;
+                        Run(f, "btnFind");
+                        Assert.Equal(new[] { open }, word.App.DocumentList);
+                        Run(f, "btnReplace");
+                        f.Close();
+                    });
+                }
+                finally
+                {
+                    WYGlobal.g_KutoolsWordFindAndReplacePath = folder;
+                }
+                Assert.Equal(new[] { open }, word.App.DocumentList);
+                Assert.StartsWith("pear", open.Content.Text);
+            }
+        }
+
+        [Fact]
         public void SearchTypes_MatchCaseWholeWordAndWildcards_EachRowCountsItsHits()
         {
             using (StandInWord word = new StandInWord())
@@ -180,6 +209,23 @@ namespace WordKutools.Tests
                 Assert.StartsWith("apple pear", doc.Content.Text);
                 Assert.Equal(-1, new RangeImpl(doc.Main, 6, 10).Font.Italic);
                 Assert.Equal(0, new RangeImpl(doc.Main, 0, 5).Font.Italic);
+
+                // A find format alone still limits the hits, here in a text box.
+                Story box = doc.AddTextBox("apple apple");
+                new RangeImpl(box, 0, 11).Font.Name = name;
+                new RangeImpl(box, 0, 11).Font.Size = 12;
+                new RangeImpl(box, 6, 11).Font.Bold = 1;
+                Ui.Run(() => word.Click("btnBatchDocFindAndReplace"),
+                    f =>
+                    {
+                        AddRule(f, "apple", "pear");
+                        ClickCell(f, 0, 4, "tsmiTextBoxesInMainDocument");
+                        ClickCell(f, 0, 6, "tsmFont");
+                        Run(f, "btnReplace");
+                        f.Close();
+                    },
+                    Ui.Font(new System.Drawing.Font(name, 12, System.Drawing.FontStyle.Bold)));
+                Assert.Equal("apple pear", box.Content.TrimEnd('\r'));
             }
         }
     
@@ -201,7 +247,7 @@ namespace WordKutools.Tests
                         Field<ToolStripMenuItem>(f, "tsmiAddFolders").PerformClick();
                         AddRule(f, "apple", "pear");
                         ClickCell(f, 0, 3, "tsmiMatchCase");
-                        AddRule(f, "(x", "y");
+                        AddRule(f, "(x", "$0y");
                         Run(f, "btnFind");
                         found = Results(f);
                         Run(f, "btnReplace");
@@ -218,7 +264,7 @@ namespace WordKutools.Tests
 
                 Assert.Equal(new[] { "a.txt=2:1,1", "b.html=1:1,0" }, found);
                 Assert.Equal(found, replaced);
-                Assert.Equal("pear and Apple y", File.ReadAllText(Path.Combine(dir, "a.txt")));
+                Assert.Equal("pear and Apple $0y", File.ReadAllText(Path.Combine(dir, "a.txt")));
                 Assert.Equal("<b>pear</b>", File.ReadAllText(Path.Combine(dir, "b.html")));
             }
         }

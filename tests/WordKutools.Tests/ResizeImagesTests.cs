@@ -76,6 +76,24 @@ namespace WordKutools.Tests
                     Ui.Find<TextBox>(f, "txtScale").Text = "50";
                 });
                 Assert.All(Sizes(doc), s => Assert.Equal(new[] { 18f, 9f }, s));
+
+                // Word refuses a side above 1584 points: that picture keeps its size, the others
+                // are scaled, and the dialog closes.
+                string big = Path.Combine(Files.NewFolder(), "big.png");
+                Files.Picture(big, 1200, 60);
+                Range first = doc.Paragraphs[1].Range;
+                first.End = first.Start;
+                object at = first, missing = Type.Missing;
+                doc.InlineShapes.AddPicture(big, ref missing, ref missing, ref at);
+                bool stayed = false;
+                Resize(f =>
+                {
+                    Ui.Find<RadioButton>(f, "rbScale").Checked = true;
+                    Ui.Find<TextBox>(f, "txtScale").Text = "200";
+                    Ui.Later(() => { stayed = f.Visible; f.Close(); });
+                });
+                Assert.False(stayed);
+                Assert.Equal(new[] { new[] { 900f, 45f }, new[] { 36f, 18f }, new[] { 36f, 18f }, new[] { 36f, 18f } }, Sizes(doc));
             }
         }
 

@@ -89,9 +89,11 @@ namespace WordKutools.Tests
             using (StandInWord word = new StandInWord())
             {
                 word.NewDocument("");
-                string path = Path.Combine(Files.NewFolder(), "sheet.xlsx");
+                string path = Path.Combine(Files.NewFolder(), "sheet");
 
                 Ui.Run(() => word.Click("btnInputAndReading"), Ui.File(path), Ui.Answer(DialogResult.OK, "Report Created"));
+                // The sheet is XML, and the name the dialog completes says so.
+                path += ".xml";
 
                 string xml = File.ReadAllText(path);
                 Assert.Contains("ss:ExpandedColumnCount=\"3\" ss:ExpandedRowCount=\"11\"", xml);

@@ -338,8 +338,8 @@ namespace WordKutools
                     {
                         // Walking forwards, the first time a text is met is its first occurrence.
                         // So this deletes each unique paragraph and the first copy of each
-                        // repeated one; the next paragraph then takes index j.
-                        for (int j = 1; j <= xi; j++)
+                        // repeated one; index j is then visited again, and the count read anew.
+                        for (int j = 1; j <= GlobalAddin.GXLWordApplication.ActiveDocument.Paragraphs.Count; j++)
                         {
                             xRng = GlobalAddin.GXLWordApplication.ActiveDocument.Paragraphs[j];
                             xp = xRng.Range;
@@ -353,7 +353,6 @@ namespace WordKutools
                                         xDicp.Add(xstr, xRng);
                                         xp.Delete(ref xmiss1, ref xmissing1);
                                         j--;
-                                        xi--;
                                     }
                                 }
                             }

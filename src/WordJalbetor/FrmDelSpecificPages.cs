@@ -117,9 +117,9 @@ namespace WordKutools
             {
                 if (this.cListBoxPages.GetItemChecked(i))
                 {
-                    // Deleting a page can change the count, so it is read again before each one.
-                    xPages = GlobalAddin.GXLWordApplication.ActiveDocument.ActiveWindow.Panes[1].Pages.Count;
                     DelPages(i + 1, i + 1, xPages, xSel);
+                    // Deleting a page can change the count, so it is read again for the next one.
+                    xPages = GlobalAddin.GXLWordApplication.ActiveDocument.ActiveWindow.Panes[1].Pages.Count;
                 }
 
             }

@@ -126,13 +126,7 @@ namespace WordKutools
 
             try
             {
-                if (Settings.Default.EquationCaptionPrefix.Length == 0)
-                {
-                    WordUtils.MsgBoxShow("Txt_BatchInsertCaptionFormulaMsg", "Txt_KutoolsCaption",
-                        MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                    return;
-                }
-
+                // btnOK_Click calls this only when the equation prefix is set.
                 Paragraph paragraph = GlobalAddin.GXLWordApplication.Selection.Paragraphs[1];
                 var style = (Style)paragraph.get_Style();
                 ParagraphFormat format = paragraph.Format;

@@ -96,19 +96,15 @@ namespace Microsoft.Office.Interop.Excel
         object get_Value([MarshalAs(UnmanagedType.Struct)] [Optional] [In] object RangeValueDataType);
 
         /// <summary>
-        /// The value being written is the second argument, p1, after the optional data type.
+        /// The value being written is the second argument, value, after the optional data type.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig)]
         [SpecialName]
         [DispId(6)]
         void set_Value([MarshalAs(UnmanagedType.Struct)] [Optional] [In] object RangeValueDataType,
             [MarshalAs(UnmanagedType.Struct)] [Optional] [In]
-            object p1);
+            object value);
 
-        /// <summary>
-        /// WrapText is a variant because the range can report a mixed state instead of a single
-        /// bool.
-        /// </summary>
         [DispId(1388)]
         object Value2
         {
@@ -123,6 +119,10 @@ namespace Microsoft.Office.Interop.Excel
             set;
         }
 
+        /// <summary>
+        /// WrapText is a variant because the range can report a mixed state instead of a single
+        /// bool.
+        /// </summary>
         [DispId(276)]
         object WrapText
         {

@@ -135,9 +135,9 @@ namespace WordKutools3
                 }
                 // Inches to points at 72 per inch, e.g. 2.5 inches gives 180 points.
                 float w = (float)Math.Round(
-                    (double)(Convert.ToDouble(txtFixedW.Text) * 72), 3);
+                    Convert.ToDouble(txtFixedW.Text) * 72, 3);
                 float h = (float)Math.Round(
-                    (double)(Convert.ToDouble(txtFixedH.Text) * 72), 3);
+                    Convert.ToDouble(txtFixedH.Text) * 72, 3);
                 GlobalAddin.GXLWordApplication.ScreenUpdating = false;
 
                 foreach (InlineShape ins in GlobalAddin.GXLWordApplication.ActiveDocument.InlineShapes)
@@ -186,7 +186,7 @@ namespace WordKutools3
             return flag;
         }
         // 图片对齐
-        private void ResizeImagesPosition(int xType)
+        private void ResizeImagesPosition(int alignMode)
         {
             // Codes 1, 2 and 3 mean left, centre and right, the same values stored as RbAlign. The
             // whole paragraph holding each picture is aligned, including any text in it.
@@ -198,11 +198,11 @@ namespace WordKutools3
                 {
                     if (ins.Type == WdInlineShapeType.wdInlineShapePicture)
                     {
-                        if (xType == 1) ins.Range.Paragraphs.
+                        if (alignMode == 1) ins.Range.Paragraphs.
                                 Alignment = WdParagraphAlignment.wdAlignParagraphLeft;
-                        else if (xType == 2) ins.Range.Paragraphs.
+                        else if (alignMode == 2) ins.Range.Paragraphs.
                                 Alignment = WdParagraphAlignment.wdAlignParagraphCenter;
-                        else if (xType == 3) ins.Range.Paragraphs.
+                        else if (alignMode == 3) ins.Range.Paragraphs.
                                Alignment = WdParagraphAlignment.wdAlignParagraphRight;
                     }
                 }
@@ -281,7 +281,7 @@ namespace WordKutools3
                 w = h = 0;
                 if (txtNoMoreH.Text != "")
                 {
-                    h = txtNoMoreH.Text != "" ? (float)Math.Round(Convert.ToDouble(txtNoMoreH.Text) * 72, 3) : 0;
+                    h = (float)Math.Round(Convert.ToDouble(txtNoMoreH.Text) * 72, 3);
                 }
                 if (txtNoMoreW.Text != "")
                 {
@@ -362,20 +362,20 @@ namespace WordKutools3
                     txtScale.Text = reg_key.GetValue("Custom").ToString();
                     txtFixedW.Text = reg_key.GetValue("FixedWidth").ToString();
                     txtFixedH.Text = reg_key.GetValue("FixedHeight").ToString();
-                    int k = Convert.ToInt32(reg_key.GetValue("RbSize"));
-                    int p = Convert.ToInt32(reg_key.GetValue("RbAlign"));
-                    if (k == 1) { rbFixed.Checked = true; }
-                    else if (k == 2) { rbNoMore.Checked = true; }
-                    else if (k == 3) { rbScale.Checked = true; }
-                    if (p == 1)
+                    int sizeMode = Convert.ToInt32(reg_key.GetValue("RbSize"));
+                    int alignMode = Convert.ToInt32(reg_key.GetValue("RbAlign"));
+                    if (sizeMode == 1) { rbFixed.Checked = true; }
+                    else if (sizeMode == 2) { rbNoMore.Checked = true; }
+                    else if (sizeMode == 3) { rbScale.Checked = true; }
+                    if (alignMode == 1)
                     {
                         rbAlignLeft.Checked = true;
                     }
-                    else if (p == 2)
+                    else if (alignMode == 2)
                     {
                         rbCenter.Checked = true;
                     }
-                    else if (p == 3)
+                    else if (alignMode == 3)
                     {
                         rbAlignRight.Checked = true;
                     }
@@ -475,24 +475,24 @@ namespace WordKutools3
             {
                 try
                 {
-                    int k = 0; int p = 0;
+                    int sizeMode = 0; int alignMode = 0;
                     // 1 fixed, 2 cap, 3 scale, matching the codes read back on load; 0 if none is
                     // checked.
-                    if (rbFixed.Checked) k = 1;
-                    else if (rbNoMore.Checked) k = 2;
-                    else if (rbScale.Checked) k = 3;
+                    if (rbFixed.Checked) sizeMode = 1;
+                    else if (rbNoMore.Checked) sizeMode = 2;
+                    else if (rbScale.Checked) sizeMode = 3;
 
                     if (rbAlignLeft.Checked)
                     {
-                        p = 1;
+                        alignMode = 1;
                     }
                     else if (rbCenter.Checked)
                     {
-                        p = 2;
+                        alignMode = 2;
                     }
                     else if (rbAlignRight.Checked)
                     {
-                        p = 3;
+                        alignMode = 3;
                     }
                     rk.SetValue("ChkSize", this.chkSize.Checked);
                     rk.SetValue("ChkAlign", this.chkAlign.Checked);
@@ -501,8 +501,8 @@ namespace WordKutools3
                     rk.SetValue("Custom", this.txtScale.Text);
                     rk.SetValue("FixedWidth", this.txtFixedW.Text);
                     rk.SetValue("FixedHeight", this.txtFixedH.Text);
-                    rk.SetValue("RbSize", k);
-                    rk.SetValue("RbAlign", p);
+                    rk.SetValue("RbSize", sizeMode);
+                    rk.SetValue("RbAlign", alignMode);
                     rk.Close();
                 }
                 catch

@@ -92,7 +92,7 @@ namespace WordKutools
         [DllImport("User32.dll")]
         static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
 
-        [DllImport("User32,dll")]
+        [DllImport("User32.dll")]
         static extern int GetWindowRect(IntPtr hwnd, out Rectangle lpRect);
         //-------------------------------------------------------------------
         #region General Functions

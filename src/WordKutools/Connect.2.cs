@@ -163,7 +163,7 @@ namespace WordKutools
             string strControlID;
 
             strControlID = control.Id;
-            if (!WordUtils.IsActionCantRun())
+            if (!WordUtils.CanActionRun())
             {
                 return;
             }
@@ -406,7 +406,7 @@ namespace WordKutools
 
         public void On_btnFrmSplitDocument_Action()
         {
-            if (!WordUtils.IsActionCantRun())
+            if (!WordUtils.CanActionRun())
             {
                 return;
             }
@@ -511,7 +511,7 @@ namespace WordKutools
 
         public bool CallActions(string ActionName, int ActionID)
         {
-            if (!WordUtils.IsActionCantRun())
+            if (!WordUtils.CanActionRun())
             {
                 return false;
             }

@@ -200,14 +200,14 @@ namespace WordKutools
                     captionLabel.Position = (WdCaptionPosition)Settings.Default.EquationCaptionVertical;
                 // Snapshot of the selection's SEQ field codes taken before InsertCaption.
                 // GetNewSEQField compares against it to find the field the insertion added.
-                ArrayList filedCodes = UtilFunction.GetSelectionSEQFiledCodes();
+                ArrayList fieldCodes = UtilFunction.GetSelectionSEQFieldCodes();
                 // The suffix is passed as the caption title, with a space separating it from the
                 // number.
                 if (Settings.Default.EquationCaptionSuffix.Length > 0)
                     GlobalAddin.GXLWordApplication.Selection.InsertCaption(captionLabel, " " + Settings.Default.EquationCaptionSuffix);
                 else
                     GlobalAddin.GXLWordApplication.Selection.InsertCaption(captionLabel);
-                Field newSeqField = UtilFunction.GetNewSEQField(filedCodes);
+                Field newSeqField = UtilFunction.GetNewSEQField(fieldCodes);
                 // Renames the new SEQ field to the add-in's own sequence, so these captions are
                 // counted apart from the label name.
                 if (newSeqField != null)
@@ -324,7 +324,7 @@ namespace WordKutools
                     newLabel = true;
                 }
                 captionLabel.Position = (WdCaptionPosition)Settings.Default.TableCaptionVertical;
-                ArrayList filedCodes = UtilFunction.GetSelectionSEQFiledCodes();
+                ArrayList fieldCodes = UtilFunction.GetSelectionSEQFieldCodes();
                 if (Settings.Default.TableCaptionSuffix.Length > 0)
                 {
                     GlobalAddin.GXLWordApplication.Selection.InsertCaption(captionLabel, " " + Settings.Default.TableCaptionSuffix);
@@ -334,7 +334,7 @@ namespace WordKutools
                     GlobalAddin.GXLWordApplication.Selection.InsertCaption(captionLabel);
                 }
 
-                Field newSeqField = UtilFunction.GetNewSEQField(filedCodes);
+                Field newSeqField = UtilFunction.GetNewSEQField(fieldCodes);
                 if (newSeqField != null)
                     UtilFunction.ReplaceSEQFieldName(newSeqField, JalbetorAddIn.JalbetorTableCaptionPrefix);
                 UtilFunction.RefreshCaption(GlobalAddin.GXLWordApplication.ActiveDocument);
@@ -418,7 +418,7 @@ namespace WordKutools
                     newLabel = true;
                 }
                 captionLabel.Position = (WdCaptionPosition)Settings.Default.FigureCaptionVertical;
-                ArrayList filedCodes = UtilFunction.GetSelectionSEQFiledCodes();
+                ArrayList fieldCodes = UtilFunction.GetSelectionSEQFieldCodes();
                 if (Settings.Default.FigureCaptionSuffix.Length > 0)
                 {
                     GlobalAddin.GXLWordApplication.Selection.InsertCaption(captionLabel, " " + Settings.Default.FigureCaptionSuffix);
@@ -428,7 +428,7 @@ namespace WordKutools
                     GlobalAddin.GXLWordApplication.Selection.InsertCaption(captionLabel);
                 }
 
-                Field newSeqField = UtilFunction.GetNewSEQField(filedCodes);
+                Field newSeqField = UtilFunction.GetNewSEQField(fieldCodes);
                 if (newSeqField != null)
                     UtilFunction.ReplaceSEQFieldName(newSeqField, JalbetorAddIn.JalbetorFigureCaptionPrefix);
                 UtilFunction.RefreshCaption(GlobalAddin.GXLWordApplication.ActiveDocument);

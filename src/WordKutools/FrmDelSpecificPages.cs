@@ -54,7 +54,7 @@ namespace WordKutools
         private void btnOK_Click(object sender, EventArgs e)
         {
             //检查壳模块可用性
-            if (!WordUtils.IsActionCantRun())
+            if (!WordUtils.CanActionRun())
                 return;
 
             try
@@ -131,14 +131,11 @@ namespace WordKutools
         /// </summary>
         private void DelPages(int numMin, int numMax, int xPages, Selection xSel)
         {
-            // The xSel argument is replaced by the current Selection. xTempSel is that same
-            // object.
+            // The xSel argument is replaced by the current Selection.
             xSel = GlobalAddin.GXLWordApplication.Selection;
-            Selection xTempSel;
-            xTempSel = xSel;
             int start, end;
             object Target;
-            xTempSel.GoTo(WdGoToItem.wdGoToPage, WdGoToDirection.wdGoToNext, Type.Missing, Target = numMin.ToString());
+            xSel.GoTo(WdGoToItem.wdGoToPage, WdGoToDirection.wdGoToNext, Type.Missing, Target = numMin.ToString());
             if (numMax == xPages)
             {
                 start = xSel.Start;
@@ -156,10 +153,10 @@ namespace WordKutools
             {
                 // Extend turns on extend mode, so the next GoTo stretches the selection instead of
                 // moving it.
-                xTempSel.Extend(Target = Type.Missing);
-                xTempSel.GoTo(WdGoToItem.wdGoToPage, WdGoToDirection.wdGoToNext, Type.Missing, Target = (numMax + 1).ToString());
+                xSel.Extend(Target = Type.Missing);
+                xSel.GoTo(WdGoToItem.wdGoToPage, WdGoToDirection.wdGoToNext, Type.Missing, Target = (numMax + 1).ToString());
             }
-            xTempSel.Delete(Target = WdUnits.wdCharacter, 1);
+            xSel.Delete(Target = WdUnits.wdCharacter, 1);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

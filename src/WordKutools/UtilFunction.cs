@@ -35,14 +35,14 @@ namespace WordKutools
         }
 
         /// <summary>
-        /// 循环等待， MiliansecondsTimeOut 单位毫秒，可以是100，500，1000
+        /// 循环等待， MillisecondsTimeout 单位毫秒，可以是100，500，1000
         /// </summary>
-        /// <param name="MiliansecondsTimeOut">毫秒数</param>
-        public static void DoEventsAndWait(int MiliansecondsTimeOut)
+        /// <param name="MillisecondsTimeout">毫秒数</param>
+        public static void DoEventsAndWait(int MillisecondsTimeout)
         {
             // Integer division: 250 waits two 100 ms slices, and anything under 100 returns at
             // once. Messages are pumped after each slice.
-            for (int i = 0; i < MiliansecondsTimeOut / 100; i++)
+            for (int i = 0; i < MillisecondsTimeout / 100; i++)
             {
                 System.Threading.Thread.Sleep(100);
                 System.Windows.Forms.Application.DoEvents();
@@ -103,12 +103,12 @@ namespace WordKutools
         /// <summary>
         /// Exact, case-sensitive name match; returns null when absent.
         /// </summary>
-        public static Microsoft.Office.Interop.Word.CaptionLabel GetCaptionLabel(string xLableName)
+        public static Microsoft.Office.Interop.Word.CaptionLabel GetCaptionLabel(string xLabelName)
         {
             Microsoft.Office.Interop.Word.CaptionLabel r = null;
             foreach (Microsoft.Office.Interop.Word.CaptionLabel ff in GlobalAddin.GXLWordApplication.CaptionLabels)
             {
-                if (ff.Name == xLableName)
+                if (ff.Name == xLabelName)
                 {
                     r = ff;
                     break;
@@ -121,7 +121,7 @@ namespace WordKutools
         /// 取得选择区域瞬间的所有SEQ Field
         /// </summary>
         /// <returns></returns>
-        public static System.Collections.ArrayList GetSelectionSEQFiledCodes()
+        public static System.Collections.ArrayList GetSelectionSEQFieldCodes()
         {
             // Collects the code text of every field in the selection's first paragraph, of any
             // type. This snapshot is passed to GetNewSEQField after inserting.

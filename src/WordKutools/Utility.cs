@@ -4,7 +4,6 @@ using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using IntPtr = System.IntPtr;
 using Office = Microsoft.Office.Core;
 
 namespace WordKutools
@@ -184,7 +183,7 @@ namespace WordKutools
         /// 由于限制，该Action不可运行 ，弹出消息框
         /// </summary>
         /// <returns></returns>
-        public static bool IsActionCantRun()
+        public static bool CanActionRun()
         {
             // Returns true when the action may proceed. When the document is protected, it shows
             // the limit message and returns false.
@@ -272,8 +271,7 @@ namespace WordKutools
         /// <returns>Ipicture</returns>
         public static object GetIPictureDispFormPicture(Image xImage)
         {
-            Object C = AxHost.GetIPictureDispFromPicture(xImage);
-            return C;
+            return AxHost.GetIPictureDispFromPicture(xImage);
         }
         /// <summary>
         /// Convert Ipicture to Image

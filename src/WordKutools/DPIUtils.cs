@@ -68,7 +68,7 @@ namespace WordKutools
             {
                 // Uses the DPI of the control's form; when that cannot be read it is 96, so the
                 // value stays unchanged.
-                double scaleFactor = GetDPIFormHWND(pControl) / 96.0;
+                double scaleFactor = GetDPIFromHWND(pControl) / 96.0;
                 lResult = System.Convert.ToInt32(pValue * scaleFactor);
             } catch { }
             return lResult;
@@ -84,7 +84,7 @@ namespace WordKutools
             Bitmap lResult = null;
             try
             {
-                int DPI = GetDPIFormHWND(pControl);
+                int DPI = GetDPIFromHWND(pControl);
                 int defaultSize = 16;
                 object lObj = global::WordKutools.Properties.Resources.ResourceManager.GetObject(pIconName);
                 // Returns null when the resource is missing; a resource that is not an Icon throws
@@ -123,7 +123,7 @@ namespace WordKutools
         private static Graphics GetGraphicsFromControl(Control pControl)
         {
             // FindForm returns null for a control not yet on a form; the exception is caught by
-            // GetDPIFormHWND, which then reports 96.
+            // GetDPIFromHWND, which then reports 96.
             return Graphics.FromHwnd(pControl.FindForm().Handle);
         }
 
@@ -132,7 +132,7 @@ namespace WordKutools
         /// </summary>
         /// <param name="pControl"></param>
         /// <returns></returns>
-        public static int GetDPIFormHWND(Control pControl)
+        public static int GetDPIFromHWND(Control pControl)
         {
             try
             {
@@ -258,7 +258,7 @@ namespace WordKutools
         /// </summary>
         /// <param name="pImageList"></param>
         /// <param name="pList">放到imagelist中的图片名字</param>
-        /// <param name="DPI">使用GetDPIFormHWND(Control pControl)方法获取dpi</param>
+        /// <param name="DPI">使用GetDPIFromHWND(Control pControl)方法获取dpi</param>
         /// <param name="pDefualtSize">默认大小一般为22</param>
         public static void SetDpiAware(this System.Windows.Forms.ImageList pImageList, List<string> pList, int DPI, int pDefualtSize = 22)
         {

@@ -205,7 +205,7 @@ namespace WordKutools
             this.rbtAfterName.TabIndex = 9;
             this.rbtAfterName.Text = "After file name";
             this.rbtAfterName.UseVisualStyleBackColor = true;
-            this.rbtAfterName.CheckedChanged += new System.EventHandler(this.rtnAfterName_CheckedChanged);
+            this.rbtAfterName.CheckedChanged += new System.EventHandler(this.rbtAfterName_CheckedChanged);
             // 
             // rbtBeforeName
             // 

@@ -268,7 +268,7 @@ namespace WordKutools
             }
         }
 
-        private void rtnAfterName_CheckedChanged(object sender, EventArgs e)
+        private void rbtAfterName_CheckedChanged(object sender, EventArgs e)
         {
             string newStr = this.tbNewName.Text;
             this.lblNew.Text = LanguageXML.g_LanguageXML.GetLanguageByName("Txt_BatchRenameFileNewName");

@@ -30,7 +30,7 @@ namespace WordKutools
             this.chkHtml = new System.Windows.Forms.CheckBox();
             this.cbbType = new System.Windows.Forms.ComboBox();
             this.lblExpType = new System.Windows.Forms.Label();
-            this.btnFoler = new System.Windows.Forms.Button();
+            this.btnFolder = new System.Windows.Forms.Button();
             this.lblType = new System.Windows.Forms.Label();
             this.cbbPath = new System.Windows.Forms.ComboBox();
             this.lblPath = new System.Windows.Forms.Label();
@@ -52,7 +52,7 @@ namespace WordKutools
             this.grpSetting.Controls.Add(this.chkHtml);
             this.grpSetting.Controls.Add(this.cbbType);
             this.grpSetting.Controls.Add(this.lblExpType);
-            this.grpSetting.Controls.Add(this.btnFoler);
+            this.grpSetting.Controls.Add(this.btnFolder);
             this.grpSetting.Controls.Add(this.lblType);
             this.grpSetting.Controls.Add(this.cbbPath);
             this.grpSetting.Controls.Add(this.lblPath);
@@ -116,15 +116,15 @@ namespace WordKutools
             this.lblExpType.TabIndex = 1;
             this.lblExpType.Text = "导出格式：";
             // 
-            // btnFoler
+            // btnFolder
             // 
-            this.btnFoler.Location = new System.Drawing.Point(201, 170);
-            this.btnFoler.Name = "btnFoler";
-            this.btnFoler.Size = new System.Drawing.Size(31, 24);
-            this.btnFoler.TabIndex = 3;
-            this.btnFoler.Text = "...";
-            this.btnFoler.UseVisualStyleBackColor = true;
-            this.btnFoler.Click += new System.EventHandler(this.btnFoler_Click);
+            this.btnFolder.Location = new System.Drawing.Point(201, 170);
+            this.btnFolder.Name = "btnFolder";
+            this.btnFolder.Size = new System.Drawing.Size(31, 24);
+            this.btnFolder.TabIndex = 3;
+            this.btnFolder.Text = "...";
+            this.btnFolder.UseVisualStyleBackColor = true;
+            this.btnFolder.Click += new System.EventHandler(this.btnFolder_Click);
             // 
             // lblType
             // 
@@ -253,7 +253,7 @@ namespace WordKutools
 
         private GroupBox grpSetting;
         private ComboBox cbbExpType;
-        private Button btnFoler;
+        private Button btnFolder;
         private ComboBox cbbPath;
         private Label lblExpType;
         private Label lblPath;

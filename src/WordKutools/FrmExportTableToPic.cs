@@ -268,7 +268,7 @@ namespace WordKutools
             }
         }
 
-        private void btnFoler_Click(object sender, EventArgs e)
+        private void btnFolder_Click(object sender, EventArgs e)
         {
             if (folderDlgPath.ShowDialog() == DialogResult.OK)
             {
@@ -533,7 +533,7 @@ namespace WordKutools
         {
             if (xNode != null)
             {
-                ChangeChileNode(xNode);
+                ChangeChildNode(xNode);
                 ChangeParentNode(xNode);
             }
         }
@@ -551,7 +551,7 @@ namespace WordKutools
         /// <summary>
         /// A parent at 1 (partly checked) leaves its children as they are.
         /// </summary>
-        private void ChangeChileNode(TreeNode xParentNode)
+        private void ChangeChildNode(TreeNode xParentNode)
         {
             if (xParentNode.Nodes.Count > 0)
             {

@@ -183,7 +183,7 @@ namespace WordKutools
             }
         }
 
-        private int HyperlinkAllScope(BackgroundWorker xWorker, DoWorkEventArgs e, string xKeyWord, string xAddress, string xSubAdderss, string xScreentip)
+        private int HyperlinkAllScope(BackgroundWorker xWorker, DoWorkEventArgs e, string xKeyWord, string xAddress, string xSubAddress, string xScreentip)
         {
             int intAllCount = 0;
             Document objCurrDoc = GlobalAddin.GXLWordApplication.ActiveDocument;
@@ -195,7 +195,7 @@ namespace WordKutools
             //超链接插入正文
             objCurrSe.HomeKey(ref objUnits, ref objMissValue);
             // Returns the total of links added in the body and in every selected note range.
-            intAllCount = HyperlinkAll(xWorker, e, xKeyWord, xAddress, xSubAdderss, xScreentip);
+            intAllCount = HyperlinkAll(xWorker, e, xKeyWord, xAddress, xSubAddress, xScreentip);
             //脚注插入超链接
             if (chkFootnote.Checked && objCurrDoc.Footnotes.Count > 0)
             {
@@ -204,7 +204,7 @@ namespace WordKutools
                     // Selecting a note's range moves the selection into the note, so the following
                     // search runs there. Word collections start at 1.
                     objCurrDoc.Footnotes[i].Range.Select();
-                    intAllCount += HyperlinkAll(xWorker, e, xKeyWord, xAddress, xSubAdderss, xScreentip);
+                    intAllCount += HyperlinkAll(xWorker, e, xKeyWord, xAddress, xSubAddress, xScreentip);
                 }
             }
             //尾注插入超链接
@@ -213,13 +213,13 @@ namespace WordKutools
                 for (int i = 1; i <= objCurrDoc.Endnotes.Count; i++)
                 {
                     objCurrDoc.Endnotes[i].Range.Select();
-                    intAllCount += HyperlinkAll(xWorker, e, xKeyWord, xAddress, xSubAdderss, xScreentip);
+                    intAllCount += HyperlinkAll(xWorker, e, xKeyWord, xAddress, xSubAddress, xScreentip);
                 }
             }
             return intAllCount;
         }
 
-        private int HyperlinkAll(BackgroundWorker xWorker, DoWorkEventArgs e, string xKeyWord, string xAddress, string xSubAdderss, string xScreentip)
+        private int HyperlinkAll(BackgroundWorker xWorker, DoWorkEventArgs e, string xKeyWord, string xAddress, string xSubAddress, string xScreentip)
         {
             int intCount = 0;
             GlobalAddin.GXLWordApplication.ScreenUpdating = false;
@@ -249,7 +249,7 @@ namespace WordKutools
                     else
                     {
                         object objAddress = xAddress;
-                        object objSubAddress = xSubAdderss;
+                        object objSubAddress = xSubAddress;
                         object objScreentip = xScreentip;
                         GlobalAddin.GXLWordApplication.Selection.Hyperlinks.Add(GlobalAddin.GXLWordApplication.Selection.Range, ref objAddress, ref objSubAddress, ref objScreentip, ref objMissValue, ref objMissValue);
                         intCount++; //计数加1

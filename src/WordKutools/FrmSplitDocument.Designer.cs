@@ -11,7 +11,7 @@ namespace WordKutools
         private System.Windows.Forms.Button btnPath;
         private System.Windows.Forms.ImageList imgList;
         private System.Windows.Forms.Label lblSplit;
-        private System.Windows.Forms.ComboBox cbbSpitType;
+        private System.Windows.Forms.ComboBox cbbSplitType;
         private System.Windows.Forms.GroupBox grpSetting;
         private System.Windows.Forms.TextBox tbNewName;
         private System.Windows.Forms.Label lblNewName;
@@ -58,7 +58,7 @@ namespace WordKutools
             this.btnPath = new System.Windows.Forms.Button();
             this.imgList = new System.Windows.Forms.ImageList(this.components);
             this.lblSplit = new System.Windows.Forms.Label();
-            this.cbbSpitType = new System.Windows.Forms.ComboBox();
+            this.cbbSplitType = new System.Windows.Forms.ComboBox();
             this.grpSetting = new System.Windows.Forms.GroupBox();
             this.picHintPage = new System.Windows.Forms.PictureBox();
             this.txtBoxPages = new System.Windows.Forms.TextBox();
@@ -124,22 +124,22 @@ namespace WordKutools
             this.lblSplit.TabIndex = 3;
             this.lblSplit.Text = "Type:";
             // 
-            // cbbSpitType
+            // cbbSplitType
             // 
-            this.cbbSpitType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cbbSpitType.FormattingEnabled = true;
-            this.cbbSpitType.Items.AddRange(new object[] {
+            this.cbbSplitType.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cbbSplitType.FormattingEnabled = true;
+            this.cbbSplitType.Items.AddRange(new object[] {
             "根据标题分割保存",
             "根据分页符分割保存",
             "根据选定的文本分割保存",
             "将每一页分割保存",
             "自定义每多少页分割保存",
             "根据自定义页面分割保存"});
-            this.cbbSpitType.Location = new System.Drawing.Point(7, 38);
-            this.cbbSpitType.Name = "cbbSpitType";
-            this.cbbSpitType.Size = new System.Drawing.Size(356, 20);
-            this.cbbSpitType.TabIndex = 4;
-            this.cbbSpitType.SelectedIndexChanged += new System.EventHandler(this.cbbSpitType_SelectedIndexChanged);
+            this.cbbSplitType.Location = new System.Drawing.Point(7, 38);
+            this.cbbSplitType.Name = "cbbSplitType";
+            this.cbbSplitType.Size = new System.Drawing.Size(356, 20);
+            this.cbbSplitType.TabIndex = 4;
+            this.cbbSplitType.SelectedIndexChanged += new System.EventHandler(this.cbbSplitType_SelectedIndexChanged);
             // 
             // grpSetting
             // 
@@ -147,7 +147,7 @@ namespace WordKutools
             this.grpSetting.Controls.Add(this.txtBoxPages);
             this.grpSetting.Controls.Add(this.btnPath);
             this.grpSetting.Controls.Add(this.btnChange);
-            this.grpSetting.Controls.Add(this.cbbSpitType);
+            this.grpSetting.Controls.Add(this.cbbSplitType);
             this.grpSetting.Controls.Add(this.lblNewName);
             this.grpSetting.Controls.Add(this.lblSave);
             this.grpSetting.Controls.Add(this.tbNewName);

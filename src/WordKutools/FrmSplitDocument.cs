@@ -58,13 +58,13 @@ namespace WordKutools
             }
             // Replaces each combo label by index with the localized text for keys ending 0 to 5.
             // The indexes that DoWork and the layout switch on stay the same.
-            for (int i=0;i< cbbSpitType.Items.Count;i++)
+            for (int i=0;i< cbbSplitType.Items.Count;i++)
             {
-                cbbSpitType.Items[i] = LanguageXML.g_LanguageXML.GetLanguageByName("Txt_SplitDocumentComboboxItem" +i);
+                cbbSplitType.Items[i] = LanguageXML.g_LanguageXML.GetLanguageByName("Txt_SplitDocumentComboboxItem" +i);
             }
             // Setting the index raises SelectedIndexChanged, which lays out the form and builds
             // the first preview.
-            cbbSpitType.SelectedIndex = 0;
+            cbbSplitType.SelectedIndex = 0;
             // The tooltip delays are in milliseconds.
             toolTip.AutoPopDelay = 5000;
             toolTip.InitialDelay = 1000;
@@ -123,7 +123,7 @@ namespace WordKutools
             picHintPage.Visible = false;
             if (xItemIndex == 4) {
                 lblMultiple.Visible = true;
-                lblMultiple.Location = new System.Drawing.Point(5, cbbSpitType.Top + cbbSpitType.Height + 13);
+                lblMultiple.Location = new System.Drawing.Point(5, cbbSplitType.Top + cbbSplitType.Height + 13);
                 upMultiple.Visible = true;
             }
             else if (xItemIndex == 5)
@@ -131,9 +131,9 @@ namespace WordKutools
                 txtBoxPages.Visible = true;
                 picHintPage.Visible = true;
                 lblMultiple.Visible = true;
-                lblMultiple.Location = new System.Drawing.Point(24, cbbSpitType.Top + cbbSpitType.Height + 13);
+                lblMultiple.Location = new System.Drawing.Point(24, cbbSplitType.Top + cbbSplitType.Height + 13);
                 txtBoxPages.Location = new System.Drawing.Point(24 + lblMultiple.Width + 3, txtBoxPages.Location.Y);
-                txtBoxPages.Width = cbbSpitType.Width - txtBoxPages.Location.X + 6;
+                txtBoxPages.Width = cbbSplitType.Width - txtBoxPages.Location.X + 6;
             }
             grpSetting.Height = xGrpSetHeight;
             lblSave.Location = new Point(lblSave.Location.X, lblPathY);
@@ -715,7 +715,7 @@ namespace WordKutools
 
         }
         //列出自定义每多页分割
-        private void ListDocByMulitplePages()
+        private void ListDocByMultiplePages()
         {  
             // Example with 10 pages and multiple 3: flag gives 3 full chunks named _1-3, _4-6 and
             // _7-9, and the remainder y = 1 adds _10-10. The control's minimum of 1 keeps the
@@ -809,9 +809,9 @@ namespace WordKutools
             return wd;
           }
         //根据页数拆分自定义多页
-        private void SplitDocByMulitplePages(BackgroundWorker xWorker, DoWorkEventArgs e)
+        private void SplitDocByMultiplePages(BackgroundWorker xWorker, DoWorkEventArgs e)
         {
-            // Writes one file per row made by ListDocByMulitplePages, so the chunk count and
+            // Writes one file per row made by ListDocByMultiplePages, so the chunk count and
             // remainder are computed the same way here. Each full chunk is SelectPage(startno,
             // endno + 1). With 10 pages and multiple 3 the calls are (1,4), (4,7) and (7,10).
             string xPath, xFileTitle, xFileName;
@@ -1047,9 +1047,9 @@ int pages, y, startno, endno;
         /// the listing call, because every listing reads tbNewName. Modes 4 and 5 add the
         /// lblMultiple row, so the save path starts below it.
         /// </summary>
-        private void cbbSpitType_SelectedIndexChanged(object sender, EventArgs e)
+        private void cbbSplitType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int xType = cbbSpitType.SelectedIndex;
+            int xType = cbbSplitType.SelectedIndex;
             fFlag = false;
             lblMultiple.Visible = false;
             upMultiple.Visible = false;
@@ -1059,7 +1059,7 @@ int pages, y, startno, endno;
             {
                 case 0:
                     tbNewName.Text = "Header";
-                    lblSave.Location = new Point(lblSave.Location.X, cbbSpitType.Top + cbbSpitType.Height + 13);
+                    lblSave.Location = new Point(lblSave.Location.X, cbbSplitType.Top + cbbSplitType.Height + 13);
                     tbSavePath.Location = new Point(tbSavePath.Location.X, lblSave.Top + lblSave.Height + 1);
                     btnPath.Location = new Point(btnPath.Location.X, lblSave.Top + lblSave.Height);
                     pictureHInt.Location = new Point(pictureHInt.Location.X, tbSavePath.Top + tbSavePath.Height + 13);
@@ -1078,7 +1078,7 @@ int pages, y, startno, endno;
                     break;
                 case 1:
                     tbNewName.Text = "Pagebreak";
-                    lblSave.Location = new Point(lblSave.Location.X, cbbSpitType.Top + cbbSpitType.Height + 13);
+                    lblSave.Location = new Point(lblSave.Location.X, cbbSplitType.Top + cbbSplitType.Height + 13);
                     tbSavePath.Location = new Point(tbSavePath.Location.X, lblSave.Top + lblSave.Height + 1);
                     btnPath.Location = new Point(btnPath.Location.X, lblSave.Top + lblSave.Height);
                     pictureHInt.Location = new Point(pictureHInt.Location.X, tbSavePath.Top + tbSavePath.Height + 13);
@@ -1094,7 +1094,7 @@ int pages, y, startno, endno;
                     break;
                 case 2:
                     tbNewName.Text = "Section";
-                    lblSave.Location = new Point(lblSave.Location.X, cbbSpitType.Top + cbbSpitType.Height + 13);
+                    lblSave.Location = new Point(lblSave.Location.X, cbbSplitType.Top + cbbSplitType.Height + 13);
                     tbSavePath.Location = new Point(tbSavePath.Location.X, lblSave.Top + lblSave.Height + 1);
                     btnPath.Location = new Point(btnPath.Location.X, lblSave.Top + lblSave.Height);
                     pictureHInt.Location = new Point(pictureHInt.Location.X, tbSavePath.Top + tbSavePath.Height + 13);
@@ -1110,7 +1110,7 @@ int pages, y, startno, endno;
                     break;
                 case 3:
                     tbNewName.Text = "Page";
-                    lblSave.Location = new Point(lblSave.Location.X, cbbSpitType.Top + cbbSpitType.Height + 13);
+                    lblSave.Location = new Point(lblSave.Location.X, cbbSplitType.Top + cbbSplitType.Height + 13);
                     tbSavePath.Location = new Point(tbSavePath.Location.X, lblSave.Top + lblSave.Height + 1);
                     btnPath.Location = new Point(btnPath.Location.X, lblSave.Top + lblSave.Height);
                     pictureHInt.Location = new Point(pictureHInt.Location.X, tbSavePath.Top + tbSavePath.Height + 13);
@@ -1132,7 +1132,7 @@ int pages, y, startno, endno;
                     txtBoxPages.Visible = false;
                     picHintPage.Visible = false;
                     lblMultiple.Visible = true;
-                    lblMultiple.Location = new System.Drawing.Point(5, cbbSpitType.Top + cbbSpitType.Height + 13);
+                    lblMultiple.Location = new System.Drawing.Point(5, cbbSplitType.Top + cbbSplitType.Height + 13);
                     upMultiple.Visible = true;
                     lblSave.Location = new Point(lblSave.Location.X, lblMultiple.Top + lblMultiple.Height + 11);
                     tbSavePath.Location = new Point(tbSavePath.Location.X, lblSave.Top + lblSave.Height + 1);
@@ -1146,7 +1146,7 @@ int pages, y, startno, endno;
                     lblSep.Location = new Point(lblSep.Location.X, grpSetting.Top + grpSetting.Height + 1);
                     listBoxShow.Height = btnOK.Top - lblSep.Top - 15;
                     listBoxShow.Location = new Point(listBoxShow.Location.X, lblView.Top + 18);
-                    ListDocByMulitplePages();
+                    ListDocByMultiplePages();
                     break;
                 case 5:
                     tbNewName.Text = "Page";
@@ -1154,9 +1154,9 @@ int pages, y, startno, endno;
                     txtBoxPages.Visible = true;
                     picHintPage.Visible = true;
                     lblMultiple.Visible = true;
-                    lblMultiple.Location = new System.Drawing.Point(24, cbbSpitType.Top + cbbSpitType.Height + 13);
+                    lblMultiple.Location = new System.Drawing.Point(24, cbbSplitType.Top + cbbSplitType.Height + 13);
                     txtBoxPages.Location = new System.Drawing.Point(24 + lblMultiple.Width + 3, txtBoxPages.Location.Y);
-                    txtBoxPages.Width = cbbSpitType.Width - txtBoxPages.Location.X + 6; 
+                    txtBoxPages.Width = cbbSplitType.Width - txtBoxPages.Location.X + 6; 
                     lblSave.Location = new Point(lblSave.Location.X, lblMultiple.Top + lblMultiple.Height + 11);
                     tbSavePath.Location = new Point(tbSavePath.Location.X, lblSave.Top + lblSave.Height + 1);
                     btnPath.Location = new Point(btnPath.Location.X, lblSave.Top + lblSave.Height);
@@ -1202,7 +1202,7 @@ int pages, y, startno, endno;
             try{
             if (listBoxShow.Items.Count == 0)
             {
-                WordUtils.MsgBoxShow(string.Format(LanguageXML.g_LanguageXML.GetLanguageByName("Txt_SplitDocumentNoListItems"), cbbSpitType.Text+cbbSpitType.Items[3].ToString()), "Rib_btnSplitDocument", 1, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                WordUtils.MsgBoxShow(string.Format(LanguageXML.g_LanguageXML.GetLanguageByName("Txt_SplitDocumentNoListItems"), cbbSplitType.Text+cbbSplitType.Items[3].ToString()), "Rib_btnSplitDocument", 1, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                 return;
             }
@@ -1260,7 +1260,7 @@ int pages, y, startno, endno;
             // plus "_" is removed, leaving 1 and 2.
             if (listBoxShow.Items.Count < 1)
                 return;
-            int xType = cbbSpitType.SelectedIndex;
+            int xType = cbbSplitType.SelectedIndex;
             string yType;
             string xNewDocName = tbNewName.Text.Trim();
             if (IsInvalidName(xNewDocName))
@@ -1328,7 +1328,7 @@ int pages, y, startno, endno;
         /// </summary>
         private void upMultiple_ValueChanged(object sender, EventArgs e)
         {
-            ListDocByMulitplePages();
+            ListDocByMultiplePages();
         }
 
         /// <summary>
@@ -1370,7 +1370,7 @@ int pages, y, startno, endno;
         private void bkgWork_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
-            switch (cbbSpitType.SelectedIndex)
+            switch (cbbSplitType.SelectedIndex)
             {
                 case 0:
                     SplitDocByHeader(worker, e);
@@ -1387,7 +1387,7 @@ int pages, y, startno, endno;
                     break;
                 case 4:
                     //根据自定义多页分类
-                    SplitDocByMulitplePages(worker,e);
+                    SplitDocByMultiplePages(worker,e);
                     break;
                 case 5:
                     //根据自定义页面分类分类

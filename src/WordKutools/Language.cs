@@ -295,7 +295,7 @@ namespace WordKutools
         }
 
         //递归设置指定控件的语言属性
-        public void RecurveSetControlCulture(Control TheControl)
+        public void RecursiveSetControlCulture(Control TheControl)
         {
             string newText = this.GetLanguageByName(TheControl.Name);
             // Unlike SetFormLanguage, this keeps the existing text on a failed lookup and also
@@ -305,11 +305,11 @@ namespace WordKutools
             
             foreach (Control childControl in TheControl.Controls)
             {
-                RecurveSetControlCulture(childControl);
+                RecursiveSetControlCulture(childControl);
             }
         }
 
-        //递归设置控件的语言属性，如果有特殊需求用RecurveSetControlCulture
+        //递归设置控件的语言属性，如果有特殊需求用RecursiveSetControlCulture
         private void SetControlLanguage(Control Ctr)
         {
             foreach (var item in Ctr.Controls)

@@ -43,8 +43,8 @@ namespace WordKutools2
 			int lValue = pValue;
 			try
 			{
-				// GetDPIFormHWND returns 96 on failure, which leaves the value unchanged.
-				double lDPI_X = (double)GetDPIFormHWND(pControl) / 96.0; ;
+				// GetDPIFromHWND returns 96 on failure, which leaves the value unchanged.
+				double lDPI_X = (double)GetDPIFromHWND(pControl) / 96.0; ;
 				lValue = Convert.ToInt32(pValue * lDPI_X);
 			}
 			catch
@@ -58,7 +58,7 @@ namespace WordKutools2
 			Bitmap bitmapIcon = null;
 			try
 			{
-				int lDPI_X = GetDPIFormHWND(pControl);
+				int lDPI_X = GetDPIFromHWND(pControl);
 				const int lDefaultSize = 16;
 				object resourceIcon = Properties.Resources.ResourceManager.GetObject(pIconName);
 				if (resourceIcon == null)
@@ -97,11 +97,11 @@ namespace WordKutools2
 		private static Graphics GetGraphicsFromControl(Control pControl)
 		{
 			// A control without a form makes FindForm return null, and the exception is caught in
-			// GetDPIFormHWND.
+			// GetDPIFromHWND.
 			return Graphics.FromHwnd(pControl.FindForm().Handle);
 		}
 
-		public static int GetDPIFormHWND(Control pControl)
+		public static int GetDPIFromHWND(Control pControl)
 		{
 			try
 			{

@@ -383,7 +383,7 @@ namespace WordKutools2
         }
 
         // コントロール限定
-        public void RecurveSetControlCulture(Control TheControl)
+        public void RecursiveSetControlCulture(Control TheControl)
         {
             // The existing text is kept when no translation is found, and every child is visited,
             // input controls included.
@@ -396,7 +396,7 @@ namespace WordKutools2
 
             foreach (Control subControl in TheControl.Controls)
             {
-                RecurveSetControlCulture(subControl);
+                RecursiveSetControlCulture(subControl);
             }
         }
 

@@ -36,7 +36,7 @@ namespace WordKutools.Tests
             string[] preview = null;
             Action<Form> options = f =>
             {
-                Ui.Find<ComboBox>(f, "cbbSpitType").SelectedIndex = mode;
+                Ui.Find<ComboBox>(f, "cbbSplitType").SelectedIndex = mode;
                 Ui.Find<TextBox>(f, "tbSavePath").Text = dir;
                 if (mode == 4) Ui.Find<NumericUpDown>(f, "upMultiple").Value = multiple;
                 if (mode == 5) Ui.Find<TextBox>(f, "txtBoxPages").Text = pages;
@@ -87,7 +87,7 @@ namespace WordKutools.Tests
                 string dir = Files.NewFolder();
                 Ui.Run(() => word.Click("btnSplitDocument"), f =>
                 {
-                    Ui.Find<ComboBox>(f, "cbbSpitType").SelectedIndex = 4;
+                    Ui.Find<ComboBox>(f, "cbbSplitType").SelectedIndex = 4;
                     Ui.Find<TextBox>(f, "tbSavePath").Text = dir;
                     Ui.Find<TextBox>(f, "tbNewName").Text = "a/b";
                     Ui.Find<NumericUpDown>(f, "upMultiple").Value = 2;
@@ -123,7 +123,7 @@ namespace WordKutools.Tests
                     f =>
                     {
                         dialog = f;
-                        Ui.Find<ComboBox>(f, "cbbSpitType").SelectedIndex = 5;
+                        Ui.Find<ComboBox>(f, "cbbSplitType").SelectedIndex = 5;
                         Ui.Find<TextBox>(f, "tbSavePath").Text = Path.GetTempPath();
                         Ui.Find<TextBox>(f, "txtBoxPages").Text = "1-2-3";
                         Ui.Find<Button>(f, "btnOK").PerformClick();

@@ -114,7 +114,7 @@ namespace WordKutools
 
         #endregion Constructors and destructors
 
-        #region XXXInterface
+        #region IConnect
 
         public string GetCustomUI(string RibbonID)
         {
@@ -145,7 +145,7 @@ namespace WordKutools
             JalbetorAddIn.Addin_Captions_Ini();
         }
 
-        #endregion XXXInterface
+        #endregion IConnect
 
         #region Ribbon Callbacks
 
@@ -228,7 +228,7 @@ namespace WordKutools
         public Bitmap Controls_GetImage(IRibbonControl control)
         {
 
-            Bitmap bitM = null; ;
+            Bitmap bitM = null;
             object o = WordKutools.Properties.ResourceImage.ResourceManager.GetObject(control.Id);
             if (o != null)
             {
@@ -348,7 +348,7 @@ namespace WordKutools
             return returnText;
         }
 
-        public string Conttols_GetScreentip(IRibbonControl control)
+        public string Controls_GetScreentip(IRibbonControl control)
         {
             return "";
         }

@@ -963,7 +963,7 @@ int pages, y, startno, endno;
             // A token that parses as one number is passed to SplitDocByPages as a one-page run.
             // Any other token is split on '-' into a start page and an end page.
             int xPage, xEndPage, i;
-            string[] array2;
+            string[] xPageRange;
             string xSavePath, xFileName, xWellName;
             Word.Range wRange;
             xSavePath = tbSavePath.Text;
@@ -981,12 +981,12 @@ int pages, y, startno, endno;
                 {
                     if (!Int32.TryParse(xArray[iLen].Trim(), out xPage))
                     {
-                        array2 = xArray[iLen].Trim().Split('-');
-                        if(array2.Length==1)
+                        xPageRange = xArray[iLen].Trim().Split('-');
+                        if(xPageRange.Length==1)
                         {
-                            array2 = new string[] { array2[0], array2[0] };
+                            xPageRange = new string[] { xPageRange[0], xPageRange[0] };
                         }
-                        if (Int32.TryParse(array2[0], out xPage) && Int32.TryParse(array2[1], out xEndPage))
+                        if (Int32.TryParse(xPageRange[0], out xPage) && Int32.TryParse(xPageRange[1], out xEndPage))
                         {
                             // A reversed pair such as 5-3 is swapped to 3-5.
                             if (xPage > xEndPage)

@@ -1993,25 +1993,23 @@ namespace WordKutools2
 				object newTemplate = System.Type.Missing;
 				object documentType = System.Type.Missing;
 				// The report document is added with visible = false, so it is built out of view.
-				// The same variable is reused afterwards for the table behaviour argument.
 				object visible = false;
 				document = documents.Add(ref template, ref newTemplate, ref documentType, ref visible);
 				Microsoft.Office.Interop.Word.Table table;
 				object autoFitBehavior;
 				object defaultTableBehavior;
-				object hideReadOnly, compatibility, lockComments, encryptionPassword, password, writePassword, Length, Start, lineEnding, revocationHandler;
+				object fileName;
 				object saveChanges;
 				try
 				{
 					Microsoft.Office.Interop.Word.Tables tables = document.Tables;
-					Microsoft.Office.Interop.Word.Range missing = document.Content;
+					Microsoft.Office.Interop.Word.Range content = document.Content;
 					// There is one table row per top-level result plus a header row, in two
 					// columns.
 					int treeListViewItemsCount = treeListView1.ItemsCount + 1;
-					int num = 2;
-					visible = Microsoft.Office.Interop.Word.WdDefaultTableBehavior.wdWord9TableBehavior;
+					defaultTableBehavior = Microsoft.Office.Interop.Word.WdDefaultTableBehavior.wdWord9TableBehavior;
 					autoFitBehavior = Microsoft.Office.Interop.Word.WdAutoFitBehavior.wdAutoFitFixed;
-					table = tables.Add(missing, treeListViewItemsCount, num, ref visible, ref autoFitBehavior);
+					table = tables.Add(content, treeListViewItemsCount, 2, ref defaultTableBehavior, ref autoFitBehavior);
 					// The second column is centred and the header row is bolded through the Word
 					// selection, so these select calls change the user's selection in Word.
 					table.Columns[2].Select();
@@ -2020,43 +2018,22 @@ namespace WordKutools2
 					table.Rows[1].Select();
 					document.Application.Selection.Font.Bold = 1;
 					ExportReport(table, treeListView1.Items);
-					Microsoft.Office.Interop.Word.Document document2 = document;
 					// A timestamp down to the second names the report. GetFileName adds " (n)" if
 					// that name is already taken.
-					autoFitBehavior = GetFileName(WYGlobal.g_KutoolsWordFindAndReplacePath + "\\Report " + $"{DateTime.Now:yyyy-MM-dd HHmmss}" + ".docx", 0);
-					visible = System.Type.Missing;
-					defaultTableBehavior = System.Type.Missing;
-					template = System.Type.Missing;
-					newTemplate = System.Type.Missing;
-					documentType = System.Type.Missing;
-					hideReadOnly = System.Type.Missing;
-					compatibility = System.Type.Missing;
-					lockComments = System.Type.Missing;
-					encryptionPassword = System.Type.Missing;
-					password = System.Type.Missing;
-					writePassword = System.Type.Missing;
-					Length = System.Type.Missing;
-					Start = System.Type.Missing;
-					lineEnding = System.Type.Missing;
-					revocationHandler = System.Type.Missing;
-					document2.SaveAs(ref autoFitBehavior, ref visible, ref defaultTableBehavior, ref template, ref newTemplate, ref documentType, ref hideReadOnly, ref compatibility, ref lockComments, ref encryptionPassword, ref password, ref writePassword, ref Length, ref Start, ref lineEnding, ref revocationHandler);
+					fileName = GetFileName(WYGlobal.g_KutoolsWordFindAndReplacePath + "\\Report " + $"{DateTime.Now:yyyy-MM-dd HHmmss}" + ".docx", 0);
+					document.SaveAs(ref fileName);
 					// The saved path is recorded before the document is closed, because FullName
 					// is read from the open document.
 					btnClose.Tag = document.FullName;
-					Microsoft.Office.Interop.Word.Document document3 = document;
 					saveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdSaveChanges;
-					Start = System.Type.Missing;
-					Length = System.Type.Missing;
-					((Microsoft.Office.Interop.Word._Document)document3).Close(ref saveChanges, ref Start, ref Length);
+					((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges);
 				}
 				catch
 				{
 					// Any failure while building or saving the report closes only the hidden
 					// report document, unsaved.
-					Length = System.Type.Missing;
-					Start = System.Type.Missing;
 					saveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
-					((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges, ref Start, ref Length);
+					((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges);
 				}
 			}
 		}
@@ -2086,56 +2063,34 @@ namespace WordKutools2
 				Microsoft.Office.Interop.Word.Table table;
 				object autoFitBehavior;
 				object defaultTableBehavior;
-				object hideReadOnly, compatibility, lockComments, encryptionPassword, password, writePassword, Length, Start, lineEnding, revocationHandler;
+				object fileName;
 				object saveChanges;
 				try
 				{
 					// Only the find path activates the report document before building the table.
 					document.Activate();
 					Microsoft.Office.Interop.Word.Tables tables = document.Tables;
-					Microsoft.Office.Interop.Word.Range missing = document.Content;
+					Microsoft.Office.Interop.Word.Range content = document.Content;
 					int treeListViewItemsCount = treeListView1.ItemsCount + 1;
-					int num = 2;
-					visible = Microsoft.Office.Interop.Word.WdDefaultTableBehavior.wdWord9TableBehavior;
+					defaultTableBehavior = Microsoft.Office.Interop.Word.WdDefaultTableBehavior.wdWord9TableBehavior;
 					autoFitBehavior = Microsoft.Office.Interop.Word.WdAutoFitBehavior.wdAutoFitFixed;
-					table = tables.Add(missing, treeListViewItemsCount, num, ref visible, ref autoFitBehavior);
+					table = tables.Add(content, treeListViewItemsCount, 2, ref defaultTableBehavior, ref autoFitBehavior);
 					table.Columns[2].Select();
 					document.Application.Selection.ParagraphFormat.Alignment = Microsoft.Office.Interop.Word.WdParagraphAlignment.wdAlignParagraphCenter;
 					document.Application.Selection.Cells.VerticalAlignment = Microsoft.Office.Interop.Word.WdCellVerticalAlignment.wdCellAlignVerticalCenter;
 					table.Rows[1].Select();
 					document.Application.Selection.Font.Bold = 1;
 					ExportReport(table, treeListView1.Items);
-					Microsoft.Office.Interop.Word.Document document2 = document;
-					autoFitBehavior = GetFileName(WYGlobal.g_KutoolsWordFindAndReplacePath + "\\Report " + $"{DateTime.Now:yyyy-MM-dd HHmmss}" + ".docx", 0);
-					visible = System.Type.Missing;
-					defaultTableBehavior = System.Type.Missing;
-					template = System.Type.Missing;
-					newTemplate = System.Type.Missing;
-					documentType = System.Type.Missing;
-					hideReadOnly = System.Type.Missing;
-					compatibility = System.Type.Missing;
-					lockComments = System.Type.Missing;
-					encryptionPassword = System.Type.Missing;
-					password = System.Type.Missing;
-					writePassword = System.Type.Missing;
-					Length = System.Type.Missing;
-					Start = System.Type.Missing;
-					lineEnding = System.Type.Missing;
-					revocationHandler = System.Type.Missing;
-					document2.SaveAs(ref autoFitBehavior, ref visible, ref defaultTableBehavior, ref template, ref newTemplate, ref documentType, ref hideReadOnly, ref compatibility, ref lockComments, ref encryptionPassword, ref password, ref writePassword, ref Length, ref Start, ref lineEnding, ref revocationHandler);
+					fileName = GetFileName(WYGlobal.g_KutoolsWordFindAndReplacePath + "\\Report " + $"{DateTime.Now:yyyy-MM-dd HHmmss}" + ".docx", 0);
+					document.SaveAs(ref fileName);
 					btnClose.Tag = document.FullName;
-					Microsoft.Office.Interop.Word.Document document3 = document;
 					saveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdSaveChanges;
-					Start = System.Type.Missing;
-					Length = System.Type.Missing;
-					((Microsoft.Office.Interop.Word._Document)document3).Close(ref saveChanges, ref Start, ref Length);
+					((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges);
 				}
 				catch
 				{
-					Length = System.Type.Missing;
-					Start = System.Type.Missing;
 					saveChanges = Microsoft.Office.Interop.Word.WdSaveOptions.wdDoNotSaveChanges;
-					((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges, ref Start, ref Length);
+					((Microsoft.Office.Interop.Word._Document)document).Close(ref saveChanges);
 				}
 			}
 		}

@@ -531,14 +531,14 @@ namespace WordKutools2
                 {
                     this.GCountArr[k] = 0;
                 }
-                bool[] array = (bool[])this.GLocationArrList[i];
-                if (array[0]) num += this.FindLocationOfMainDocument(document, i);
-                if (array[1]) num += this.FindLocationOfHeader(document, i);
-                if (array[2]) num += this.FindLocationOfFooter(document, i);
-                if (array[3]) num += this.FindReplaceLocationOfFootnotes(document, i);
-                if (array[4]) num += this.FindReplaceLocationOfEndnotes(document, i);
-                if (array[5]) num += this.FindReplaceLocationOfComments(document, i);
-                if (array[6]) num += this.FindReplaceLocationOfTextBox(document, i);
+                bool[] locations = (bool[])this.GLocationArrList[i];
+                if (locations[0]) num += this.FindLocationOfMainDocument(document, i);
+                if (locations[1]) num += this.FindLocationOfHeader(document, i);
+                if (locations[2]) num += this.FindLocationOfFooter(document, i);
+                if (locations[3]) num += this.FindReplaceLocationOfFootnotes(document, i);
+                if (locations[4]) num += this.FindReplaceLocationOfEndnotes(document, i);
+                if (locations[5]) num += this.FindReplaceLocationOfComments(document, i);
+                if (locations[6]) num += this.FindReplaceLocationOfTextBox(document, i);
                 this.treeListView1.Items[this.GTLVIndex].Items[i].SubItems.Add((this.GCountArr[0] + this.GCountArr[1] + this.GCountArr[2] + this.GCountArr[3] + this.GCountArr[4] + this.GCountArr[5] + this.GCountArr[6]).ToString());
             }
             this.treeListView1.Items[this.GTLVIndex].SubItems[1].Text = num.ToString();
@@ -1687,15 +1687,15 @@ namespace WordKutools2
 					// btnDeleteRow maintain.
 					if (GFindFormatArrList.Count > 0)
 					{
-						object[] array = (object[])GFindFormatArrList[row.Index];
-						xmlElement3.SetAttribute("findfontname", array[0].ToString());
-						xmlElement3.SetAttribute("findfontstyle", array[1].ToString());
-						xmlElement3.SetAttribute("findfontsize", array[2].ToString());
-						xmlElement3.SetAttribute("findfontunderline", array[3].ToString());
-						xmlElement3.SetAttribute("findfontunderlinecolor", array[4].ToString());
-						xmlElement3.SetAttribute("findfontcolor", array[5].ToString());
-						xmlElement3.SetAttribute("findfontstrikethrough", array[6].ToString());
-						xmlElement3.SetAttribute("findfontdoublestrikethrough", array[7].ToString());
+						object[] findFormat = (object[])GFindFormatArrList[row.Index];
+						xmlElement3.SetAttribute("findfontname", findFormat[0].ToString());
+						xmlElement3.SetAttribute("findfontstyle", findFormat[1].ToString());
+						xmlElement3.SetAttribute("findfontsize", findFormat[2].ToString());
+						xmlElement3.SetAttribute("findfontunderline", findFormat[3].ToString());
+						xmlElement3.SetAttribute("findfontunderlinecolor", findFormat[4].ToString());
+						xmlElement3.SetAttribute("findfontcolor", findFormat[5].ToString());
+						xmlElement3.SetAttribute("findfontstrikethrough", findFormat[6].ToString());
+						xmlElement3.SetAttribute("findfontdoublestrikethrough", findFormat[7].ToString());
 					}
 				}
 				XmlElement xmlElement4 = GSchemeDoc.CreateElement("replaceformat");
@@ -1706,15 +1706,15 @@ namespace WordKutools2
 					xmlElement4.SetAttribute("replacetag", row.Cells[7].Tag.ToString());
 					if (GReplaceFormatList.Count > 0)
 					{
-						object[] array2 = (object[])GReplaceFormatList[row.Index];
-						xmlElement4.SetAttribute("replacefontname", array2[0].ToString());
-						xmlElement4.SetAttribute("replacefontstyle", array2[1].ToString());
-						xmlElement4.SetAttribute("replacefontsize", array2[2].ToString());
-						xmlElement4.SetAttribute("replacefontunderline", array2[3].ToString());
-						xmlElement4.SetAttribute("replacefontunderlinecolor", array2[4].ToString());
-						xmlElement4.SetAttribute("replacefontcolor", array2[5].ToString());
-						xmlElement4.SetAttribute("replacefontstrikethrough", array2[6].ToString());
-						xmlElement4.SetAttribute("replacefontdoublestrikethrough", array2[7].ToString());
+						object[] replaceFormat = (object[])GReplaceFormatList[row.Index];
+						xmlElement4.SetAttribute("replacefontname", replaceFormat[0].ToString());
+						xmlElement4.SetAttribute("replacefontstyle", replaceFormat[1].ToString());
+						xmlElement4.SetAttribute("replacefontsize", replaceFormat[2].ToString());
+						xmlElement4.SetAttribute("replacefontunderline", replaceFormat[3].ToString());
+						xmlElement4.SetAttribute("replacefontunderlinecolor", replaceFormat[4].ToString());
+						xmlElement4.SetAttribute("replacefontcolor", replaceFormat[5].ToString());
+						xmlElement4.SetAttribute("replacefontstrikethrough", replaceFormat[6].ToString());
+						xmlElement4.SetAttribute("replacefontdoublestrikethrough", replaceFormat[7].ToString());
 					}
 				}
 			}
@@ -1825,23 +1825,23 @@ namespace WordKutools2
 		private bool[] GetFindTypeArr()
 		{
 			// There are five find-type flags, all false by default.
-			bool[] array = new bool[5];
+			bool[] findTypes = new bool[5];
 			for (int i = 0; i < 5; i++)
 			{
-				array[i] = false;
+				findTypes[i] = false;
 			}
-			return array;
+			return findTypes;
 		}
 
 		private bool[] GetFindLocationArr()
 		{
-			bool[] array = new bool[7];
-			array[0] = true;
+			bool[] locations = new bool[7];
+			locations[0] = true;
 			for (int i = 1; i < 7; i++)
 			{
-				array[i] = false;
+				locations[i] = false;
 			}
-			return array;
+			return locations;
 		}
 
 		private object[] GetFindFormatArr()
@@ -1849,12 +1849,12 @@ namespace WordKutools2
 			// There are eight format slots, matching the font attributes SaveScheme writes: name,
 			// style, size, underline, underline colour, colour, strikethrough, double
 			// strikethrough. -1 marks a slot as not set.
-			object[] array = new object[8];
+			object[] formats = new object[8];
 			for (int i = 0; i < 8; i++)
 			{
-				array[i] = -1;
+				formats[i] = -1;
 			}
-			return array;
+			return formats;
 		}
 
 		private void btnDeleteRow_Click(object sender, EventArgs e)
@@ -1872,7 +1872,7 @@ namespace WordKutools2
 				// The parallel lists are trimmed while selectedRow.Index still matches them, which
 				// is before the grid row itself is removed.
 				bool[] value = (bool[])GTypeArrList[selectedRow.Index];
-				// Remove drops the first entry that equals the array taken at that index.
+				// Remove drops the first entry that equals the findTypes taken at that index.
 				GTypeArrList.Remove(value);
 				bool[] value2 = (bool[])GLocationArrList[selectedRow.Index];
 				GLocationArrList.Remove(value2);
@@ -1898,10 +1898,10 @@ namespace WordKutools2
 			{
 				foreach (DataGridViewRow row in dataGridViewFindAndReplace.Rows)
 				{
-					bool[] array = (bool[])GTypeArrList[row.Index];
+					bool[] findTypes = (bool[])GTypeArrList[row.Index];
                     // Match case ends up reflecting the last row in the grid, because each pass
                     // overwrites it.
-                    tsmiMatchCase.Checked = array[0];
+                    tsmiMatchCase.Checked = findTypes[0];
 					row.Selected = false;
 					// The first column holds a 1-based row number, renumbered after deletions.
 					// Example: removing row 2 of 3 turns 1,3 into 1,2.
@@ -2772,15 +2772,15 @@ namespace WordKutools2
             }
             // Per-row flags: index 0 case, 1 whole word, 2 wildcards, 3 sounds like, 4 all word
             // forms, passed to Find.Execute in that order.
-            bool[] array = (bool[])this.GTypeArrList[i];
+            bool[] findTypes = (bool[])this.GTypeArrList[i];
             range.Find.ClearFormatting();
             // Rows whose find text fails IsEnglish are skipped when the sounds-like or all-forms
-            // useFormat is set, so such rows add 0 to the totals.
-            if (!this.IsEnglish(dataGridViewCell.Value.ToString()) && array[3])
+            // flag is set, so such rows add 0 to the totals.
+            if (!this.IsEnglish(dataGridViewCell.Value.ToString()) && findTypes[3])
             {
                 return count;
             }
-            if (!this.IsEnglish(dataGridViewCell.Value.ToString()) && array[4])
+            if (!this.IsEnglish(dataGridViewCell.Value.ToString()) && findTypes[4])
             {
                 return count;
             }
@@ -2807,10 +2807,10 @@ namespace WordKutools2
                 }
                 // Arguments after the flags are Forward = true, Wrap = false (stop at the end),
                 // Format = 1 (true), then the replacement text.
-                while (range.Find.Execute(dataGridViewCell.Value.ToString(), array[0], array[1], array[2], array[3], array[4], true, false, WdFindWrap.wdFindContinue, text, WdReplace.wdReplaceOne, Missing.Value, Missing.Value, Missing.Value, Missing.Value))
+                while (range.Find.Execute(dataGridViewCell.Value.ToString(), findTypes[0], findTypes[1], findTypes[2], findTypes[3], findTypes[4], true, false, WdFindWrap.wdFindContinue, text, WdReplace.wdReplaceOne, Missing.Value, Missing.Value, Missing.Value, Missing.Value))
                 {
                     // The image cell's tag is an index into xHightColor, so it must parse as an
-                    // int within that array's bounds.
+                    // int within that findTypes's bounds.
                     WdColorIndex highlightColorIndex = this.xHightColor[int.Parse(textAndImageCell.Tag.ToString())];
                     range.HighlightColorIndex = highlightColorIndex;
                     // The next range runs from the end of the replaced match to the original end.
@@ -2842,18 +2842,17 @@ namespace WordKutools2
             {
                 return;
             }
-            object[] array = new object[8];
-            array = (object[])this.GFindFormatArrList[i];
-            if (array[0].ToString() != "-1")
+            object[] format = (object[])this.GFindFormatArrList[i];
+            if (format[0].ToString() != "-1")
             {
-                Sel.Find.Font.Name = array[0].ToString();
+                Sel.Find.Font.Name = format[0].ToString();
             }
-            if (array[1].ToString() != "-1")
+            if (format[1].ToString() != "-1")
             {
                 // Style codes: 0 regular, 1 italic, 2 bold, 3 bold italic, 4 not italic, 5 not
                 // bold. In Word, -1 means true and 0 means false. Unknown codes leave both
                 // unchanged.
-                switch (int.Parse(array[1].ToString()))
+                switch (int.Parse(format[1].ToString()))
                 {
                     case 0:
                         Sel.Find.Font.Italic = 0;
@@ -2877,42 +2876,42 @@ namespace WordKutools2
                         break;
                 }
             }
-            if (array[2].ToString() != "-1")
+            if (format[2].ToString() != "-1")
             {
                 // Size is parsed with the current culture, so it must be stored in that culture's
                 // number format.
-                Sel.Find.Font.Size = float.Parse(array[2].ToString());
+                Sel.Find.Font.Size = float.Parse(format[2].ToString());
             }
-            if (array[3].ToString() != "-1")
+            if (format[3].ToString() != "-1")
             {
                 // The slot holds an index into xUnderlineArr, not a WdUnderline value.
-                Sel.Find.Font.Underline = this.xUnderlineArr[int.Parse(array[3].ToString())];
+                Sel.Find.Font.Underline = this.xUnderlineArr[int.Parse(format[3].ToString())];
             }
-            if (array[4].ToString() != "-1")
+            if (format[4].ToString() != "-1")
             {
                 // Colours are stored as "R;G;B". Example: "255;0;0" gives byte parts 255, 0, 0.
                 // Each part must fit in 0..255 or byte.Parse throws.
-                string[] array2 = array[4].ToString().Split(new char[]
+                string[] underlineRgb = format[4].ToString().Split(new char[]
                 {
                     ';'
                 });
-                Sel.Find.Font.UnderlineColor = this.GetWordColorByRGB(byte.Parse(array2[0]), byte.Parse(array2[1]), byte.Parse(array2[2]));
+                Sel.Find.Font.UnderlineColor = this.GetWordColorByRGB(byte.Parse(underlineRgb[0]), byte.Parse(underlineRgb[1]), byte.Parse(underlineRgb[2]));
             }
-            if (array[5].ToString() != "-1")
+            if (format[5].ToString() != "-1")
             {
-                string[] array3 = array[5].ToString().Split(new char[]
+                string[] colorRgb = format[5].ToString().Split(new char[]
                 {
                     ';'
                 });
-                Sel.Find.Font.Color = this.GetWordColorByRGB(byte.Parse(array3[0]), byte.Parse(array3[1]), byte.Parse(array3[2]));
+                Sel.Find.Font.Color = this.GetWordColorByRGB(byte.Parse(colorRgb[0]), byte.Parse(colorRgb[1]), byte.Parse(colorRgb[2]));
             }
-            if (array[6].ToString() != "-1")
+            if (format[6].ToString() != "-1")
             {
                 // Any value other than "-1" turns strikethrough on; the stored value itself is
                 // never read.
                 Sel.Find.Font.StrikeThrough = -1;
             }
-            if (array[7].ToString() != "-1")
+            if (format[7].ToString() != "-1")
             {
                 Sel.Find.Font.DoubleStrikeThrough = -1;
             }
@@ -2928,15 +2927,14 @@ namespace WordKutools2
             {
                 return;
             }
-            object[] array = new object[8];
-            array = (object[])this.GFindFormatArrList[i];
-            if (array[0].ToString() != "-1")
+            object[] format = (object[])this.GFindFormatArrList[i];
+            if (format[0].ToString() != "-1")
             {
-                Rng.Find.Font.Name = array[0].ToString();
+                Rng.Find.Font.Name = format[0].ToString();
             }
-            if (array[1].ToString() != "-1")
+            if (format[1].ToString() != "-1")
             {
-                switch (int.Parse(array[1].ToString()))
+                switch (int.Parse(format[1].ToString()))
                 {
                     case 0:
                         Rng.Find.Font.Italic = 0;
@@ -2960,35 +2958,35 @@ namespace WordKutools2
                         break;
                 }
             }
-            if (array[2].ToString() != "-1")
+            if (format[2].ToString() != "-1")
             {
-                Rng.Find.Font.Size = float.Parse(array[2].ToString());
+                Rng.Find.Font.Size = float.Parse(format[2].ToString());
             }
-            if (array[3].ToString() != "-1")
+            if (format[3].ToString() != "-1")
             {
-                Rng.Find.Font.Underline = this.xUnderlineArr[int.Parse(array[3].ToString())];
+                Rng.Find.Font.Underline = this.xUnderlineArr[int.Parse(format[3].ToString())];
             }
-            if (array[4].ToString() != "-1")
+            if (format[4].ToString() != "-1")
             {
-                string[] array2 = array[4].ToString().Split(new char[]
+                string[] underlineRgb = format[4].ToString().Split(new char[]
                 {
                     ';'
                 });
-                Rng.Find.Font.UnderlineColor = this.GetWordColorByRGB(byte.Parse(array2[0]), byte.Parse(array2[1]), byte.Parse(array2[2]));
+                Rng.Find.Font.UnderlineColor = this.GetWordColorByRGB(byte.Parse(underlineRgb[0]), byte.Parse(underlineRgb[1]), byte.Parse(underlineRgb[2]));
             }
-            if (array[5].ToString() != "-1")
+            if (format[5].ToString() != "-1")
             {
-                string[] array3 = array[5].ToString().Split(new char[]
+                string[] colorRgb = format[5].ToString().Split(new char[]
                 {
                     ';'
                 });
-                Rng.Find.Font.Color = this.GetWordColorByRGB(byte.Parse(array3[0]), byte.Parse(array3[1]), byte.Parse(array3[2]));
+                Rng.Find.Font.Color = this.GetWordColorByRGB(byte.Parse(colorRgb[0]), byte.Parse(colorRgb[1]), byte.Parse(colorRgb[2]));
             }
-            if (array[6].ToString() != "-1")
+            if (format[6].ToString() != "-1")
             {
                 Rng.Find.Font.StrikeThrough = -1;
             }
-            if (array[7].ToString() != "-1")
+            if (format[7].ToString() != "-1")
             {
                 Rng.Find.Font.DoubleStrikeThrough = -1;
             }
@@ -3004,18 +3002,17 @@ namespace WordKutools2
             {
                 return;
             }
-            object[] array = new object[8];
-            array = (object[])this.GReplaceFormatList[i];
+            object[] format = (object[])this.GReplaceFormatList[i];
             // Clears earlier replacement formatting first so attributes left from a previous row
             // do not carry over.
             Sel.Find.Replacement.ClearFormatting();
-            if (array[0].ToString() != "-1")
+            if (format[0].ToString() != "-1")
             {
-                Sel.Find.Replacement.Font.Name = array[0].ToString();
+                Sel.Find.Replacement.Font.Name = format[0].ToString();
             }
-            if (array[1].ToString() != "-1")
+            if (format[1].ToString() != "-1")
             {
-                switch (int.Parse(array[1].ToString()))
+                switch (int.Parse(format[1].ToString()))
                 {
                     case 0:
                         Sel.Find.Replacement.Font.Italic = 0;
@@ -3039,35 +3036,35 @@ namespace WordKutools2
                         break;
                 }
             }
-            if (array[2].ToString() != "-1")
+            if (format[2].ToString() != "-1")
             {
-                Sel.Find.Replacement.Font.Size = float.Parse(array[2].ToString());
+                Sel.Find.Replacement.Font.Size = float.Parse(format[2].ToString());
             }
-            if (array[3].ToString() != "-1")
+            if (format[3].ToString() != "-1")
             {
-                Sel.Find.Replacement.Font.Underline = this.xUnderlineArr[int.Parse(array[3].ToString())];
+                Sel.Find.Replacement.Font.Underline = this.xUnderlineArr[int.Parse(format[3].ToString())];
             }
-            if (array[4].ToString() != "-1")
+            if (format[4].ToString() != "-1")
             {
-                string[] array2 = array[4].ToString().Split(new char[]
+                string[] underlineRgb = format[4].ToString().Split(new char[]
                 {
                     ';'
                 });
-                Sel.Find.Replacement.Font.UnderlineColor = this.GetWordColorByRGB(byte.Parse(array2[0]), byte.Parse(array2[1]), byte.Parse(array2[2]));
+                Sel.Find.Replacement.Font.UnderlineColor = this.GetWordColorByRGB(byte.Parse(underlineRgb[0]), byte.Parse(underlineRgb[1]), byte.Parse(underlineRgb[2]));
             }
-            if (array[5].ToString() != "-1")
+            if (format[5].ToString() != "-1")
             {
-                string[] array3 = array[5].ToString().Split(new char[]
+                string[] colorRgb = format[5].ToString().Split(new char[]
                 {
                     ';'
                 });
-                Sel.Find.Replacement.Font.Color = this.GetWordColorByRGB(byte.Parse(array3[0]), byte.Parse(array3[1]), byte.Parse(array3[2]));
+                Sel.Find.Replacement.Font.Color = this.GetWordColorByRGB(byte.Parse(colorRgb[0]), byte.Parse(colorRgb[1]), byte.Parse(colorRgb[2]));
             }
-            if (array[6].ToString() != "-1")
+            if (format[6].ToString() != "-1")
             {
                 Sel.Find.Replacement.Font.StrikeThrough = -1;
             }
-            if (array[7].ToString() != "-1")
+            if (format[7].ToString() != "-1")
             {
                 Sel.Find.Replacement.Font.DoubleStrikeThrough = -1;
             }
@@ -3083,16 +3080,15 @@ namespace WordKutools2
             {
                 return;
             }
-            object[] array = new object[8];
-            array = (object[])this.GReplaceFormatList[i];
+            object[] format = (object[])this.GReplaceFormatList[i];
             Sel.Find.Replacement.ClearFormatting();
-            if (array[0].ToString() != "-1")
+            if (format[0].ToString() != "-1")
             {
-                Sel.Find.Replacement.Font.Name = array[0].ToString();
+                Sel.Find.Replacement.Font.Name = format[0].ToString();
             }
-            if (array[1].ToString() != "-1")
+            if (format[1].ToString() != "-1")
             {
-                switch (int.Parse(array[1].ToString()))
+                switch (int.Parse(format[1].ToString()))
                 {
                     case 0:
                         Sel.Find.Replacement.Font.Italic = 0;
@@ -3116,35 +3112,35 @@ namespace WordKutools2
                         break;
                 }
             }
-            if (array[2].ToString() != "-1")
+            if (format[2].ToString() != "-1")
             {
-                Sel.Find.Replacement.Font.Size = float.Parse(array[2].ToString());
+                Sel.Find.Replacement.Font.Size = float.Parse(format[2].ToString());
             }
-            if (array[3].ToString() != "-1")
+            if (format[3].ToString() != "-1")
             {
-                Sel.Find.Replacement.Font.Underline = this.xUnderlineArr[int.Parse(array[3].ToString())];
+                Sel.Find.Replacement.Font.Underline = this.xUnderlineArr[int.Parse(format[3].ToString())];
             }
-            if (array[4].ToString() != "-1")
+            if (format[4].ToString() != "-1")
             {
-                string[] array2 = array[4].ToString().Split(new char[]
+                string[] underlineRgb = format[4].ToString().Split(new char[]
                 {
                     ';'
                 });
-                Sel.Find.Replacement.Font.UnderlineColor = this.GetWordColorByRGB(byte.Parse(array2[0]), byte.Parse(array2[1]), byte.Parse(array2[2]));
+                Sel.Find.Replacement.Font.UnderlineColor = this.GetWordColorByRGB(byte.Parse(underlineRgb[0]), byte.Parse(underlineRgb[1]), byte.Parse(underlineRgb[2]));
             }
-            if (array[5].ToString() != "-1")
+            if (format[5].ToString() != "-1")
             {
-                string[] array3 = array[5].ToString().Split(new char[]
+                string[] colorRgb = format[5].ToString().Split(new char[]
                 {
                     ';'
                 });
-                Sel.Find.Replacement.Font.Color = this.GetWordColorByRGB(byte.Parse(array3[0]), byte.Parse(array3[1]), byte.Parse(array3[2]));
+                Sel.Find.Replacement.Font.Color = this.GetWordColorByRGB(byte.Parse(colorRgb[0]), byte.Parse(colorRgb[1]), byte.Parse(colorRgb[2]));
             }
-            if (array[6].ToString() != "-1")
+            if (format[6].ToString() != "-1")
             {
                 Sel.Find.Replacement.Font.StrikeThrough = -1;
             }
-            if (array[7].ToString() != "-1")
+            if (format[7].ToString() != "-1")
             {
                 Sel.Find.Replacement.Font.DoubleStrikeThrough = -1;
             }
@@ -3161,14 +3157,14 @@ namespace WordKutools2
             int result = 0;
             DataGridViewCell dataGridViewCell = this.dataGridViewFindAndReplace.Rows[i].Cells[2];
             TextAndImageCell textAndImageCell = this.dataGridViewFindAndReplace.Rows[i].Cells[5] as TextAndImageCell;
-            bool[] array = (bool[])this.GTypeArrList[i];
+            bool[] findTypes = (bool[])this.GTypeArrList[i];
             Sel = range;
             // Moves to the start of the story so the forward search covers the whole story once.
             Sel.HomeKey(WdUnits.wdStory, Missing.Value);
             range.Find.ClearFormatting();
             // Wrap is left at its default, so the loop ends when the search reaches the end of the
             // story instead of wrapping back.
-            while (range.Find.Execute(dataGridViewCell.Value.ToString(), array[0], array[1], array[2], array[3], array[4], true, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value))
+            while (range.Find.Execute(dataGridViewCell.Value.ToString(), findTypes[0], findTypes[1], findTypes[2], findTypes[3], findTypes[4], true, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value, Missing.Value))
             {
                 WdColorIndex highlightColorIndex = this.xHightColor[int.Parse(textAndImageCell.Tag.ToString())];
                 range.Range.HighlightColorIndex = highlightColorIndex;
@@ -3212,7 +3208,6 @@ namespace WordKutools2
             bool flag = false;
             bool failed = false;
             Document document = null;
-            bool[] array = new bool[7];
             try
             {
                 foreach (object obj in Ns)
@@ -3315,32 +3310,32 @@ namespace WordKutools2
                                             this.GCountArr[6] = 0;
                                             // Part flags: 0 main text, 1 header, 2 footer, 3
                                             // footnotes, 4 endnotes, 5 comments, 6 text boxes.
-                                            bool[] array2 = (bool[])this.GLocationArrList[i];
-                                            if (array2[0])
+                                            bool[] locations = (bool[])this.GLocationArrList[i];
+                                            if (locations[0])
                                             {
                                                 num += this.FindLocationOfMainDocument(document, i);
                                             }
-                                            if (array2[1])
+                                            if (locations[1])
                                             {
                                                 num += this.FindLocationOfHeader(document, i);
                                             }
-                                            if (array2[2])
+                                            if (locations[2])
                                             {
                                                 num += this.FindLocationOfFooter(document, i);
                                             }
-                                            if (array2[3])
+                                            if (locations[3])
                                             {
                                                 num += this.FindReplaceLocationOfFootnotes(document, i);
                                             }
-                                            if (array2[4])
+                                            if (locations[4])
                                             {
                                                 num += this.FindReplaceLocationOfEndnotes(document, i);
                                             }
-                                            if (array2[5])
+                                            if (locations[5])
                                             {
                                                 num += this.FindReplaceLocationOfComments(document, i);
                                             }
-                                            if (array2[6])
+                                            if (locations[6])
                                             {
                                                 num += this.FindReplaceLocationOfTextBox(document, i);
                                             }
@@ -3458,7 +3453,6 @@ namespace WordKutools2
             Document document = null;
             bool flag = false;
             bool failed = false;
-            bool[] array = new bool[7];
             // num is reset only when a file exists. It is definitely assigned before use because
             // reads happen only after that reset.
             int num;
@@ -3550,32 +3544,32 @@ namespace WordKutools2
                                         this.GCountArr[4] = 0;
                                         this.GCountArr[5] = 0;
                                         this.GCountArr[6] = 0;
-                                        bool[] array2 = (bool[])this.GLocationArrList[i];
-                                        if (array2[0])
+                                        bool[] locations = (bool[])this.GLocationArrList[i];
+                                        if (locations[0])
                                         {
                                             num += this.FindLocationOfMainDocument(document, i);
                                         }
-                                        if (array2[1])
+                                        if (locations[1])
                                         {
                                             num += this.FindLocationOfHeader(document, i);
                                         }
-                                        if (array2[2])
+                                        if (locations[2])
                                         {
                                             num += this.FindLocationOfFooter(document, i);
                                         }
-                                        if (array2[3])
+                                        if (locations[3])
                                         {
                                             num += this.FindReplaceLocationOfFootnotes(document, i);
                                         }
-                                        if (array2[4])
+                                        if (locations[4])
                                         {
                                             num += this.FindReplaceLocationOfEndnotes(document, i);
                                         }
-                                        if (array2[5])
+                                        if (locations[5])
                                         {
                                             num += this.FindReplaceLocationOfComments(document, i);
                                         }
-                                        if (array2[6])
+                                        if (locations[6])
                                         {
                                             num += this.FindReplaceLocationOfTextBox(document, i);
                                         }

@@ -3213,9 +3213,9 @@ namespace WordKutools2
                 foreach (object obj in Ns)
                 {
                     TreeNode treeNode = (TreeNode)obj;
-                    object missing;
-                    object missing2;
-                    object missing3;
+                    object saveChanges;
+                    object originalFormat;
+                    object routeDocument;
                     try
                     {
                         // Folder nodes are never opened, but their children are still visited
@@ -3231,52 +3231,22 @@ namespace WordKutools2
                                     failed = false;
                                     try
                                     {
-                                        // Files not in use are opened with Visible = false (the
-                                        // 12th Open argument). In-use files are opened with
-                                        // defaults and flagged, so they are left open and not
-                                        // closed.
+                                        // Files not in use are opened with Visible = false. In-use
+                                        // files are opened with defaults and flagged, so they are
+                                        // left open and not closed.
                                         if (!IsFileInUse(treeNode.Parent.ToolTipText + "\\" + treeNode.Text))
                                         {
                                             Documents documents = WYGlobal.KutoolsApplication.Documents;
-                                            missing = treeNode.Parent.ToolTipText + "\\" + treeNode.Text;
-                                            missing2 = Missing.Value;
-                                            missing3 = Missing.Value;
-                                            object missing4 = Missing.Value;
-                                            object missing5 = Missing.Value;
-                                            object missing6 = Missing.Value;
-                                            object missing7 = Missing.Value;
-                                            object missing8 = Missing.Value;
-                                            object missing9 = Missing.Value;
-                                            object missing10 = Missing.Value;
-                                            object missing11 = Missing.Value;
-                                            object missing12 = false;
-                                            object missing13 = Missing.Value;
-                                            object missing14 = Missing.Value;
-                                            object missing15 = Missing.Value;
-                                            object missing16 = Missing.Value;
-                                            document = documents.Open(ref missing, ref missing2, ref missing3, ref missing4, ref missing5, ref missing6, ref missing7, ref missing8, ref missing9, ref missing10, ref missing11, ref missing12, ref missing13, ref missing14, ref missing15, ref missing16);
+                                            object fileName = treeNode.Parent.ToolTipText + "\\" + treeNode.Text;
+                                            object visible = false;
+                                            document = documents.Open(ref fileName, Visible: ref visible);
                                         }
                                         else
                                         {
                                             flag = true;
                                             Documents documents2 = WYGlobal.KutoolsApplication.Documents;
-                                            object missing16 = treeNode.Parent.ToolTipText + "\\" + treeNode.Text;
-                                            object missing15 = Missing.Value;
-                                            object missing14 = Missing.Value;
-                                            object missing13 = Missing.Value;
-                                            object missing12 = Missing.Value;
-                                            object missing11 = Missing.Value;
-                                            object missing10 = Missing.Value;
-                                            object missing9 = Missing.Value;
-                                            object missing8 = Missing.Value;
-                                            object missing7 = Missing.Value;
-                                            object missing6 = Missing.Value;
-                                            object missing5 = Missing.Value;
-                                            object missing4 = Missing.Value;
-                                            missing3 = Missing.Value;
-                                            missing2 = Missing.Value;
-                                            missing = Missing.Value;
-                                            document = documents2.Open(ref missing16, ref missing15, ref missing14, ref missing13, ref missing12, ref missing11, ref missing10, ref missing9, ref missing8, ref missing7, ref missing6, ref missing5, ref missing4, ref missing3, ref missing2, ref missing);
+                                            object fileName = treeNode.Parent.ToolTipText + "\\" + treeNode.Text;
+                                            document = documents2.Open(ref fileName);
                                         }
                                     }
                                     catch
@@ -3354,11 +3324,10 @@ namespace WordKutools2
                                     // documents that were already open stay open and unsaved.
                                     if (!flag)
                                     {
-                                        Document document2 = document;
-                                        missing = WdSaveOptions.wdSaveChanges;
-                                        missing2 = WdOriginalFormat.wdOriginalDocumentFormat;
-                                        missing3 = false;
-                                        ((_Document)document2).Close(ref missing, ref missing2, ref missing3);
+                                        saveChanges = WdSaveOptions.wdSaveChanges;
+                                        originalFormat = WdOriginalFormat.wdOriginalDocumentFormat;
+                                        routeDocument = false;
+                                        ((_Document)document).Close(ref saveChanges, ref originalFormat, ref routeDocument);
                                         document = null;
                                     }
                                     // Sets the file's total and its done or failed status, then
@@ -3388,11 +3357,10 @@ namespace WordKutools2
                         // saved and closed.
                         if (!flag && document != null)
                         {
-                            Document document3 = document;
-                            missing3 = WdSaveOptions.wdSaveChanges;
-                            missing2 = WdOriginalFormat.wdOriginalDocumentFormat;
-                            missing = false;
-                            ((_Document)document3).Close(ref missing3, ref missing2, ref missing);
+                            saveChanges = WdSaveOptions.wdSaveChanges;
+                            originalFormat = WdOriginalFormat.wdOriginalDocumentFormat;
+                            routeDocument = false;
+                            ((_Document)document).Close(ref saveChanges, ref originalFormat, ref routeDocument);
                         }
                     }
                 }
@@ -3459,9 +3427,9 @@ namespace WordKutools2
             foreach (object obj in Ns)
             {
                 TreeNode treeNode = (TreeNode)obj;
-                object missing;
-                object missing2;
-                object missing3;
+                object saveChanges;
+                object originalFormat;
+                object routeDocument;
                 try
                 {
                     if (treeNode.Checked && treeNode.ImageIndex != this.GFolderIcon)
@@ -3478,45 +3446,16 @@ namespace WordKutools2
                                     if (!IsFileInUse(treeNode.Parent.ToolTipText + "\\" + treeNode.Text))
                                     {
                                         Documents documents = WYGlobal.KutoolsApplication.Documents;
-                                        missing = treeNode.Parent.ToolTipText + "\\" + treeNode.Text;
-                                        missing2 = Missing.Value;
-                                        missing3 = Missing.Value;
-                                        object missing4 = Missing.Value;
-                                        object missing5 = Missing.Value;
-                                        object missing6 = Missing.Value;
-                                        object missing7 = Missing.Value;
-                                        object missing8 = Missing.Value;
-                                        object missing9 = Missing.Value;
-                                        object missing10 = Missing.Value;
-                                        object missing11 = Missing.Value;
-                                        object missing12 = false;
-                                        object missing13 = Missing.Value;
-                                        object missing14 = Missing.Value;
-                                        object missing15 = Missing.Value;
-                                        object missing16 = Missing.Value;
-                                        document = documents.Open(ref missing, ref missing2, ref missing3, ref missing4, ref missing5, ref missing6, ref missing7, ref missing8, ref missing9, ref missing10, ref missing11, ref missing12, ref missing13, ref missing14, ref missing15, ref missing16);
+                                        object fileName = treeNode.Parent.ToolTipText + "\\" + treeNode.Text;
+                                        object visible = false;
+                                        document = documents.Open(ref fileName, Visible: ref visible);
                                     }
                                     else
                                     {
                                         flag = true;
                                         Documents documents2 = WYGlobal.KutoolsApplication.Documents;
-                                        object missing16 = treeNode.Parent.ToolTipText + "\\" + treeNode.Text;
-                                        object missing15 = Missing.Value;
-                                        object missing14 = Missing.Value;
-                                        object missing13 = Missing.Value;
-                                        object missing12 = Missing.Value;
-                                        object missing11 = Missing.Value;
-                                        object missing10 = Missing.Value;
-                                        object missing9 = Missing.Value;
-                                        object missing8 = Missing.Value;
-                                        object missing7 = Missing.Value;
-                                        object missing6 = Missing.Value;
-                                        object missing5 = Missing.Value;
-                                        object missing4 = Missing.Value;
-                                        missing3 = Missing.Value;
-                                        missing2 = Missing.Value;
-                                        missing = Missing.Value;
-                                        document = documents2.Open(ref missing16, ref missing15, ref missing14, ref missing13, ref missing12, ref missing11, ref missing10, ref missing9, ref missing8, ref missing7, ref missing6, ref missing5, ref missing4, ref missing3, ref missing2, ref missing);
+                                        object fileName = treeNode.Parent.ToolTipText + "\\" + treeNode.Text;
+                                        document = documents2.Open(ref fileName);
                                     }
                                 }
                                 catch
@@ -3584,11 +3523,10 @@ namespace WordKutools2
                                 }
                                 if (!flag)
                                 {
-                                    Document document2 = document;
-                                    missing = WdSaveOptions.wdSaveChanges;
-                                    missing2 = WdOriginalFormat.wdOriginalDocumentFormat;
-                                    missing3 = false;
-                                    ((_Document)document2).Close(ref missing, ref missing2, ref missing3);
+                                    saveChanges = WdSaveOptions.wdSaveChanges;
+                                    originalFormat = WdOriginalFormat.wdOriginalDocumentFormat;
+                                    routeDocument = false;
+                                    ((_Document)document).Close(ref saveChanges, ref originalFormat, ref routeDocument);
                                     document = null;
                                 }
                                 this.treeListView1.Items[this.GTLVIndex].SubItems[1].Text = num.ToString();
@@ -3611,11 +3549,10 @@ namespace WordKutools2
                 {
                     if (!flag && document != null)
                     {
-                        Document document3 = document;
-                        missing3 = WdSaveOptions.wdSaveChanges;
-                        missing2 = WdOriginalFormat.wdOriginalDocumentFormat;
-                        missing = false;
-                        ((_Document)document3).Close(ref missing3, ref missing2, ref missing);
+                        saveChanges = WdSaveOptions.wdSaveChanges;
+                        originalFormat = WdOriginalFormat.wdOriginalDocumentFormat;
+                        routeDocument = false;
+                        ((_Document)document).Close(ref saveChanges, ref originalFormat, ref routeDocument);
                     }
                 }
             }

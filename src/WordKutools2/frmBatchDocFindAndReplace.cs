@@ -1872,7 +1872,7 @@ namespace WordKutools2
 				// The parallel lists are trimmed while selectedRow.Index still matches them, which
 				// is before the grid row itself is removed.
 				bool[] value = (bool[])GTypeArrList[selectedRow.Index];
-				// Remove drops the first entry that equals the findTypes taken at that index.
+				// Remove drops the first entry that equals the array taken at that index.
 				GTypeArrList.Remove(value);
 				bool[] value2 = (bool[])GLocationArrList[selectedRow.Index];
 				GLocationArrList.Remove(value2);
@@ -2810,7 +2810,7 @@ namespace WordKutools2
                 while (range.Find.Execute(dataGridViewCell.Value.ToString(), findTypes[0], findTypes[1], findTypes[2], findTypes[3], findTypes[4], true, false, WdFindWrap.wdFindContinue, text, WdReplace.wdReplaceOne, Missing.Value, Missing.Value, Missing.Value, Missing.Value))
                 {
                     // The image cell's tag is an index into xHightColor, so it must parse as an
-                    // int within that findTypes's bounds.
+                    // int within that array's bounds.
                     WdColorIndex highlightColorIndex = this.xHightColor[int.Parse(textAndImageCell.Tag.ToString())];
                     range.HighlightColorIndex = highlightColorIndex;
                     // The next range runs from the end of the replaced match to the original end.
